@@ -1,0 +1,1886 @@
+using UnityEngine;
+using System;
+using System.Collections;
+
+/// <summary>
+/// Drives the handling upgrade for whichever aircraft clone is in the shop scene. Each frame,
+/// Update refreshes the price, multiplier and bar, and a click buys one level. State lives in
+/// static fields and is found by GameObject.Find, so the scene must contain objects with the exact
+/// names used here.
+/// </summary>
+[Serializable]
+public class HandlingBuy : MonoBehaviour
+{
+	/// <summary>
+	/// Shared by every aircraft. It holds the price of the next level for the aircraft last handled
+	/// in Update, and is 0 once that aircraft is at level 4. BuyHandlingUpgrade and every Upgrade
+	/// method read it instead of looking the price up again.
+	/// </summary>
+	[NonSerialized] public static int UpgradeHandlingCost;
+	/// <summary>
+	/// Per-aircraft handling levels run from 1 to 4, with 4 shown as "Max Level". Only the Upgrade
+	/// methods below raise them, one step per purchase. They are static, so they are shared by
+	/// every HandlingBuy instance and live for the whole process. [NonSerialized] keeps them out of
+	/// Unity's own scene serialization; persistence, if any, has to happen elsewhere.
+	/// </summary>
+	[NonSerialized] public static int SpitFireHandlingLevel = 1;
+	[NonSerialized] public static int P38HandlingLevel = 1;
+	[NonSerialized] public static int A10HandlingLevel = 1;
+	[NonSerialized] public static int HarrierHandlingLevel = 1;
+	[NonSerialized] public static int F14HandlingLevel = 1;
+	[NonSerialized] public static int F16HandlingLevel = 1;
+	[NonSerialized] public static int F22HandlingLevel = 1;
+	[NonSerialized] public static int S37HandlingLevel = 1;
+	[NonSerialized] public static int StealthFighterHandlingLevel = 1;
+	[NonSerialized] public static int K57HandlingLevel = 1;
+	[NonSerialized] public static int Mig29HandlingLevel = 1;
+	[NonSerialized] public static int V45HandlingLevel = 1;
+	[NonSerialized] public static int DroneHandlingLevel = 1;
+	[NonSerialized] public static int DestroyerHandlingLevel = 1;
+	[NonSerialized] public static int BiPlaneHandlingLevel = 1;
+	[NonSerialized] public static int ApacheHandlingLevel = 1;
+	/// <summary>
+	/// The handling multiplier for the current aircraft's level, rewritten every frame by the
+	/// Levels methods, for example 1.16 for SpitFire level 1 and 1.3 at its level 4. Because it is
+	/// static and shared, it reflects whichever aircraft Update handled last.
+	/// </summary>
+	[NonSerialized] public static float HandlingUpgrade = 1;
+	/// <summary>
+	/// Found once in Start. BringTheMoney's in-app branch calls into it, so that branch needs the
+	/// PlaneUpgradesConsoleControls object to be present when this script starts.
+	/// </summary>
+	private PlaneUpgradesConsoleControls ConsoleControlsRef;
+
+	public virtual void Start ()
+	{
+		// Find is called twice, once to test and once to fetch. If the object is absent,
+		// ConsoleControlsRef stays null.
+		if(GameObject.Find("PlaneUpgradesConsoleControls") != null) {
+			ConsoleControlsRef = ((PlaneUpgradesConsoleControls)(GameObject.Find("PlaneUpgradesConsoleControls").GetComponent(typeof(PlaneUpgradesConsoleControls))));
+		}
+		
+	}
+
+	/// <summary>
+	/// Runs every frame. It reselects the cost, multiplier, label and bar layout for whichever
+	/// aircraft clone is in the scene, so the shop reflects a purchase one frame after it happens.
+	/// The per-aircraft blocks are not exclusive: if several clones exist, the one checked last
+	/// here sets the final values of UpgradeHandlingCost and HandlingUpgrade for the frame.
+	/// </summary>
+	public virtual void Update ()
+	{
+		if(GameObject.Find("SpitFire(Clone)") != null) {
+			SpitFireHandlingLevels();
+		}
+		if(GameObject.Find("P38(Clone)") != null) {
+			P38HandlingLevels();
+		}
+		if(GameObject.Find("A10(Clone)") != null) {
+			A10HandlingLevels();
+		}
+		if(GameObject.Find("Harrier(Clone)") != null) {
+			HarrierHandlingLevels();
+		}
+		if(GameObject.Find("F14(Clone)") != null) {
+			F14HandlingLevels();
+		}
+		if(GameObject.Find("F16(Clone)") != null) {
+			F16HandlingLevels();
+		}
+		if(GameObject.Find("F22(Clone)") != null) {
+			F22HandlingLevels();
+		}
+		if(GameObject.Find("S37(Clone)") != null) {
+			S37HandlingLevels();
+		}
+		if(GameObject.Find("StealthFighter(Clone)") != null) {
+			StealthFighterHandlingLevels();
+		}
+		if(GameObject.Find("K57_Fazer(Clone)") != null) {
+			K57HandlingLevels();
+		}
+		if(GameObject.Find("Migg29(Clone)") != null) {
+			Mig29HandlingLevels();
+		}
+		if(GameObject.Find("V45(Clone)") != null) {
+			V45HandlingLevels();
+		}
+		if(GameObject.Find("Drone(Clone)") != null) {
+			DroneHandlingLevels();
+		}
+		if(GameObject.Find("Destroyer(Clone)") != null) {
+			DestroyerHandlingLevels();
+		}
+		if(GameObject.Find("BiPlane(Clone)") != null) {
+			BiPlaneHandlingLevels();
+		}
+		if(GameObject.Find("Apache(Clone)") != null) {
+			ApacheHandlingLevels();
+		}
+		// Formats with "N0", so 165120 is shown with group separators and no decimals, for example
+		// "$165,120" in a culture that uses commas. At max level this shows "$0".
+		if(GameObject.Find("HandlingCost") != null) {
+			GameObject.Find("HandlingCost").guiText.text = ("$" + UpgradeHandlingCost.ToString("N0"));
+		}
+	}
+
+	/// <summary>
+	/// Unity calls this when the player clicks or taps this object's collider or GUI element.
+	/// Buying goes through BuyHandlingUpgrade so that the same checks apply to every entry point.
+	/// </summary>
+	public virtual void OnMouseDown ()
+	{
+		BuyHandlingUpgrade();
+	}
+
+	/// <summary>
+	/// Closes any open confirmation dialog first, so that a message started below is not shown on
+	/// top of a stale one. Each aircraft is tested on its own, so if more than one clone exists,
+	/// each gets its own lock and money check. They all compare against the single
+	/// UpgradeHandlingCost left by the last Update, which is the one for whichever clone Update
+	/// handled last.
+	/// </summary>
+	public virtual void BuyHandlingUpgrade ()
+	{
+		RemoveConfirmationScreen();
+		if(GameObject.Find("SpitFire(Clone)") != null) {
+			// SpitFire has no lock test, so it can always be upgraded when money allows. Every
+			// other aircraft checks its LevelProgressButton flag first.
+			if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+				UpgradeSpitFire();
+			} else {
+				StartCoroutine(BringTheMoney());
+			}
+		}
+		if(GameObject.Find("P38(Clone)") != null) {
+			// The lock is checked before money, so a locked aircraft shows the "locked" message
+			// even when the player could afford the upgrade.
+			if(!LevelProgressButton.IsP38Locked) {
+				// Affordability uses >=, so an exact balance is enough. At max level the cost is
+				// 0, so this test passes and the Upgrade method runs without charging anything.
+				if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+					UpgradeP38();
+				} else {
+					StartCoroutine(BringTheMoney());
+				}
+			} else {
+				StartCoroutine(PlaneIsLocked());
+			}
+		}
+		if(GameObject.Find("A10(Clone)") != null) {
+			if(!LevelProgressButton.IsA10Locked) {
+				if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+					UpgradeA10();
+				} else {
+					StartCoroutine(BringTheMoney());
+				}
+			} else {
+				StartCoroutine(PlaneIsLocked());
+			}
+		}
+		if(GameObject.Find("Harrier(Clone)") != null) {
+			if(!LevelProgressButton.IsHarrierLocked) {
+				if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+					UpgradeHarrier();
+				} else {
+					StartCoroutine(BringTheMoney());
+				}
+			} else {
+				StartCoroutine(PlaneIsLocked());
+			}
+		}
+		if(GameObject.Find("F14(Clone)") != null) {
+			if(!LevelProgressButton.IsF14Locked) {
+				if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+					UpgradeF14();
+				} else {
+					StartCoroutine(BringTheMoney());
+				}
+			} else {
+				StartCoroutine(PlaneIsLocked());
+			}
+		}
+		if(GameObject.Find("F16(Clone)") != null) {
+			if(!LevelProgressButton.IsF16Locked) {
+				if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+					UpgradeF16();
+				} else {
+					StartCoroutine(BringTheMoney());
+				}
+			} else {
+				StartCoroutine(PlaneIsLocked());
+			}
+		}
+		if(GameObject.Find("F22(Clone)") != null) {
+			if(!LevelProgressButton.IsF22Locked) {
+				if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+					UpgradeF22();
+				} else {
+					StartCoroutine(BringTheMoney());
+				}
+			} else {
+				StartCoroutine(PlaneIsLocked());
+			}
+		}
+		if(GameObject.Find("S37(Clone)") != null) {
+			if(!LevelProgressButton.IsS37Locked) {
+				if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+					UpgradeS37();
+				} else {
+					StartCoroutine(BringTheMoney());
+				}
+			} else {
+				StartCoroutine(PlaneIsLocked());
+			}
+		}
+		if(GameObject.Find("StealthFighter(Clone)") != null) {
+			if(!LevelProgressButton.IsStealthFighterLocked) {
+				if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+					UpgradeStealthFighter();
+				} else {
+					StartCoroutine(BringTheMoney());
+				}
+			} else {
+				StartCoroutine(PlaneIsLocked());
+			}
+		}
+		if(GameObject.Find("K57_Fazer(Clone)") != null) {
+			if(!LevelProgressButton.IsK57Locked) {
+				if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+					UpgradeK57();
+				} else {
+					StartCoroutine(BringTheMoney());
+				}
+			} else {
+				StartCoroutine(PlaneIsLocked());
+			}
+		}
+		if(GameObject.Find("Migg29(Clone)") != null) {
+			if(!LevelProgressButton.IsMig29Locked) {
+				if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+					UpgradeMig29();
+				} else {
+					StartCoroutine(BringTheMoney());
+				}
+			} else {
+				StartCoroutine(PlaneIsLocked());
+			}
+		}
+		if(GameObject.Find("V45(Clone)") != null) {
+			if(!LevelProgressButton.IsV45Locked) {
+				if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+					UpgradeV45();
+				} else {
+					StartCoroutine(BringTheMoney());
+				}
+			} else {
+				StartCoroutine(PlaneIsLocked());
+			}
+		}
+		if(GameObject.Find("Drone(Clone)") != null) {
+			if(!LevelProgressButton.IsDroneLocked) {
+				if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+					UpgradeDrone();
+				} else {
+					StartCoroutine(BringTheMoney());
+				}
+			} else {
+				StartCoroutine(PlaneIsLocked());
+			}
+		}
+		if(GameObject.Find("Destroyer(Clone)") != null) {
+			if(!LevelProgressButton.IsDestroyerLocked) {
+				if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+					UpgradeDestroyer();
+				} else {
+					StartCoroutine(BringTheMoney());
+				}
+			} else {
+				StartCoroutine(PlaneIsLocked());
+			}
+		}
+		if(GameObject.Find("BiPlane(Clone)") != null) {
+			if(!LevelProgressButton.IsBiPlaneLocked) {
+				if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+					UpgradeBiPlane();
+				} else {
+					StartCoroutine(BringTheMoney());
+				}
+			} else {
+				StartCoroutine(PlaneIsLocked());
+			}
+		}
+		if(GameObject.Find("Apache(Clone)") != null) {
+			if(!LevelProgressButton.IsApacheLocked) {
+				if(Earnings.TotalEarnings >= UpgradeHandlingCost) {
+					UpgradeApache();
+				} else {
+					StartCoroutine(BringTheMoney());
+				}
+			} else {
+				StartCoroutine(PlaneIsLocked());
+			}
+		}
+	}
+
+	/// <summary>
+	/// Maps SpitFire's current level to its next price, its multiplier, the label, and the width
+	/// and position of the progress bar. The blocks are independent ifs on the same level, so at
+	/// most one matches. A level outside 1 to 4 leaves the previous frame's values in place.
+	/// </summary>
+	public virtual void SpitFireHandlingLevels ()
+	{
+		if(SpitFireHandlingLevel == 1) {
+			UpgradeHandlingCost = 165120;
+			HandlingUpgrade = 1.16f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			// The bar width is a fixed fraction of the screen width, so it scales with resolution.
+			// On a 1280-pixel-wide screen, 1280 / 4.923 gives about 260 px. Only width is changed;
+			// the other pixelInset fields stay as set in the scene.
+			float halfScreen2 = Screen.width / 4.923f;
+			// pixelInset is a struct copy, so the edited Rect has to be assigned back to take
+			// effect.
+			Rect barSize2 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize2 = halfScreen2;
+			barSize2.width = newBarSize2;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize2;
+			// Places the marker line at a fraction of the screen width, measured from the GUI
+			// element's origin. On a 1280-pixel-wide screen, 1280 / 2.7195 gives about 470.7 px.
+			float lineDistance2 = Screen.width / 2.7195f;
+			Rect linePosition2 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos2 = lineDistance2;
+			linePosition2.x = linePos2;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition2;
+		}
+		if(SpitFireHandlingLevel == 2) {
+			UpgradeHandlingCost = 276540;
+			HandlingUpgrade = 1.21f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			float halfScreen3 = Screen.width / 4.266f;
+			Rect barSize3 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize3 = halfScreen3;
+			barSize3.width = newBarSize3;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize3;
+			float lineDistance3 = Screen.width / 2.5065f;
+			Rect linePosition3 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos3 = lineDistance3;
+			linePosition3.x = linePos3;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition3;
+		}
+		if(SpitFireHandlingLevel == 3) {
+			UpgradeHandlingCost = 523480;
+			HandlingUpgrade = 1.26f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			float halfScreen4 = Screen.width / 3.764f;
+			Rect barSize4 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize4 = halfScreen4;
+			barSize4.width = newBarSize4;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize4;
+			float lineDistance4 = Screen.width / 2.3244f;
+			Rect linePosition4 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos4 = lineDistance4;
+			linePosition4.x = linePos4;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition4;
+		}
+		if(SpitFireHandlingLevel == 4) {
+			// At max level the price is 0. Update then shows "$0", and a buy click passes the
+			// money check but does not change the level.
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.3f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			float halfScreen5 = Screen.width / 3.368f;
+			Rect barSize5 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize5 = halfScreen5;
+			barSize5.width = newBarSize5;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize5;
+			// Uses the same divisor as level 3, so at max level the marker line stays where it was
+			// while the bar grows. On a 1280-pixel-wide screen, the bar goes from about 340 to
+			// about 380 px.
+			float lineDistance5 = Screen.width / 2.3244f;
+			Rect linePosition5 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos5 = lineDistance5;
+			linePosition5.x = linePos5;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition5;
+		}
+	}
+
+	/// <summary>
+	/// P38 levels follow the same layout as SpitFire, with its own prices, multipliers and
+	/// divisors. Levels 3 and 4 share a marker position, so the line does not move at max level.
+	/// </summary>
+	public virtual void P38HandlingLevels ()
+	{
+		if(P38HandlingLevel == 1) {
+			UpgradeHandlingCost = 175060;
+			HandlingUpgrade = 1.14f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			float halfScreen6 = Screen.width / 5.333f;
+			Rect barSize6 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize6 = halfScreen6;
+			barSize6.width = newBarSize6;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize6;
+			float lineDistance6 = Screen.width / 2.8402f;
+			Rect linePosition6 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos6 = lineDistance6;
+			linePosition6.x = linePos6;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition6;
+		}
+		if(P38HandlingLevel == 2) {
+			UpgradeHandlingCost = 264530;
+			HandlingUpgrade = 1.18f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			float halfScreen7 = Screen.width / 4.571f;
+			Rect barSize7 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize7 = halfScreen7;
+			barSize7.width = newBarSize7;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize7;
+			float lineDistance7 = Screen.width / 2.6086f;
+			Rect linePosition7 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos7 = lineDistance7;
+			linePosition7.x = linePos7;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition7;
+		}
+		if(P38HandlingLevel == 3) {
+			UpgradeHandlingCost = 532540;
+			HandlingUpgrade = 1.23f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			// Integer division: Screen.width / 4 truncates, so a 1281-pixel-wide screen gives 320
+			// rather than 320.25. The float divisions elsewhere keep the fraction.
+			int halfScreen8 = Screen.width / 4;
+			Rect barSize8 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize8 = halfScreen8;
+			barSize8.width = newBarSize8;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize8;
+			float lineDistance8 = Screen.width / 2.412f;
+			Rect linePosition8 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos8 = lineDistance8;
+			linePosition8.x = linePos8;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition8;
+		}
+		if(P38HandlingLevel == 4) {
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.28f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			float halfScreen9 = Screen.width / 3.555f;
+			Rect barSize9 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize9 = halfScreen9;
+			barSize9.width = newBarSize9;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize9;
+			float lineDistance9 = Screen.width / 2.412f;
+			Rect linePosition9 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos9 = lineDistance9;
+			linePosition9.x = linePos9;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition9;
+		}
+	}
+
+	/// <summary>
+	/// A10 levels follow the same scheme. Each level's bar and line use the divisors of the next
+	/// level in the shared ladder, for example 5.818 at level 1 and 3.764 at level 4.
+	/// </summary>
+	public virtual void A10HandlingLevels ()
+	{
+		if(A10HandlingLevel == 1) {
+			UpgradeHandlingCost = 165230;
+			HandlingUpgrade = 1.11f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			float halfScreen10 = Screen.width / 5.818f;
+			Rect barSize10 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize10 = halfScreen10;
+			barSize10.width = newBarSize10;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize10;
+			float lineDistance10 = Screen.width / 2.9721f;
+			Rect linePosition10 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos10 = lineDistance10;
+			linePosition10.x = linePos10;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition10;
+		}
+		if(A10HandlingLevel == 2) {
+			UpgradeHandlingCost = 240650;
+			HandlingUpgrade = 1.16f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			float halfScreen11 = Screen.width / 4.923f;
+			Rect barSize11 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize11 = halfScreen11;
+			barSize11.width = newBarSize11;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize11;
+			float lineDistance11 = Screen.width / 2.7195f;
+			Rect linePosition11 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos11 = lineDistance11;
+			linePosition11.x = linePos11;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition11;
+		}
+		if(A10HandlingLevel == 3) {
+			UpgradeHandlingCost = 526950;
+			HandlingUpgrade = 1.21f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			float halfScreen12 = Screen.width / 4.266f;
+			Rect barSize12 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize12 = halfScreen12;
+			barSize12.width = newBarSize12;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize12;
+			float lineDistance12 = Screen.width / 2.5065f;
+			Rect linePosition12 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos12 = lineDistance12;
+			linePosition12.x = linePos12;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition12;
+		}
+		if(A10HandlingLevel == 4) {
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.26f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			float halfScreen13 = Screen.width / 3.764f;
+			Rect barSize13 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize13 = halfScreen13;
+			barSize13.width = newBarSize13;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize13;
+			float lineDistance13 = Screen.width / 2.5065f;
+			Rect linePosition13 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos13 = lineDistance13;
+			linePosition13.x = linePos13;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition13;
+		}
+	}
+
+	/// <summary>
+	/// Harrier levels follow the same scheme. Its values are identical to DroneHandlingLevels, so
+	/// changing one without the other makes the two aircraft diverge.
+	/// </summary>
+	public virtual void HarrierHandlingLevels ()
+	{
+		if(HarrierHandlingLevel == 1) {
+			UpgradeHandlingCost = 186450;
+			HandlingUpgrade = 1.18f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			float halfScreen14 = Screen.width / 4.571f;
+			Rect barSize14 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize14 = halfScreen14;
+			barSize14.width = newBarSize14;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize14;
+			float lineDistance14 = Screen.width / 2.6086f;
+			Rect linePosition14 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos14 = lineDistance14;
+			linePosition14.x = linePos14;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition14;
+		}
+		if(HarrierHandlingLevel == 2) {
+			UpgradeHandlingCost = 254350;
+			HandlingUpgrade = 1.23f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			// Integer division truncates here, as in the other "/ 4" and "/ 8" cases.
+			int halfScreen15 = Screen.width / 4;
+			Rect barSize15 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize15 = halfScreen15;
+			barSize15.width = newBarSize15;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize15;
+			float lineDistance15 = Screen.width / 2.412f;
+			Rect linePosition15 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos15 = lineDistance15;
+			linePosition15.x = linePos15;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition15;
+		}
+		if(HarrierHandlingLevel == 3) {
+			UpgradeHandlingCost = 543560;
+			HandlingUpgrade = 1.28f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			float halfScreen16 = Screen.width / 3.555f;
+			Rect barSize16 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize16 = halfScreen16;
+			barSize16.width = newBarSize16;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize16;
+			float lineDistance16 = Screen.width / 2.2429f;
+			Rect linePosition16 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos16 = lineDistance16;
+			linePosition16.x = linePos16;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition16;
+		}
+		if(HarrierHandlingLevel == 4) {
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.33f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			float halfScreen17 = Screen.width / 3.2f;
+			Rect barSize17 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize17 = halfScreen17;
+			barSize17.width = newBarSize17;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize17;
+			float lineDistance17 = Screen.width / 2.2429f;
+			Rect linePosition17 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos17 = lineDistance17;
+			linePosition17.x = linePos17;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition17;
+		}
+	}
+
+	/// <summary>
+	/// F14 levels follow the same scheme. Its prices, multipliers and divisors are identical to
+	/// Mig29HandlingLevels.
+	/// </summary>
+	public virtual void F14HandlingLevels ()
+	{
+		if(F14HandlingLevel == 1) {
+			UpgradeHandlingCost = 135650;
+			HandlingUpgrade = 1.09f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			float halfScreen18 = Screen.width / 6.4f;
+			Rect barSize18 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize18 = halfScreen18;
+			barSize18.width = newBarSize18;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize18;
+			float lineDistance18 = Screen.width / 3.1168f;
+			Rect linePosition18 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos18 = lineDistance18;
+			linePosition18.x = linePos18;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition18;
+		}
+		if(F14HandlingLevel == 2) {
+			UpgradeHandlingCost = 265180;
+			HandlingUpgrade = 1.14f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			float halfScreen19 = Screen.width / 5.333f;
+			Rect barSize19 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize19 = halfScreen19;
+			barSize19.width = newBarSize19;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize19;
+			float lineDistance19 = Screen.width / 2.8402f;
+			Rect linePosition19 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos19 = lineDistance19;
+			linePosition19.x = linePos19;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition19;
+		}
+		if(F14HandlingLevel == 3) {
+			UpgradeHandlingCost = 549640;
+			HandlingUpgrade = 1.18f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			float halfScreen20 = Screen.width / 4.571f;
+			Rect barSize20 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize20 = halfScreen20;
+			barSize20.width = newBarSize20;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize20;
+			float lineDistance20 = Screen.width / 2.6086f;
+			Rect linePosition20 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos20 = lineDistance20;
+			linePosition20.x = linePos20;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition20;
+		}
+		if(F14HandlingLevel == 4) {
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.23f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			// The max-level bar width comes from integer division, so it can be up to 3 px
+			// narrower than Screen.width / 4.0 would give.
+			int halfScreen21 = Screen.width / 4;
+			Rect barSize21 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize21 = halfScreen21;
+			barSize21.width = newBarSize21;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize21;
+			float lineDistance21 = Screen.width / 2.6086f;
+			Rect linePosition21 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos21 = lineDistance21;
+			linePosition21.x = linePos21;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition21;
+		}
+	}
+
+	/// <summary>
+	/// F16 levels follow the same scheme. The values match K57HandlingLevels exactly.
+	/// </summary>
+	public virtual void F16HandlingLevels ()
+	{
+		if(F16HandlingLevel == 1) {
+			UpgradeHandlingCost = 165180;
+			HandlingUpgrade = 1.07f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			float halfScreen22 = Screen.width / 7.111f;
+			Rect barSize22 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize22 = halfScreen22;
+			barSize22.width = newBarSize22;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize22;
+			float lineDistance22 = Screen.width / 3.2764f;
+			Rect linePosition22 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos22 = lineDistance22;
+			linePosition22.x = linePos22;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition22;
+		}
+		if(F16HandlingLevel == 2) {
+			UpgradeHandlingCost = 246510;
+			HandlingUpgrade = 1.11f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			float halfScreen23 = Screen.width / 5.818f;
+			Rect barSize23 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize23 = halfScreen23;
+			barSize23.width = newBarSize23;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize23;
+			float lineDistance23 = Screen.width / 2.9721f;
+			Rect linePosition23 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos23 = lineDistance23;
+			linePosition23.x = linePos23;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition23;
+		}
+		if(F16HandlingLevel == 3) {
+			UpgradeHandlingCost = 536180;
+			HandlingUpgrade = 1.16f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			float halfScreen24 = Screen.width / 4.923f;
+			Rect barSize24 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize24 = halfScreen24;
+			barSize24.width = newBarSize24;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize24;
+			float lineDistance24 = Screen.width / 2.7195f;
+			Rect linePosition24 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos24 = lineDistance24;
+			linePosition24.x = linePos24;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition24;
+		}
+		if(F16HandlingLevel == 4) {
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.21f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			float halfScreen25 = Screen.width / 4.266f;
+			Rect barSize25 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize25 = halfScreen25;
+			barSize25.width = newBarSize25;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize25;
+			float lineDistance25 = Screen.width / 2.7195f;
+			Rect linePosition25 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos25 = lineDistance25;
+			linePosition25.x = linePos25;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition25;
+		}
+	}
+
+	/// <summary>
+	/// F22 levels start lower on the ladder, with a level 1 multiplier of 1.02 and a bar of
+	/// Screen.width / 9.142, about 140 px at 1280 wide.
+	/// </summary>
+	public virtual void F22HandlingLevels ()
+	{
+		if(F22HandlingLevel == 1) {
+			UpgradeHandlingCost = 126540;
+			HandlingUpgrade = 1.02f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			float halfScreen26 = Screen.width / 9.142f;
+			Rect barSize26 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize26 = halfScreen26;
+			barSize26.width = newBarSize26;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize26;
+			float lineDistance26 = Screen.width / 3.6501f;
+			Rect linePosition26 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos26 = lineDistance26;
+			linePosition26.x = linePos26;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition26;
+		}
+		if(F22HandlingLevel == 2) {
+			UpgradeHandlingCost = 268450;
+			HandlingUpgrade = 1.07f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			float halfScreen27 = Screen.width / 7.111f;
+			Rect barSize27 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize27 = halfScreen27;
+			barSize27.width = newBarSize27;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize27;
+			float lineDistance27 = Screen.width / 3.2764f;
+			Rect linePosition27 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos27 = lineDistance27;
+			linePosition27.x = linePos27;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition27;
+		}
+		if(F22HandlingLevel == 3) {
+			UpgradeHandlingCost = 565480;
+			HandlingUpgrade = 1.11f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			float halfScreen28 = Screen.width / 5.818f;
+			Rect barSize28 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize28 = halfScreen28;
+			barSize28.width = newBarSize28;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize28;
+			float lineDistance28 = Screen.width / 2.9721f;
+			Rect linePosition28 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos28 = lineDistance28;
+			linePosition28.x = linePos28;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition28;
+		}
+		if(F22HandlingLevel == 4) {
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.16f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			float halfScreen29 = Screen.width / 4.923f;
+			Rect barSize29 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize29 = halfScreen29;
+			barSize29.width = newBarSize29;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize29;
+			float lineDistance29 = Screen.width / 2.9721f;
+			Rect linePosition29 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos29 = lineDistance29;
+			linePosition29.x = linePos29;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition29;
+		}
+	}
+
+	/// <summary>
+	/// S37 levels start lowest. A multiplier of 1 at level 1 means no handling change until the
+	/// first purchase.
+	/// </summary>
+	public virtual void S37HandlingLevels ()
+	{
+		if(S37HandlingLevel == 1) {
+			UpgradeHandlingCost = 165490;
+			HandlingUpgrade = 1f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			float halfScreen30 = Screen.width / 10.666f;
+			Rect barSize30 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize30 = halfScreen30;
+			barSize30.width = newBarSize30;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize30;
+			float lineDistance30 = Screen.width / 3.8709f;
+			Rect linePosition30 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos30 = lineDistance30;
+			linePosition30.x = linePos30;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition30;
+		}
+		if(S37HandlingLevel == 2) {
+			UpgradeHandlingCost = 265180;
+			HandlingUpgrade = 1.04f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			// Integer division: at 1280 wide this gives 160 exactly, but a width that is not a
+			// multiple of 8 is truncated.
+			int halfScreen31 = Screen.width / 8;
+			Rect barSize31 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize31 = halfScreen31;
+			barSize31.width = newBarSize31;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize31;
+			float lineDistance31 = Screen.width / 3.4532f;
+			Rect linePosition31 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos31 = lineDistance31;
+			linePosition31.x = linePos31;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition31;
+		}
+		if(S37HandlingLevel == 3) {
+			UpgradeHandlingCost = 523650;
+			HandlingUpgrade = 1.09f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			float halfScreen32 = Screen.width / 6.4f;
+			Rect barSize32 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize32 = halfScreen32;
+			barSize32.width = newBarSize32;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize32;
+			float lineDistance32 = Screen.width / 3.1168f;
+			Rect linePosition32 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos32 = lineDistance32;
+			linePosition32.x = linePos32;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition32;
+		}
+		if(S37HandlingLevel == 4) {
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.14f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			float halfScreen33 = Screen.width / 5.333f;
+			Rect barSize33 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize33 = halfScreen33;
+			barSize33.width = newBarSize33;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize33;
+			float lineDistance33 = Screen.width / 3.1168f;
+			Rect linePosition33 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos33 = lineDistance33;
+			linePosition33.x = linePos33;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition33;
+		}
+	}
+
+	/// <summary>
+	/// StealthFighter levels follow the same scheme, starting at the S37's second step with
+	/// multiplier 1.04.
+	/// </summary>
+	public virtual void StealthFighterHandlingLevels ()
+	{
+		if(StealthFighterHandlingLevel == 1) {
+			UpgradeHandlingCost = 165640;
+			HandlingUpgrade = 1.04f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			int halfScreen34 = Screen.width / 8;
+			Rect barSize34 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize34 = halfScreen34;
+			barSize34.width = newBarSize34;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize34;
+			float lineDistance34 = Screen.width / 3.4532f;
+			Rect linePosition34 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos34 = lineDistance34;
+			linePosition34.x = linePos34;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition34;
+		}
+		if(StealthFighterHandlingLevel == 2) {
+			UpgradeHandlingCost = 264560;
+			HandlingUpgrade = 1.09f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			float halfScreen35 = Screen.width / 6.4f;
+			Rect barSize35 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize35 = halfScreen35;
+			barSize35.width = newBarSize35;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize35;
+			float lineDistance35 = Screen.width / 3.1168f;
+			Rect linePosition35 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos35 = lineDistance35;
+			linePosition35.x = linePos35;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition35;
+		}
+		if(StealthFighterHandlingLevel == 3) {
+			UpgradeHandlingCost = 532150;
+			HandlingUpgrade = 1.14f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			float halfScreen36 = Screen.width / 5.333f;
+			Rect barSize36 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize36 = halfScreen36;
+			barSize36.width = newBarSize36;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize36;
+			float lineDistance36 = Screen.width / 2.8402f;
+			Rect linePosition36 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos36 = lineDistance36;
+			linePosition36.x = linePos36;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition36;
+		}
+		if(StealthFighterHandlingLevel == 4) {
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.18f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			float halfScreen37 = Screen.width / 4.571f;
+			Rect barSize37 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize37 = halfScreen37;
+			barSize37.width = newBarSize37;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize37;
+			float lineDistance37 = Screen.width / 2.8402f;
+			Rect linePosition37 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos37 = lineDistance37;
+			linePosition37.x = linePos37;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition37;
+		}
+	}
+
+	/// <summary>
+	/// K57 levels follow the same scheme. The scene object searched for is "K57_Fazer(Clone)".
+	/// </summary>
+	public virtual void K57HandlingLevels ()
+	{
+		if(K57HandlingLevel == 1) {
+			UpgradeHandlingCost = 165180;
+			HandlingUpgrade = 1.07f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			float halfScreen38 = Screen.width / 7.111f;
+			Rect barSize38 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize38 = halfScreen38;
+			barSize38.width = newBarSize38;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize38;
+			float lineDistance38 = Screen.width / 3.2764f;
+			Rect linePosition38 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos38 = lineDistance38;
+			linePosition38.x = linePos38;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition38;
+		}
+		if(K57HandlingLevel == 2) {
+			UpgradeHandlingCost = 246510;
+			HandlingUpgrade = 1.11f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			float halfScreen39 = Screen.width / 5.818f;
+			Rect barSize39 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize39 = halfScreen39;
+			barSize39.width = newBarSize39;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize39;
+			float lineDistance39 = Screen.width / 2.9721f;
+			Rect linePosition39 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos39 = lineDistance39;
+			linePosition39.x = linePos39;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition39;
+		}
+		if(K57HandlingLevel == 3) {
+			UpgradeHandlingCost = 536180;
+			HandlingUpgrade = 1.16f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			float halfScreen40 = Screen.width / 4.923f;
+			Rect barSize40 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize40 = halfScreen40;
+			barSize40.width = newBarSize40;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize40;
+			float lineDistance40 = Screen.width / 2.7195f;
+			Rect linePosition40 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos40 = lineDistance40;
+			linePosition40.x = linePos40;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition40;
+		}
+		if(K57HandlingLevel == 4) {
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.21f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			float halfScreen41 = Screen.width / 4.266f;
+			Rect barSize41 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize41 = halfScreen41;
+			barSize41.width = newBarSize41;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize41;
+			float lineDistance41 = Screen.width / 2.7195f;
+			Rect linePosition41 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos41 = lineDistance41;
+			linePosition41.x = linePos41;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition41;
+		}
+	}
+
+	/// <summary>
+	/// Mig29 levels follow the same scheme. Update finds this aircraft under the name
+	/// "Migg29(Clone)", so the spelling there has to match the spawned object.
+	/// </summary>
+	public virtual void Mig29HandlingLevels ()
+	{
+		if(Mig29HandlingLevel == 1) {
+			UpgradeHandlingCost = 135650;
+			HandlingUpgrade = 1.09f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			float halfScreen42 = Screen.width / 6.4f;
+			Rect barSize42 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize42 = halfScreen42;
+			barSize42.width = newBarSize42;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize42;
+			float lineDistance42 = Screen.width / 3.1168f;
+			Rect linePosition42 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos42 = lineDistance42;
+			linePosition42.x = linePos42;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition42;
+		}
+		if(Mig29HandlingLevel == 2) {
+			UpgradeHandlingCost = 265180;
+			HandlingUpgrade = 1.14f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			float halfScreen43 = Screen.width / 5.333f;
+			Rect barSize43 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize43 = halfScreen43;
+			barSize43.width = newBarSize43;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize43;
+			float lineDistance43 = Screen.width / 2.8402f;
+			Rect linePosition43 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos43 = lineDistance43;
+			linePosition43.x = linePos43;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition43;
+		}
+		if(Mig29HandlingLevel == 3) {
+			UpgradeHandlingCost = 549640;
+			HandlingUpgrade = 1.18f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			float halfScreen44 = Screen.width / 4.571f;
+			Rect barSize44 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize44 = halfScreen44;
+			barSize44.width = newBarSize44;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize44;
+			float lineDistance44 = Screen.width / 2.6086f;
+			Rect linePosition44 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos44 = lineDistance44;
+			linePosition44.x = linePos44;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition44;
+		}
+		if(Mig29HandlingLevel == 4) {
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.23f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			int halfScreen45 = Screen.width / 4;
+			Rect barSize45 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize45 = halfScreen45;
+			barSize45.width = newBarSize45;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize45;
+			float lineDistance45 = Screen.width / 2.6086f;
+			Rect linePosition45 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos45 = lineDistance45;
+			linePosition45.x = linePos45;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition45;
+		}
+	}
+
+	/// <summary>
+	/// V45 levels follow the same scheme. The values are identical to SpitFire and Apache.
+	/// </summary>
+	public virtual void V45HandlingLevels ()
+	{
+		if(V45HandlingLevel == 1) {
+			UpgradeHandlingCost = 165120;
+			HandlingUpgrade = 1.16f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			float halfScreen46 = Screen.width / 4.923f;
+			Rect barSize46 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize46 = halfScreen46;
+			barSize46.width = newBarSize46;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize46;
+			float lineDistance46 = Screen.width / 2.7195f;
+			Rect linePosition46 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos46 = lineDistance46;
+			linePosition46.x = linePos46;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition46;
+		}
+		if(V45HandlingLevel == 2) {
+			UpgradeHandlingCost = 276540;
+			HandlingUpgrade = 1.21f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			float halfScreen47 = Screen.width / 4.266f;
+			Rect barSize47 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize47 = halfScreen47;
+			barSize47.width = newBarSize47;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize47;
+			float lineDistance47 = Screen.width / 2.5065f;
+			Rect linePosition47 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos47 = lineDistance47;
+			linePosition47.x = linePos47;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition47;
+		}
+		if(V45HandlingLevel == 3) {
+			UpgradeHandlingCost = 523480;
+			HandlingUpgrade = 1.26f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			float halfScreen48 = Screen.width / 3.764f;
+			Rect barSize48 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize48 = halfScreen48;
+			barSize48.width = newBarSize48;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize48;
+			float lineDistance48 = Screen.width / 2.3244f;
+			Rect linePosition48 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos48 = lineDistance48;
+			linePosition48.x = linePos48;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition48;
+		}
+		if(V45HandlingLevel == 4) {
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.3f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			float halfScreen49 = Screen.width / 3.368f;
+			Rect barSize49 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize49 = halfScreen49;
+			barSize49.width = newBarSize49;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize49;
+			float lineDistance49 = Screen.width / 2.3244f;
+			Rect linePosition49 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos49 = lineDistance49;
+			linePosition49.x = linePos49;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition49;
+		}
+	}
+
+	/// <summary>
+	/// Drone levels follow the same scheme, with values identical to Harrier. Its max-level
+	/// multiplier of 1.33 is the highest here.
+	/// </summary>
+	public virtual void DroneHandlingLevels ()
+	{
+		if(DroneHandlingLevel == 1) {
+			UpgradeHandlingCost = 186450;
+			HandlingUpgrade = 1.18f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			float halfScreen50 = Screen.width / 4.571f;
+			Rect barSize50 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize50 = halfScreen50;
+			barSize50.width = newBarSize50;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize50;
+			float lineDistance50 = Screen.width / 2.6086f;
+			Rect linePosition50 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos50 = lineDistance50;
+			linePosition50.x = linePos50;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition50;
+		}
+		if(DroneHandlingLevel == 2) {
+			UpgradeHandlingCost = 254350;
+			HandlingUpgrade = 1.23f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			int halfScreen51 = Screen.width / 4;
+			Rect barSize51 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize51 = halfScreen51;
+			barSize51.width = newBarSize51;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize51;
+			float lineDistance51 = Screen.width / 2.412f;
+			Rect linePosition51 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos51 = lineDistance51;
+			linePosition51.x = linePos51;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition51;
+		}
+		if(DroneHandlingLevel == 3) {
+			UpgradeHandlingCost = 543560;
+			HandlingUpgrade = 1.28f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			float halfScreen52 = Screen.width / 3.555f;
+			Rect barSize52 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize52 = halfScreen52;
+			barSize52.width = newBarSize52;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize52;
+			float lineDistance52 = Screen.width / 2.2429f;
+			Rect linePosition52 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos52 = lineDistance52;
+			linePosition52.x = linePos52;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition52;
+		}
+		if(DroneHandlingLevel == 4) {
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.33f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			float halfScreen53 = Screen.width / 3.2f;
+			Rect barSize53 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize53 = halfScreen53;
+			barSize53.width = newBarSize53;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize53;
+			float lineDistance53 = Screen.width / 2.2429f;
+			Rect linePosition53 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos53 = lineDistance53;
+			linePosition53.x = linePos53;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition53;
+		}
+	}
+
+	/// <summary>
+	/// Destroyer levels follow the same scheme. Its prices differ slightly from P38, but its
+	/// multipliers and divisors are the same.
+	/// </summary>
+	public virtual void DestroyerHandlingLevels ()
+	{
+		if(DestroyerHandlingLevel == 1) {
+			UpgradeHandlingCost = 181060;
+			HandlingUpgrade = 1.14f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			float halfScreen54 = Screen.width / 5.333f;
+			Rect barSize54 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize54 = halfScreen54;
+			barSize54.width = newBarSize54;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize54;
+			float lineDistance54 = Screen.width / 2.8402f;
+			Rect linePosition54 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos54 = lineDistance54;
+			linePosition54.x = linePos54;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition54;
+		}
+		if(DestroyerHandlingLevel == 2) {
+			UpgradeHandlingCost = 272530;
+			HandlingUpgrade = 1.18f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			float halfScreen55 = Screen.width / 4.571f;
+			Rect barSize55 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize55 = halfScreen55;
+			barSize55.width = newBarSize55;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize55;
+			float lineDistance55 = Screen.width / 2.6086f;
+			Rect linePosition55 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos55 = lineDistance55;
+			linePosition55.x = linePos55;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition55;
+		}
+		if(DestroyerHandlingLevel == 3) {
+			UpgradeHandlingCost = 536500;
+			HandlingUpgrade = 1.23f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			int halfScreen56 = Screen.width / 4;
+			Rect barSize56 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize56 = halfScreen56;
+			barSize56.width = newBarSize56;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize56;
+			float lineDistance56 = Screen.width / 2.412f;
+			Rect linePosition56 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos56 = lineDistance56;
+			linePosition56.x = linePos56;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition56;
+		}
+		if(DestroyerHandlingLevel == 4) {
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.28f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			float halfScreen57 = Screen.width / 3.555f;
+			Rect barSize57 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize57 = halfScreen57;
+			barSize57.width = newBarSize57;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize57;
+			float lineDistance57 = Screen.width / 2.412f;
+			Rect linePosition57 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos57 = lineDistance57;
+			linePosition57.x = linePos57;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition57;
+		}
+	}
+
+	/// <summary>
+	/// BiPlane levels follow the same scheme, with the lowest level 1 price here (115450).
+	/// </summary>
+	public virtual void BiPlaneHandlingLevels ()
+	{
+		if(BiPlaneHandlingLevel == 1) {
+			UpgradeHandlingCost = 115450;
+			HandlingUpgrade = 1.09f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			float halfScreen58 = Screen.width / 6.4f;
+			Rect barSize58 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize58 = halfScreen58;
+			barSize58.width = newBarSize58;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize58;
+			float lineDistance58 = Screen.width / 3.1168f;
+			Rect linePosition58 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos58 = lineDistance58;
+			linePosition58.x = linePos58;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition58;
+		}
+		if(BiPlaneHandlingLevel == 2) {
+			UpgradeHandlingCost = 245150;
+			HandlingUpgrade = 1.14f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			float halfScreen59 = Screen.width / 5.333f;
+			Rect barSize59 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize59 = halfScreen59;
+			barSize59.width = newBarSize59;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize59;
+			float lineDistance59 = Screen.width / 2.8402f;
+			Rect linePosition59 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos59 = lineDistance59;
+			linePosition59.x = linePos59;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition59;
+		}
+		if(BiPlaneHandlingLevel == 3) {
+			UpgradeHandlingCost = 489150;
+			HandlingUpgrade = 1.18f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			float halfScreen60 = Screen.width / 4.571f;
+			Rect barSize60 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize60 = halfScreen60;
+			barSize60.width = newBarSize60;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize60;
+			float lineDistance60 = Screen.width / 2.6086f;
+			Rect linePosition60 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos60 = lineDistance60;
+			linePosition60.x = linePos60;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition60;
+		}
+		if(BiPlaneHandlingLevel == 4) {
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.23f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			int halfScreen61 = Screen.width / 4;
+			Rect barSize61 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize61 = halfScreen61;
+			barSize61.width = newBarSize61;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize61;
+			float lineDistance61 = Screen.width / 2.6086f;
+			Rect linePosition61 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos61 = lineDistance61;
+			linePosition61.x = linePos61;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition61;
+		}
+	}
+
+	/// <summary>
+	/// Apache levels follow the same scheme, with values identical to SpitFire and V45.
+	/// </summary>
+	public virtual void ApacheHandlingLevels ()
+	{
+		if(ApacheHandlingLevel == 1) {
+			UpgradeHandlingCost = 165120;
+			HandlingUpgrade = 1.16f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
+			float halfScreen62 = Screen.width / 4.923f;
+			Rect barSize62 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize62 = halfScreen62;
+			barSize62.width = newBarSize62;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize62;
+			float lineDistance62 = Screen.width / 2.7195f;
+			Rect linePosition62 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos62 = lineDistance62;
+			linePosition62.x = linePos62;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition62;
+		}
+		if(ApacheHandlingLevel == 2) {
+			UpgradeHandlingCost = 276540;
+			HandlingUpgrade = 1.21f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			float halfScreen63 = Screen.width / 4.266f;
+			Rect barSize63 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize63 = halfScreen63;
+			barSize63.width = newBarSize63;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize63;
+			float lineDistance63 = Screen.width / 2.5065f;
+			Rect linePosition63 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos63 = lineDistance63;
+			linePosition63.x = linePos63;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition63;
+		}
+		if(ApacheHandlingLevel == 3) {
+			UpgradeHandlingCost = 523480;
+			HandlingUpgrade = 1.26f;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			float halfScreen64 = Screen.width / 3.764f;
+			Rect barSize64 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize64 = halfScreen64;
+			barSize64.width = newBarSize64;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize64;
+			float lineDistance64 = Screen.width / 2.3244f;
+			Rect linePosition64 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos64 = lineDistance64;
+			linePosition64.x = linePos64;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition64;
+		}
+		if(ApacheHandlingLevel == 4) {
+			UpgradeHandlingCost = 0;
+			HandlingUpgrade = 1.3f;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			float halfScreen65 = Screen.width / 3.368f;
+			Rect barSize65 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
+			float newBarSize65 = halfScreen65;
+			barSize65.width = newBarSize65;
+			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize65;
+			float lineDistance65 = Screen.width / 2.3244f;
+			Rect linePosition65 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
+			float linePos65 = lineDistance65;
+			linePosition65.x = linePos65;
+			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition65;
+		}
+	}
+
+	/// <summary>
+	/// Plays the purchase sound before any level check, so it also plays when the level is already
+	/// 4. At level 4 no block matches, so nothing changes and nothing is charged. Callers have
+	/// already checked that TotalEarnings covers UpgradeHandlingCost.
+	/// </summary>
+	public virtual void UpgradeSpitFire ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		// The checks run from level 3 down to level 1 so that each purchase raises the level by
+		// exactly one. In ascending order, the block for level 1 would set level 2, the level 2
+		// block would then match, and so on, taking the aircraft to level 4 and charging
+		// UpgradeHandlingCost three times in one click. Every Upgrade method below keeps this
+		// order.
+		if(SpitFireHandlingLevel == 3) {
+			SpitFireHandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			// UpgradeHandlingCost is the price for the level being left, set by
+			// SpitFireHandlingLevels on the last Update. This block charges the level 3 price of
+			// 523480. The display switches to level 4 values and cost 0 only on the next frame.
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(SpitFireHandlingLevel == 2) {
+			SpitFireHandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(SpitFireHandlingLevel == 1) {
+			SpitFireHandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Same descending order as UpgradeSpitFire, so a single call advances exactly one level and
+	/// charges once.
+	/// </summary>
+	public virtual void UpgradeP38 ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		if(P38HandlingLevel == 3) {
+			P38HandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(P38HandlingLevel == 2) {
+			P38HandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(P38HandlingLevel == 1) {
+			P38HandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Same descending order, so a single call advances exactly one level and charges once.
+	/// </summary>
+	public virtual void UpgradeA10 ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		if(A10HandlingLevel == 3) {
+			A10HandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(A10HandlingLevel == 2) {
+			A10HandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(A10HandlingLevel == 1) {
+			A10HandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Same descending order, so a single call advances exactly one level and charges once.
+	/// </summary>
+	public virtual void UpgradeHarrier ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		if(HarrierHandlingLevel == 3) {
+			HarrierHandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(HarrierHandlingLevel == 2) {
+			HarrierHandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(HarrierHandlingLevel == 1) {
+			HarrierHandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Same descending order, so a single call advances exactly one level and charges once.
+	/// </summary>
+	public virtual void UpgradeF14 ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		if(F14HandlingLevel == 3) {
+			F14HandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(F14HandlingLevel == 2) {
+			F14HandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(F14HandlingLevel == 1) {
+			F14HandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Same descending order, so a single call advances exactly one level and charges once.
+	/// </summary>
+	public virtual void UpgradeF16 ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		if(F16HandlingLevel == 3) {
+			F16HandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(F16HandlingLevel == 2) {
+			F16HandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(F16HandlingLevel == 1) {
+			F16HandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Same descending order, so a single call advances exactly one level and charges once.
+	/// </summary>
+	public virtual void UpgradeF22 ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		if(F22HandlingLevel == 3) {
+			F22HandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(F22HandlingLevel == 2) {
+			F22HandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(F22HandlingLevel == 1) {
+			F22HandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Same descending order, so a single call advances exactly one level and charges once.
+	/// </summary>
+	public virtual void UpgradeS37 ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		if(S37HandlingLevel == 3) {
+			S37HandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(S37HandlingLevel == 2) {
+			S37HandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(S37HandlingLevel == 1) {
+			S37HandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Same descending order, so a single call advances exactly one level and charges once.
+	/// </summary>
+	public virtual void UpgradeStealthFighter ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		if(StealthFighterHandlingLevel == 3) {
+			StealthFighterHandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(StealthFighterHandlingLevel == 2) {
+			StealthFighterHandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(StealthFighterHandlingLevel == 1) {
+			StealthFighterHandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Same descending order, so a single call advances exactly one level and charges once.
+	/// </summary>
+	public virtual void UpgradeK57 ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		if(K57HandlingLevel == 3) {
+			K57HandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(K57HandlingLevel == 2) {
+			K57HandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(K57HandlingLevel == 1) {
+			K57HandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Same descending order, so a single call advances exactly one level and charges once.
+	/// </summary>
+	public virtual void UpgradeMig29 ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		if(Mig29HandlingLevel == 3) {
+			Mig29HandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(Mig29HandlingLevel == 2) {
+			Mig29HandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(Mig29HandlingLevel == 1) {
+			Mig29HandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Same descending order, so a single call advances exactly one level and charges once.
+	/// </summary>
+	public virtual void UpgradeV45 ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		if(V45HandlingLevel == 3) {
+			V45HandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(V45HandlingLevel == 2) {
+			V45HandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(V45HandlingLevel == 1) {
+			V45HandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Same descending order, so a single call advances exactly one level and charges once.
+	/// </summary>
+	public virtual void UpgradeDrone ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		if(DroneHandlingLevel == 3) {
+			DroneHandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(DroneHandlingLevel == 2) {
+			DroneHandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(DroneHandlingLevel == 1) {
+			DroneHandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Same descending order, so a single call advances exactly one level and charges once.
+	/// </summary>
+	public virtual void UpgradeDestroyer ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		if(DestroyerHandlingLevel == 3) {
+			DestroyerHandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(DestroyerHandlingLevel == 2) {
+			DestroyerHandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(DestroyerHandlingLevel == 1) {
+			DestroyerHandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Same descending order, so a single call advances exactly one level and charges once.
+	/// </summary>
+	public virtual void UpgradeBiPlane ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		if(BiPlaneHandlingLevel == 3) {
+			BiPlaneHandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(BiPlaneHandlingLevel == 2) {
+			BiPlaneHandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(BiPlaneHandlingLevel == 1) {
+			BiPlaneHandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Same descending order, so a single call advances exactly one level and charges once.
+	/// </summary>
+	public virtual void UpgradeApache ()
+	{
+		GameObject.Find("Buy").audio.Play();
+		if(ApacheHandlingLevel == 3) {
+			ApacheHandlingLevel = 4;
+			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(ApacheHandlingLevel == 2) {
+			ApacheHandlingLevel = 3;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+		if(ApacheHandlingLevel == 1) {
+			ApacheHandlingLevel = 2;
+			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
+			Earnings.TotalEarnings -= UpgradeHandlingCost;
+		}
+	}
+
+	/// <summary>
+	/// Runs as a coroutine so the short message can stay up for 1.5 seconds without blocking the
+	/// frame. With RemoveInApps set, it shows a timed box. Otherwise it opens a dialog offering to
+	/// buy money, which stays open until some other control closes it.
+	/// </summary>
+	public virtual IEnumerator BringTheMoney ()
+	{
+		if(Splash.RemoveInApps == true) {
+			GameObject.Find("AccessDenied").audio.Play();
+			GameObject.Find("BoxText").guiText.text = "Not enough money.";
+			GameObject.Find("Box").guiTexture.enabled = true;
+			GameObject.Find("BoxText").guiText.enabled = true;
+			GameObject.Find("DimBackGround").guiTexture.enabled = true;
+			// Box, text and dim background are hidden after the wait. If another message starts
+			// during these 1.5 seconds, this one still hides the shared Box when its own wait
+			// ends.
+			yield return new WaitForSeconds(1.5f);
+			GameObject.Find("Box").guiTexture.enabled = false;
+			GameObject.Find("BoxText").guiText.enabled = false;
+			GameObject.Find("DimBackGround").guiTexture.enabled = false;
+		} else {
+			GameObject.Find("AccessDenied").audio.Play();
+			GameObject.Find("UpgradeConfirmation").guiTexture.enabled = true;
+			GameObject.Find("UpgradeAircraft").guiText.text = "Not enough money";
+			GameObject.Find("UpgradeAircraft").guiText.enabled = true;
+			GameObject.Find("BuyUpgradeFor").guiText.text = "You don\'t have enough money \nto purchase this upgrade. \n\nWould you like to buy some?";
+			GameObject.Find("BuyUpgradeFor").guiText.enabled = true;
+			GameObject.Find("MoneyBuy").guiTexture.enabled = true;
+			GameObject.Find("Cancel").guiTexture.enabled = true;
+			GameObject.Find("DimBackGround").guiTexture.enabled = true;
+			// These calls require ConsoleControlsRef to have been found in Start.
+			ConsoleControlsRef.DimGui();
+			ConsoleControlsRef.DimComfirmation();
+			ConsoleControlsRef.SetStart();
+			// Half alpha dims the handling bar behind the dialog. Nothing in this script restores
+			// it, so whatever closes the dialog has to reset the alpha.
+			float alph = 0.5f;
+			Color col = GameObject.Find("HandlingBar").guiTexture.color;
+			col.a = alph;
+			GameObject.Find("HandlingBar").guiTexture.color = col;
+		}
+	}
+
+	/// <summary>
+	/// Shows the "locked" box for 1.5 seconds. It shares Box, BoxText and DimBackGround with
+	/// BringTheMoney, so overlapping messages hide each other's box when their timers end.
+	/// </summary>
+	public virtual IEnumerator PlaneIsLocked ()
+	{
+		GameObject.Find("BoxText").guiText.text = "This aircraft is locked.";
+		GameObject.Find("Box").guiTexture.enabled = true;
+		GameObject.Find("BoxText").guiText.enabled = true;
+		GameObject.Find("AccessDenied").audio.Play();
+		GameObject.Find("DimBackGround").guiTexture.enabled = true;
+		yield return new WaitForSeconds(1.5f);
+		GameObject.Find("Box").guiTexture.enabled = false;
+		GameObject.Find("BoxText").guiText.enabled = false;
+		GameObject.Find("DimBackGround").guiTexture.enabled = false;
+	}
+
+	/// <summary>
+	/// Hides the confirmation dialog together with the other shop buy buttons and cost text. It
+	/// runs at the start of each purchase so that a fresh message replaces any earlier dialog. It
+	/// does not restore the HandlingBar alpha set in BringTheMoney.
+	/// </summary>
+	public virtual void RemoveConfirmationScreen ()
+	{
+		GameObject.Find("UpgradeConfirmation").guiTexture.enabled = false;
+		GameObject.Find("AccelerationBuy").guiTexture.enabled = false;
+		GameObject.Find("BuyUpgradeFor").guiText.enabled = false;
+		GameObject.Find("Cancel").guiTexture.enabled = false;
+		GameObject.Find("DimBackGround").guiTexture.enabled = false;
+		GameObject.Find("HandlingBuy").guiTexture.enabled = false;
+		GameObject.Find("TopSpeedBuy").guiTexture.enabled = false;
+		GameObject.Find("UpgradeAircraft").guiText.enabled = false;
+		GameObject.Find("UpgradeCost").guiText.enabled = false;
+	}
+
+}

@@ -1,0 +1,463 @@
+using System;
+using UnityEngine;
+using InControl;
+
+[System.Serializable]
+public class ResultsConsoleControls : MonoBehaviour
+{
+	/// <summary>
+	/// Stick-navigation latch: a left-stick push past 0.5 moves the highlight once, then no further
+	/// stick move counts until the stick returns inside the 0.4 dead zone on both axes.
+	/// </summary>
+	bool OnlyOnce = true;
+	LevelProgressButton NextRef;
+	RetryButton RetryRef;
+	LikeButton LikeButtonRef;
+	Leaderboards LeaderboardsRef;
+	DailyPrize DailyPrizeClaimPrizeRef;
+	
+	public virtual void Awake()
+	{
+		// Each named object must exist with the listed component when Awake runs, otherwise Find
+		// or the cast fails here.
+		NextRef = (LevelProgressButton)GameObject.Find("Next").GetComponent(typeof(LevelProgressButton));
+		RetryRef = (RetryButton)GameObject.Find("Retry").GetComponent(typeof(RetryButton));
+		LikeButtonRef = (LikeButton)GameObject.Find("LikeButton").GetComponent(typeof(LikeButton));
+		LeaderboardsRef = (Leaderboards)GameObject.Find("Leaderboards").GetComponent(typeof(Leaderboards));
+		DailyPrizeClaimPrizeRef = (DailyPrize)GameObject.Find("DailyPrizeClaimPrize").GetComponent(typeof(DailyPrize));
+	}
+	
+	public virtual void Start()
+	{		
+		SetStartPosition();
+	}
+	
+	/// <summary>
+	/// Puts the initial highlight on Next. This relies on Next carrying the "UnselectedGui" tag, or
+	/// otherwise being at 0.5 already, because the loop only dims tagged objects.
+	/// </summary>
+	public virtual void SetStartPosition()
+	{
+		int i = 0;
+		// FindGameObjectsWithTag returns only active objects, so inactive buttons keep their own
+		// alpha.
+		GameObject[] array_0 = GameObject.FindGameObjectsWithTag("UnselectedGui");
+		for(int _len0 = array_0.Length; i < _len0; i++)
+		{
+			float _guiAlpha = 0.25f;
+			Color _guiColor = array_0[i].guiTexture.color;
+			_guiColor.a = _guiAlpha;
+			array_0[i].guiTexture.color = _guiColor;
+		}
+		
+		float guiAlpha = 0.5f;
+		Color guiColor = GameObject.Find("Next").guiTexture.color;
+		guiColor.a = guiAlpha;
+		GameObject.Find("Next").guiTexture.color = guiColor;
+	}
+	
+	public virtual void DimGui()
+	{
+		int i = 0;
+		GameObject[] array_1 = GameObject.FindGameObjectsWithTag("UnselectedGui");
+		for(int _len1 = array_1.Length; i < _len1; i++)
+		{
+			float _guiAlpha = 0.25f;
+			Color _guiColor = array_1[i].guiTexture.color;
+			_guiColor.a = _guiAlpha;
+			array_1[i].guiTexture.color = _guiColor;
+		}
+	}
+	
+	public virtual void ScrollMenuDown()
+	{
+		bool tmpBool = true;
+		// The highlighted button is the one whose alpha is exactly 0.5; every other tagged button
+		// sits at 0.25. Any other alpha, even one close to 0.5, makes every branch miss, so the
+		// highlight stays put.
+		if(GameObject.Find("Leaderboards").guiTexture.color.a == 0.5f)
+		{
+			// DimGui runs before each highlight so exactly one button is left at 0.5. Skipping it
+			// would leave two buttons matching, and the first match in the if-chain would win.
+			DimGui();
+			float guiAlpha = 0.5f;
+			Color guiColor = GameObject.Find("Next").guiTexture.color;
+			guiColor.a = guiAlpha;
+			GameObject.Find("Next").guiTexture.color = guiColor;						
+		}
+		else if(GameObject.Find("Achievements").guiTexture.color.a == 0.5f)
+		{
+			if(GameObject.Find("LikeButton").guiTexture.enabled == tmpBool)
+			{
+				DimGui();
+				float guiAlpha = 0.5f;
+				Color guiColor = GameObject.Find("LikeButton").guiTexture.color;
+				guiColor.a = guiAlpha;
+				GameObject.Find("LikeButton").guiTexture.color = guiColor;
+			}
+			else if(GameObject.Find("Retry").guiTexture.enabled == tmpBool)
+			{
+				DimGui();
+				float guiAlpha = 0.5f;
+				Color guiColor = GameObject.Find("Retry").guiTexture.color;
+				guiColor.a = guiAlpha;
+				GameObject.Find("Retry").guiTexture.color = guiColor;
+			}
+			else
+			{
+				DimGui();
+				float guiAlpha = 0.5f;
+				Color guiColor = GameObject.Find("Next").guiTexture.color;
+				guiColor.a = guiAlpha;
+				GameObject.Find("Next").guiTexture.color = guiColor;				
+			}
+		}
+	}
+	
+	public virtual void ScrollMenuUp()
+	{
+		bool tmpBool = true;
+		// Up only leaves the bottom row when game services are on, so without them the top buttons
+		// are never reached by moving up.
+		if(GameObject.Find("Retry").guiTexture.color.a == 0.5f && Splash.IsGameServices == tmpBool)
+		{
+			DimGui();
+			float guiAlpha = 0.5f;
+			Color guiColor = GameObject.Find("Achievements").guiTexture.color;
+			guiColor.a = guiAlpha;
+			GameObject.Find("Achievements").guiTexture.color = guiColor;			
+		}
+		else if(GameObject.Find("Next").guiTexture.color.a == 0.5f && Splash.IsGameServices == tmpBool)
+		{
+			DimGui();
+			float guiAlpha = 0.5f;
+			Color guiColor = GameObject.Find("Leaderboards").guiTexture.color;
+			guiColor.a = guiAlpha;
+			GameObject.Find("Leaderboards").guiTexture.color = guiColor;	
+		}
+		else if(GameObject.Find("LikeButton").guiTexture.color.a == 0.5f && Splash.IsGameServices == tmpBool)
+		{
+			DimGui();
+			float guiAlpha = 0.5f;
+			Color guiColor = GameObject.Find("Achievements").guiTexture.color;
+			guiColor.a = guiAlpha;
+			GameObject.Find("Achievements").guiTexture.color = guiColor;	
+		}
+		else if(GameObject.Find("Achievements").guiTexture.color.a == 0.5f)
+		{
+			DimGui();
+			float guiAlpha = 0.5f;
+			Color guiColor = GameObject.Find("Leaderboards").guiTexture.color;
+			guiColor.a = guiAlpha;
+			GameObject.Find("Leaderboards").guiTexture.color = guiColor;	
+		}			
+	}
+	
+	public virtual void ScrollMenuLeft()
+	{
+		bool tmpBool = true;
+		if(GameObject.Find("Next").guiTexture.color.a == 0.5f)
+		{
+			if(GameObject.Find("Retry").guiTexture.enabled == tmpBool)
+			{
+				DimGui();
+				float guiAlpha = 0.5f;
+				Color guiColor = GameObject.Find("Retry").guiTexture.color;
+				guiColor.a = guiAlpha;
+				GameObject.Find("Retry").guiTexture.color = guiColor;
+			}
+			else
+			{
+				if(GameObject.Find("LikeButton").guiTexture.enabled == tmpBool)
+				{
+					DimGui();
+					float guiAlpha = 0.5f;
+					Color guiColor = GameObject.Find("LikeButton").guiTexture.color;
+					guiColor.a = guiAlpha;
+					GameObject.Find("LikeButton").guiTexture.color = guiColor;	
+				}
+				// Not an else: when LikeButton is enabled and game services are on, both blocks
+				// run, and Achievements ends up highlighted because its DimGui clears the
+				// LikeButton highlight.
+				if(Splash.IsGameServices == tmpBool)
+				{
+					DimGui();
+					float guiAlpha = 0.5f;
+					Color guiColor = GameObject.Find("Achievements").guiTexture.color;
+					guiColor.a = guiAlpha;
+					GameObject.Find("Achievements").guiTexture.color = guiColor;	
+				}
+			}	
+		}
+		else if(GameObject.Find("Leaderboards").guiTexture.color.a == 0.5f)
+		{
+			DimGui();
+			float guiAlpha = 0.5f;
+			Color guiColor = GameObject.Find("Achievements").guiTexture.color;
+			guiColor.a = guiAlpha;
+			GameObject.Find("Achievements").guiTexture.color = guiColor;	
+		}
+		else if(GameObject.Find("Retry").guiTexture.color.a == 0.5f && Splash.IsFacebookAvailable == tmpBool)
+		{
+			if(GameObject.Find("LikeButton").guiTexture.enabled == tmpBool)
+			{
+				DimGui();
+				float guiAlpha = 0.5f;
+				Color guiColor = GameObject.Find("LikeButton").guiTexture.color;
+				guiColor.a = guiAlpha;
+				GameObject.Find("LikeButton").guiTexture.color = guiColor;
+			}
+			else
+			{
+				DimGui();
+				float guiAlpha = 0.5f;
+				Color guiColor = GameObject.Find("Achievements").guiTexture.color;
+				guiColor.a = guiAlpha;
+				GameObject.Find("Achievements").guiTexture.color = guiColor;
+			}
+		}		
+	}
+	
+	public virtual void ScrollMenuRight()
+	{
+		bool tmpBool = true;
+		if(GameObject.Find("LikeButton").guiTexture.color.a == 0.5f)
+		{
+			if(GameObject.Find("Retry").guiTexture.enabled == tmpBool)
+			{
+				DimGui();
+				float guiAlpha = 0.5f;
+				Color guiColor = GameObject.Find("Retry").guiTexture.color;
+				guiColor.a = guiAlpha;
+				GameObject.Find("Retry").guiTexture.color = guiColor;
+			}
+			else
+			{
+				DimGui();
+				float guiAlpha = 0.5f;
+				Color guiColor = GameObject.Find("Next").guiTexture.color;
+				guiColor.a = guiAlpha;
+				GameObject.Find("Next").guiTexture.color = guiColor;
+			}	
+		}
+		else if(GameObject.Find("Retry").guiTexture.color.a == 0.5f)
+		{
+			DimGui();
+			float guiAlpha = 0.5f;
+			Color guiColor = GameObject.Find("Next").guiTexture.color;
+			guiColor.a = guiAlpha;
+			GameObject.Find("Next").guiTexture.color = guiColor;
+		}
+		else if(GameObject.Find("Achievements").guiTexture.color.a == 0.5f)
+		{
+			DimGui();
+			float guiAlpha = 0.5f;
+			Color guiColor = GameObject.Find("Leaderboards").guiTexture.color;
+			guiColor.a = guiAlpha;
+			GameObject.Find("Leaderboards").guiTexture.color = guiColor;	
+		}
+	}
+	
+	public virtual void ActionButton()
+	{
+		bool tmpBool = true;
+		// A visible daily-prize prompt takes priority: confirm claims the prize whatever button is
+		// highlighted, and nothing else happens that press.
+		if(GameObject.Find("DailyPrizeClaimPrize").guiText.enabled == tmpBool)
+		{
+			DailyPrizeClaimPrizeRef.ThePrizeIsRight();
+		}
+		else if(GameObject.Find("Retry").guiTexture.color.a == 0.5f){
+			RetryRef.Retry();
+		}
+		else if(GameObject.Find("Next").guiTexture.color.a == 0.5f){
+			NextRef.Next();
+		}
+	}
+	
+	public virtual void BackButton()
+	{
+		bool tmpBool = true;
+		// Back goes on only while the Next button is shown, so Back and Escape do nothing while
+		// Next is hidden.
+		if(GameObject.Find("Next").guiTexture.enabled == tmpBool)
+		{
+			NextRef.Next();
+		}
+	}
+	
+	public virtual void Update()
+	{
+		bool tmpBool = true;
+		
+		// Joystick button 7 goes on unconditionally, without checking whether Next is enabled.
+		if(Input.GetKeyDown(KeyCode.Joystick1Button7))
+		{
+			NextRef.Next();
+		}
+		
+		var inputDevice = InputManager.ActiveDevice;
+		
+		if (inputDevice.Action1.WasPressed)
+		{
+			ActionButton();
+	    	print("X");
+	    }
+		
+		if (inputDevice.Action2.WasPressed || Input.GetKeyDown(KeyCode.Escape))
+		{
+			BackButton();
+	    	print("Circle");
+	    }
+		
+		if (inputDevice.Action3.WasPressed)
+		{
+	    	print("Square");
+	    }
+		
+		if (inputDevice.Action4.WasPressed)
+		{
+	    	print("Triangle");
+	    }
+		
+		if (inputDevice.LeftBumper.WasPressed)
+		{
+	    	print("L1");
+	    }
+		
+		if (inputDevice.LeftTrigger.WasPressed)
+		{
+	    	print("L2");
+	    }
+		
+		if (inputDevice.RightBumper.WasPressed)
+		{
+	    	print("R1");
+	    }
+		
+		if (inputDevice.RightTrigger.WasPressed)
+		{
+	    	print("R2");
+	    }
+		
+		if (inputDevice.DPadUp.WasPressed)
+		{
+			ScrollMenuUp();
+	    	print("DPadUp");
+	    }
+		
+		if (inputDevice.DPadDown.WasPressed)
+		{
+			ScrollMenuDown();
+	    	print("DPadDown");
+	    }
+		
+		if (inputDevice.DPadLeft.WasPressed)
+		{
+			ScrollMenuLeft();
+	    	print("DPadLeft");
+	    }
+		
+		if (inputDevice.DPadRight.WasPressed)
+		{
+			ScrollMenuRight();
+	    	print("DPadRight");
+	    }
+		
+		// The outer sign check is covered by the inner threshold; only values beyond ±0.5 move the
+		// highlight.
+		if(inputDevice.LeftStickX.Value >0)
+		{
+			if(inputDevice.LeftStickX.Value >0.5f)
+			{
+				if(OnlyOnce == tmpBool)
+				{
+					OnlyOnce = false;
+					ScrollMenuRight();
+	    			print("LRight");
+	    		}
+	    	}
+	    }
+		
+		if(inputDevice.LeftStickX.Value <0)
+		{
+			if(inputDevice.LeftStickX.Value <-0.5f)
+			{
+				if(OnlyOnce == tmpBool)
+				{
+					OnlyOnce = false;
+					ScrollMenuLeft();
+	    			print("LLeft");
+	    		}
+	    	}
+	    }
+		
+		if(inputDevice.LeftStickY.Value >0)
+		{
+			if(inputDevice.LeftStickY.Value >0.5f)
+			{
+				if(OnlyOnce == tmpBool)
+				{
+					OnlyOnce = false;
+					ScrollMenuUp();
+	    			print("LUp");
+					
+	    		}
+	    	}
+	    }
+		
+		if(inputDevice.LeftStickY.Value <0)
+		{
+			if(inputDevice.LeftStickY.Value <-0.5f)
+			{
+				if(OnlyOnce == tmpBool)
+				{
+					OnlyOnce = false;
+					ScrollMenuDown();
+	    			print("LDown");
+	    		}
+	    	}
+	    }
+		
+		if (inputDevice.LeftStickButton)
+		{
+	    	print("L3");
+	    }
+		
+		// Resets the stick latch only when both axes are within ±0.4. The gap between 0.4 and 0.5
+		// keeps a stick resting near the threshold from firing repeated moves.
+		if(inputDevice.LeftStickX.Value > -0.4f && inputDevice.LeftStickX.Value < 0.4f && inputDevice.LeftStickY.Value > -0.4f && inputDevice.LeftStickY.Value < 0.4f)
+		{
+			OnlyOnce = true;
+		}
+		
+		if(inputDevice.RightStickX.Value >0)
+		{
+			print("RRight");
+		}
+		
+		if(inputDevice.RightStickX.Value <0)
+		{
+			print("RLeft");
+		}
+		
+		if(inputDevice.RightStickY.Value >0)
+		{
+			print("RUp");
+		}
+		
+		if(inputDevice.RightStickY.Value <0)
+		{
+			print("RDown");
+		}
+		
+		if (inputDevice.RightStickButton)
+		{
+	    	print("R3");
+	    }
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

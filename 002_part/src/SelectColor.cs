@@ -1,0 +1,81 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SelectColor : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        // Puts the marker back over the saved paint when the screen loads; an empty or unknown
+        // value leaves it where it is.
+        if (PlaneTexture.SelectedColor == "Army")
+        {
+            var posX = 0.559f;
+            var position = GameObject.Find("ColorSelected").transform.position;
+            position.x = posX;
+            GameObject.Find("ColorSelected").transform.position = position;
+        }
+        if (PlaneTexture.SelectedColor == "Black")
+        {
+            var posX = 0.5f;
+            var position = GameObject.Find("ColorSelected").transform.position;
+            position.x = posX;
+            GameObject.Find("ColorSelected").transform.position = position;
+        }
+        if (PlaneTexture.SelectedColor == "Grey")
+        {
+            var posX = 0.442f;
+            var position = GameObject.Find("ColorSelected").transform.position;
+            position.x = posX;
+            GameObject.Find("ColorSelected").transform.position = position;
+        }
+    }
+
+    public virtual void OnMouseDown()
+    {
+        PlaneTexture planeTexture = null;
+        planeTexture = ((PlaneTexture) (GameObject.FindWithTag("ThePlayer").GetComponent(typeof(PlaneTexture))));
+        // Matching on the object's name means the swatches must be named exactly "Army", "Black"
+        // and "Grey".
+        if ((base.gameObject.name == "Army"))
+        {
+            ArmyColor();
+        }
+        if ((base.gameObject.name == "Black"))
+        {
+            BlackColor();
+        }
+        if ((base.gameObject.name == "Grey"))
+        {
+            GreyColor();
+        }
+    }
+    /// <summary>
+    /// Marker x positions must stay equal to those used by RightArrow.SetColor for the same paints.
+    /// </summary>
+    public virtual void ArmyColor()
+    {
+        var posX = 0.559f;
+        var position = GameObject.Find("ColorSelected").transform.position;
+        position.x = posX;
+        GameObject.Find("ColorSelected").transform.position = position;
+        PlaneTexture.SelectedColor = "Army";
+    }
+
+    public virtual void BlackColor()
+    {
+        var posX = 0.5f;
+        var position = GameObject.Find("ColorSelected").transform.position;
+        position.x = posX;
+        GameObject.Find("ColorSelected").transform.position = position;
+        PlaneTexture.SelectedColor = "Black";
+    }
+
+    public virtual void GreyColor()
+    {
+        var posX = 0.442f;
+        var position = GameObject.Find("ColorSelected").transform.position;
+        position.x = posX;
+        GameObject.Find("ColorSelected").transform.position = position;
+        PlaneTexture.SelectedColor = "Grey";
+    }
+}
