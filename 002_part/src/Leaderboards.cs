@@ -3,9 +3,14 @@ using UnityEngine;
  
 
 /// <summary>
-/// Empty component with no behaviour of its own.
+/// Shows the game services' leaderboards.
 /// </summary>
 public class Leaderboards : MonoBehaviour {
  
 	public virtual void Main(){}
+
+	//Ask the game services to show the leaderboards
+	public virtual void OpenLeaderboards() {
+		Social.ShowLeaderboardUI();
+	}
 }

@@ -1,9 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// Empty component with no behaviour of its own.
+/// Opens the game's Facebook page.
 /// </summary>
 public class LikeButton : MonoBehaviour {
 
 	public virtual void Main(){}
+
+	//Open the game's Facebook page
+	public virtual void OpenFaceBook() {
+		Application.OpenURL("http://www.facebook.com/deltastrike.example");
+	}
 }
