@@ -13,10 +13,10 @@ public class Earnings : MonoBehaviour
 	{
 		if(MissionEarnings > 0)
 		{
-			// The counter moves 1111 per frame, so it usually overshoots below zero. The next
-			// block clamps it back to 0.
+			// The counter moves 1111 per frame, so it usually overshoots below zero; the total
+			// takes only what was left, and the next block clamps the counter back to 0.
 			MissionEarnings -= 1111;
-			TotalEarnings += 1111;
+			TotalEarnings += MissionEarnings < 0 ? 1111 + MissionEarnings : 1111;
 			
 			if(GameObject.Find ("Scoreboard").audio.isPlaying == false)
 			GameObject.Find ("Scoreboard").audio.Play();

@@ -176,10 +176,7 @@ public class ResultsConsoleControls : MonoBehaviour
 					guiColor.a = guiAlpha;
 					GameObject.Find("LikeButton").guiTexture.color = guiColor;	
 				}
-				// Not an else: when LikeButton is enabled and game services are on, both blocks
-				// run, and Achievements ends up highlighted because its DimGui clears the
-				// LikeButton highlight.
-				if(Splash.IsGameServices == tmpBool)
+				else if(Splash.IsGameServices == tmpBool)
 				{
 					DimGui();
 					float guiAlpha = 0.5f;
