@@ -39,7 +39,7 @@ namespace Game.Tests
 			Click("GatlingGunBar");
 			Assert.True(Shown("UpgradeConfirmation").enabled);
 			Assert.Equal("Upgrade Fire Rate!", Label("UpgradeMissile").text);
-			Assert.Equal("$155,000", Label("UpgradeCost").text);
+			Assert.Equal("$" + 155000.ToString("N0"), Label("UpgradeCost").text);
 			Click("GatlingGunBuy");
 			Host.Step();
 
@@ -60,7 +60,7 @@ namespace Game.Tests
 			Assert.Equal("Max Capacity  X10", Label("MaxCapacity").text);
 
 			Click("MissileBar");
-			Assert.Equal("$750,250", Label("UpgradeCost").text);
+			Assert.Equal("$" + 750250.ToString("N0"), Label("UpgradeCost").text);
 			Click("MissileBuy");
 			Host.Step();
 			Assert.Equal(249750, Earnings.TotalEarnings);
@@ -284,6 +284,10 @@ namespace Game.Tests
 			Assert.Equal(0.25f, Alpha("MissileBar"));
 			Press(pad.Action1);
 			Assert.True(Shown("UpgradeConfirmation").enabled);
+			Press(pad.Action2);
+			Assert.False(Shown("UpgradeConfirmation").enabled);
+			Press(pad.Action1);
+			Assert.Equal(0.5f, Alpha("GatlingGunBuy"));
 			Press(pad.Action1);
 			Assert.Equal(2, GatlingGunBuy.GatlingGunLevel);
 			Assert.Equal(45000, Earnings.TotalEarnings);
