@@ -224,6 +224,7 @@ namespace Game.Tests
 			Open(4);
 			Splash.RemoveInApps = true;
 
+			// The screen opens on Half Flip (pad highlight), so this click already spends.
 			Click("HalfFlipFrame");
 
 			Assert.Equal("Not enough Skill Points.", Label("BoxText").text);
