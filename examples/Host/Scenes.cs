@@ -42,7 +42,8 @@ namespace DeltaStrikeHost
 			go.AddComponent<StopLoadingIndicator>();
 		}
 
-		// Level 1: the title screen.
+		// Level 1: the title screen. The pad highlight starts on the play button: Start and Continue
+		// at alpha 0.5, the other buttons dimmed to 0.25, as MainMenuConsoleControls reads them.
 		public static void Title()
 		{
 			Gui("Start", "UnselectedGui", null, typeof(StartGame));
@@ -60,6 +61,8 @@ namespace DeltaStrikeHost
 			var back = new GameObject("AndroidBackKey");
 			back.AddComponent<AndroidBackKey>();
 			back.AddComponent<InstantiateSFX>().Musik = AudioPrefab("MenuSFX");
+			foreach (GameObject button in GameObject.FindGameObjectsWithTag("UnselectedGui"))
+				button.guiTexture.color = new Color(0.5f, 0.5f, 0.5f, button.name == "Start" || button.name == "Continue" ? 0.5f : 0.25f);
 		}
 	}
 }

@@ -71,6 +71,9 @@ namespace UnityEngine
 		public static IList<string> LeaderboardRequests { get { return Social.requests; } }
 		public static IList<Exception> Errors { get { return Engine.errors; } }
 
+		// How many coroutines the behaviour has running (neither finished nor stopped).
+		public static int Coroutines(MonoBehaviour owner) { return Engine.coroutines.FindAll(c => ReferenceEquals(c.owner, owner) && !c.done).Count; }
+
 		// Everything back to a new engine: no objects, level 0, time 0, no input, empty pools,
 		// an unpaid store; PlayerPrefs are read again from their file on the next use.
 		public static void Reset()
