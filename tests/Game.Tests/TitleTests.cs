@@ -177,8 +177,11 @@ namespace Game.Tests
 			Assert.Equal("Start,Continue", Lit());
 
 			Press(Pad.DPadRight);
-			Press(Pad.DPadDown);
+			Host.Control(Pad.DPadDown, 1);
+			Host.Run(3);
 			Assert.Equal("AboutButton", Lit());
+			Host.Control(Pad.DPadDown, 0);
+			Host.Step();
 			Press(Pad.DPadDown);
 			Assert.Equal("Sound", Lit());
 			Press(Pad.Action1);
