@@ -92,6 +92,7 @@ namespace UnityEngine.PSM.Services
 
 		void Request(Action done)
 		{
+			Due();
 			if (state == CommonDialogState.RUNNING) throw new InvalidOperationException("a request is running");
 			state = CommonDialogState.RUNNING;
 			requestFrame = Engine.frame;
