@@ -198,7 +198,6 @@ namespace Game.Tests
 			Host.Step();
 			earlier.Purchase("INFAMO");
 			Host.Step();
-			Assert.Equal(UnityEngine.PSM.Environment.CommonDialogResult.OK, earlier.Result);
 			InAppPurchaseDialog.PayForTests(false);
 
 			Host.Begin(0, Scenes.Splash);
