@@ -194,10 +194,11 @@ namespace Game.Tests
 			// PlayerPrefs nothing.
 			InAppPurchaseDialog.PayForTests(true);
 			var earlier = new InAppPurchaseDialog();
-			earlier.Purchase("APACHE");
-			Host.Step();
-			earlier.Purchase("INFAMO");
-			Host.Step();
+			foreach (string label in new[] { "APACHE", "INFAMO" })
+			{
+				earlier.Purchase(label);
+				while (earlier.State == UnityEngine.PSM.Environment.CommonDialogState.RUNNING) Host.Step();
+			}
 			InAppPurchaseDialog.PayForTests(false);
 
 			Host.Begin(0, Scenes.Splash);
