@@ -216,6 +216,7 @@ namespace UnityEngine
 			foreach (string message in new[] { "LateUpdate", "OnGUI" })
 				foreach (MonoBehaviour mb in Behaviours())
 					if (mb.started && Live(mb)) Call(mb, message, null);
+			FlushDestroys(); // destroyed before the frame is drawn, so before WaitForEndOfFrame
 			RunCoroutines(true);
 			FlushDestroys();
 			if (pendingLevel >= 0) LoadNow();
