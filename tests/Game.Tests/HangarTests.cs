@@ -1,4 +1,6 @@
 using System;
+using DeltaStrikeHost;
+using InControl;
 using UnityEngine;
 using Xunit;
 
@@ -11,6 +13,22 @@ namespace Game.Tests
 		static float Alpha(string name) { return GameObject.Find(name).guiTexture.color.a; }
 		static void Click(string name, string message = "OnMouseDown") { GameObject.Find(name).SendMessage(message); }
 		static string Money(int amount) { return "$" + amount.ToString("N0"); }
+
+		static void Press(InputControl control)
+		{
+			Host.Control(control, 1);
+			Host.Step();
+			Host.Control(control, 0);
+			Host.Step();
+		}
+
+		static void Press(KeyCode key)
+		{
+			Host.Key(key, true);
+			Host.Step();
+			Host.Key(key, false);
+			Host.Step();
+		}
 
 		static bool Shown(string name)
 		{
@@ -38,6 +56,283 @@ namespace Game.Tests
 			Assert.Equal("P38 - Lightning", Text("AirCraftsName"));
 			Assert.Equal("Army", PlaneTexture.SelectedColor);
 			Assert.Equal(0.559f, GameObject.Find("ColorSelected").transform.position.x);
+			Assert.Empty(Host.Errors);
+		}
+		[Theory]
+		[InlineData(true, 9, 10, "Migg29(Clone)")]
+		[InlineData(false, 14, 15, "Apache(Clone)")]
+		public void RightArrowStopsAtTheLastAircraftOnOffer(bool removeInApps, int from, int last, string shown)
+		{
+			Splash.RemoveInApps = removeInApps;
+			InstPlayer.SelectedPlane = from;
+			HangarScenes.Open();
+			for (int i = 0; i < 3; i++)
+			{
+				Click("RightArrow", "OnMouseUp");
+				Host.Step();
+			}
+
+			Assert.Equal(last, InstPlayer.SelectedPlane);
+			Assert.Equal(shown, Assert.Single(GameObject.FindGameObjectsWithTag("ThePlayer")).name);
+			Assert.Equal(0.25f, Alpha("RightArrow"));
+			Assert.Equal(!removeInApps, Shown("GetMore"));
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void SwatchPaintsTheAircraftOnShow()
+		{
+			HangarScenes.Open();
+			Assert.Equal("SpitFire Army", GameObject.Find("SpitFire(Clone)").renderer.material.mainTexture.name);
+
+			Click("Black");
+			Host.Step();
+
+			Assert.Equal("Black", PlaneTexture.SelectedColor);
+			Assert.Equal(0.5f, GameObject.Find("ColorSelected").transform.position.x);
+			Assert.Equal("SpitFire Black", GameObject.Find("SpitFire(Clone)").renderer.material.mainTexture.name);
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void BuyingTheShownAircraftTakesItsPriceAndUnlocksIt()
+		{
+			Earnings.TotalEarnings = 550000;
+			HangarScenes.Open();
+			Click("RightArrow", "OnMouseUp");
+			Host.Run(2);
+			Assert.Equal(Money(550000), Text("AirCraftsCost"));
+			Assert.True(Shown("Purchase"));
+
+			Click("Purchase");
+			Assert.Equal("Purchase aircraft!", Text("UpgradeAircraft"));
+			Assert.Equal(Money(550000), Text("UpgradeCost"));
+			Click("AirCraftBuy");
+			Host.Run(2);
+
+			Assert.Equal(0, Earnings.TotalEarnings);
+			Assert.False(LevelProgressButton.IsP38Locked);
+			Assert.Equal(Money(0), Text("Total"));
+			Assert.False(Shown("AirCraftsCost"));
+			Assert.False(Shown("Purchase"));
+			Assert.False(Shown("UpgradeConfirmation"));
+			Assert.Empty(Host.Errors);
+		}
+
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void TooLittleMoneyForTheAircraftIsRefused(bool removeInApps)
+		{
+			Splash.RemoveInApps = removeInApps;
+			Earnings.TotalEarnings = 549999;
+			HangarScenes.Open();
+			Click("RightArrow", "OnMouseUp");
+			Host.Run(2);
+			Click("Purchase");
+			Click("AirCraftBuy");
+
+			Assert.Equal(549999, Earnings.TotalEarnings);
+			Assert.True(LevelProgressButton.IsP38Locked);
+			if (removeInApps)
+			{
+				Assert.Equal("Not enough money.", Text("BoxText"));
+				Assert.True(Shown("Box"));
+				Host.RunFor(1.5f);
+				Assert.False(Shown("Box"));
+				Assert.False(Shown("DimBackGround"));
+			}
+			else
+			{
+				Assert.Equal("Not enough money", Text("UpgradeAircraft"));
+				Assert.True(Shown("MoneyBuy"));
+				Assert.Equal(0.5f, Alpha("MoneyBuy"));
+			}
+			Assert.Empty(Host.Errors);
+		}
+
+		[Theory]
+		[InlineData("TopSpeed", 125650, 245370, 1.111f)]
+		[InlineData("Acceleration", 132850, 240650, 1.28f)]
+		[InlineData("Handling", 165120, 276540, 1.21f)]
+		public void UpgradeBuysOneLevelForItsCost(string stat, int cost, int nextCost, float multiplier)
+		{
+			Earnings.TotalEarnings = 1000000;
+			HangarScenes.Open();
+			float bar = GameObject.Find(stat + "Bar").guiTexture.pixelInset.width;
+			Assert.Equal("Level 1", Text(stat + "Levels"));
+
+			Click(stat + "Bar");
+			Assert.True(Shown(stat + "Buy"));
+			Assert.Equal(Money(cost), Text("UpgradeCost"));
+			Click(stat + "Buy");
+			Host.Step();
+
+			Type buy = typeof(TopSpeedBuy).Assembly.GetType(stat + "Buy");
+			Assert.Equal(2, buy.GetField("SpitFire" + stat + "Level").GetValue(null));
+			Assert.Equal(multiplier, buy.GetField(stat + "Upgrade").GetValue(null));
+			Assert.Equal(1000000 - cost, Earnings.TotalEarnings);
+			Assert.Equal("Level 2", Text(stat + "Levels"));
+			Assert.Equal(Money(nextCost), Text(stat + "Cost"));
+			Assert.True(GameObject.Find(stat + "Bar").guiTexture.pixelInset.width > bar);
+			Assert.False(Shown("UpgradeConfirmation"));
+			Assert.Empty(Host.Errors);
+		}
+
+		[Theory]
+		[InlineData(1, 1000000, "This aircraft is locked.")]
+		[InlineData(0, 125649, "Not enough money.")]
+		public void RefusedUpgradeShowsWhyForOneAndAHalfSeconds(int plane, int money, string reason)
+		{
+			Splash.RemoveInApps = true;
+			InstPlayer.SelectedPlane = plane;
+			Earnings.TotalEarnings = money;
+			HangarScenes.Open();
+			Click("TopSpeedBar");
+			Click("TopSpeedBuy");
+
+			Assert.Equal(reason, Text("BoxText"));
+			Assert.True(Shown("Box"));
+			Assert.Equal(money, Earnings.TotalEarnings);
+			Assert.Equal("Level 1", Text("TopSpeedLevels"));
+			Host.RunFor(1.5f);
+			Assert.False(Shown("Box"));
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void MaxLevelEndsTheUpgrade()
+		{
+			TopSpeedBuy.SpitFireTopSpeedLevel = 3;
+			Earnings.TotalEarnings = 1000000;
+			HangarScenes.Open();
+			Click("TopSpeedBar");
+			Click("TopSpeedBuy");
+			Host.Step();
+
+			Assert.Equal(4, TopSpeedBuy.SpitFireTopSpeedLevel);
+			Assert.Equal(1000000 - 495650, Earnings.TotalEarnings);
+			Assert.Equal("Max Level", Text("TopSpeedLevels"));
+			Assert.Equal(Money(0), Text("TopSpeedCost"));
+			Assert.Equal(1.333f, TopSpeedBuy.TopSpeedUpgrade);
+
+			Click("TopSpeedBar");
+			Assert.False(Shown("UpgradeConfirmation"));
+			Click("TopSpeedBuy");
+			Assert.Equal(4, TopSpeedBuy.SpitFireTopSpeedLevel);
+			Assert.Equal(1000000 - 495650, Earnings.TotalEarnings);
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void CancelClosesThePanelAndTheMoneyOfferOpensTheStore()
+		{
+			HangarScenes.Open();
+			Click("TopSpeedBar");
+			Click("Cancel");
+			Assert.False(Shown("UpgradeConfirmation"));
+			Assert.False(Shown("TopSpeedBuy"));
+			Assert.False(Shown("DimBackGround"));
+
+			Click("TopSpeedBar");
+			Click("TopSpeedBuy");
+			Click("MoneyBuy");
+			Assert.False(Shown("UpgradeConfirmation"));
+			Assert.False(Shown("MoneyBuy"));
+			Assert.True(Shown("InAppsBox"));
+			Assert.True(Shown("10SP"));
+			Assert.Equal(0.5f, Alpha("1MDollars"));
+			Assert.Equal(0.25f, Alpha("10SP"));
+
+			Click("CloseCross");
+			Assert.False(Shown("InAppsBox"));
+			Assert.False(Shown("1MDollars"));
+
+			Assert.True(Shown("GetMore"));
+			Click("GetMore");
+			Assert.True(Shown("InAppsBox"));
+			Assert.True(Shown("CloseCross"));
+			Assert.Equal(0.5f, Alpha("GetMore"));
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void NextRefusesALockedAircraftAndTakesAnOwnedOneToTheWeapons()
+		{
+			Splash.IsDesktop = true;
+			InstPlayer.SelectedPlane = 1;
+			HangarScenes.Open();
+			Click("Next", "OnMouseUp");
+			Host.Step();
+
+			Assert.Equal(3, Application.loadedLevel);
+			Assert.Equal("This aircraft is locked.", Text("BoxText"));
+			Assert.True(Shown("Box"));
+			Host.RunFor(1.5f);
+			Assert.False(Shown("Box"));
+
+			Click("LeftArrow", "OnMouseUp");
+			Host.Step();
+			Assert.Empty(Host.Errors);
+			Click("Next", "OnMouseUp");
+			Host.Step();
+			Assert.Equal(12, Application.loadedLevel);
+		}
+
+		[Theory]
+		[InlineData(12, TouchPhase.Ended, 3)]
+		[InlineData(4, TouchPhase.Ended, 12)]
+		[InlineData(12, TouchPhase.Began, 12)]
+		public void BackGoesBackOnATouchEndedOverIt(int level, TouchPhase phase, int expected)
+		{
+			Splash.IsMobile = true;
+			Host.Level(3, HangarScenes.Hangar);
+			Host.Begin(level, () => Scenes.Gui("Back", "UnselectedGui", null, typeof(BackButton)).guiTexture.pixelInset = new Rect(0, 0, 100, 50));
+			Host.Step();
+
+			Click("Back", "OnMouseUp");
+			Host.Touches(new Touch { phase = phase, position = new Vector2(50, 25) });
+			Host.Step();
+
+			Assert.Equal(expected, Application.loadedLevel);
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void PadPicksBuysPaintsUpgradesAndBacksOut()
+		{
+			Earnings.TotalEarnings = 1000000;
+			HangarScenes.Open();
+			InputDevice pad = InputManager.ActiveDevice;
+
+			Press(pad.DPadRight);
+			Press(KeyCode.Joystick1Button7);
+			Assert.Equal("This aircraft is locked.", Text("BoxText"));
+			Host.RunFor(1.5f);
+			Press(pad.Action1);
+			Assert.Equal(0.5f, Alpha("AirCraftBuy"));
+			Press(pad.Action1);
+			Assert.False(LevelProgressButton.IsP38Locked);
+			Assert.Equal(450000, Earnings.TotalEarnings);
+
+			Press(pad.Action1);
+			Press(pad.DPadLeft);
+			Assert.Equal("Black", PlaneTexture.SelectedColor);
+			Press(pad.Action1);
+			Host.Control(pad.LeftStickY, -1);
+			Host.Run(2);
+			Host.Control(pad.LeftStickY, 0);
+			Host.Step();
+			Assert.Equal(0.5f, Alpha("AccelerationBar"));
+			Press(pad.Action1);
+			Press(pad.Action1);
+			Assert.Equal(2, AccelerationBuy.P38AccelerationLevel);
+			Assert.Equal(450000 - 126450, Earnings.TotalEarnings);
+
+			Press(KeyCode.Escape);
+			Assert.Equal(new[] { 0.5f, 0.5f }, new[] { Alpha("LeftArrow"), Alpha("RightArrow") });
+			Press(pad.Action2);
+			Assert.Equal(1, Application.loadedLevel);
 			Assert.Empty(Host.Errors);
 		}
 	}
