@@ -280,12 +280,13 @@ namespace Game.Tests
 		}
 
 		[Theory]
-		[InlineData(12, TouchPhase.Ended, 3)]
-		[InlineData(4, TouchPhase.Ended, 12)]
-		[InlineData(12, TouchPhase.Began, 12)]
-		public void BackGoesBackOnATouchEndedOverIt(int level, TouchPhase phase, int expected)
+		[InlineData(true, 12, TouchPhase.Ended, 3)]
+		[InlineData(false, 4, TouchPhase.Began, 12)]
+		[InlineData(true, 12, TouchPhase.Began, 12)]
+		public void BackGoesBackOnATouchEndedOverItOrADesktopClick(bool mobile, int level, TouchPhase phase, int expected)
 		{
-			Splash.IsMobile = true;
+			Splash.IsMobile = mobile;
+			Splash.IsDesktop = !mobile;
 			Host.Level(3, HangarScenes.Hangar);
 			Host.Begin(level, () => Scenes.Gui("Back", "UnselectedGui", null, typeof(BackButton)).guiTexture.pixelInset = new Rect(0, 0, 100, 50));
 			Host.Step();
