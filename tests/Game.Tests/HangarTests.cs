@@ -58,6 +58,7 @@ namespace Game.Tests
 			Assert.Equal(0.559f, GameObject.Find("ColorSelected").transform.position.x);
 			Assert.Empty(Host.Errors);
 		}
+
 		[Theory]
 		[InlineData(true, 9, 10, "Migg29(Clone)")]
 		[InlineData(false, 14, 15, "Apache(Clone)")]
@@ -306,31 +307,31 @@ namespace Game.Tests
 			HangarScenes.Open();
 			InputDevice pad = InputManager.ActiveDevice;
 
-			Press(pad.DPadRight);
-			Press(KeyCode.Joystick1Button7);
+			Press(pad.DPadRight);                 // to the P38, still locked
+			Press(KeyCode.Joystick1Button7);      // Next refuses it
 			Assert.Equal("This aircraft is locked.", Text("BoxText"));
 			Host.RunFor(1.5f);
-			Press(pad.Action1);
+			Press(pad.Action1);                   // pick: the purchase panel, on its buy button
 			Assert.Equal(0.5f, Alpha("AirCraftBuy"));
-			Press(pad.Action1);
+			Press(pad.Action1);                   // buy
 			Assert.False(LevelProgressButton.IsP38Locked);
 			Assert.Equal(450000, Earnings.TotalEarnings);
 
-			Press(pad.Action1);
+			Press(pad.Action1);                   // pick the owned plane: paint
 			Press(pad.DPadLeft);
 			Assert.Equal("Black", PlaneTexture.SelectedColor);
-			Press(pad.Action1);
+			Press(pad.Action1);                   // paint confirmed: on the top speed bar
 			Host.Control(pad.LeftStickY, -1);
 			Host.Run(2);
 			Host.Control(pad.LeftStickY, 0);
 			Host.Step();
 			Assert.Equal(0.5f, Alpha("AccelerationBar"));
-			Press(pad.Action1);
+			Press(pad.Action1);                   // open the panel, then buy
 			Press(pad.Action1);
 			Assert.Equal(2, AccelerationBuy.P38AccelerationLevel);
 			Assert.Equal(450000 - 126450, Earnings.TotalEarnings);
 
-			Press(KeyCode.Escape);
+			Press(KeyCode.Escape);                // back to the arrows, then out
 			Assert.Equal(new[] { 0.5f, 0.5f }, new[] { Alpha("LeftArrow"), Alpha("RightArrow") });
 			Press(pad.Action2);
 			Assert.Equal(1, Application.loadedLevel);
