@@ -101,13 +101,14 @@ namespace Game.Tests
 
 			Host.Control(Pad.LeftStickY, 0);
 			GameObject.Find("TopHeight").SendMessage("OnTriggerExit", body);
-			Player.rotation = Quaternion.Euler(0, 180, 0);
+			Player.position = new Vector3(0, 0, -2000);
+			Player.rotation = Quaternion.Euler(0, -90, 0);
 			GameObject.Find("Perimeter").SendMessage("OnTriggerExit", body);
 			Host.Step();
 			Assert.True(GameObject.Find("General").guiTexture.enabled);
 			Assert.True(GameObject.Find("Dialog").guiText.enabled);
 			Host.Run(60);
-			Assert.True(Vector3.Dot(Player.forward, (Vector3.zero - Player.position).normalized) > 0.3f);
+			Assert.True(Vector3.Dot(Player.forward, (Vector3.zero - Player.position).normalized) > 0.7f);
 			Host.RunFor(3);
 			Assert.False(GameObject.Find("Dialog").guiText.enabled);
 			Assert.Empty(Host.Errors);
