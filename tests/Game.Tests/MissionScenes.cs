@@ -34,7 +34,12 @@ namespace Game.Tests
 		public static void Mission()
 		{
 			// Left alive by scene 0 when the game runs from the start.
-			if (GameObject.Find("Musik(Clone)") == null) new GameObject("Musik(Clone)").AddComponent<AudioSource>();
+			if (GameObject.Find("Musik(Clone)") == null)
+			{
+				var musik = new GameObject("Musik(Clone)");
+				musik.AddComponent<AudioSource>();
+				UnityEngine.Object.DontDestroyOnLoad(musik);
+			}
 
 			// The bomb prompt comes first: GameObject.Find("Button") must find it, not a touch button.
 			var prompt = new GameObject("DropButton");
@@ -152,9 +157,11 @@ namespace Game.Tests
 			Scenes.Gui("QuitLevel", null, "Quit level");
 		}
 
+		// Hidden until PauseMenu shows the one for the platform.
 		static void Menu(string name, string textureTag, string textTag, bool touch)
 		{
 			var menu = Scenes.Gui(name, textureTag, null);
+			menu.guiTexture.enabled = false;
 			Row(menu, "Music", "MusicOnOff", textTag, typeof(Music)).GetComponent<Music>().MatColor = OffOn();
 			Row(menu, "SoundFX", "SoundFXOnOff", textTag, typeof(SoundFX)).GetComponent<SoundFX>().MatColor = OffOn();
 			Row(menu, "Invert Y Axis", "InvertAxisOnOff", textTag, typeof(InvertYToggle)).GetComponent<InvertYToggle>().MatColor = OffOn();
@@ -162,8 +169,8 @@ namespace Game.Tests
 			{
 				Row(menu, "Joystick", "JoystickOnOff", textTag, typeof(JoyStick)).GetComponent<JoyStick>().MatColor = OffOn();
 				Row(menu, "Accelerometer", "AccelerometerOnOff", textTag, typeof(Accelerometer)).GetComponent<Accelerometer>().MatColor = OffOn();
-				Row(menu, "Sensitivity", "SensitivityNumb", textTag, typeof(SensitivitySelector));
-				Row(menu, "Angle", "AngleNumb", textTag, typeof(AngleSelector));
+				Row(menu, "Sensitivity", "SensitivityNumb", textTag, typeof(SensitivitySelector)).transform.Find("SensitivityNumb").gameObject.AddComponent<SensitivitySelector>();
+				Row(menu, "Angle", "AngleNumb", textTag, typeof(AngleSelector)).transform.Find("AngleNumb").gameObject.AddComponent<AngleSelector>();
 			}
 			Row(menu, "Quit", null, textTag, typeof(QuitButton));
 		}
@@ -172,7 +179,13 @@ namespace Game.Tests
 		{
 			var row = Scenes.Gui(label, tag, label, script);
 			row.transform.parent = menu.transform;
-			if (value != null) Scenes.Gui(value, tag, "").transform.parent = row.transform;
+			row.guiText.enabled = false;
+			if (value != null)
+			{
+				var shown = Scenes.Gui(value, tag, "");
+				shown.transform.parent = row.transform;
+				shown.guiText.enabled = false;
+			}
 			return row;
 		}
 
