@@ -138,6 +138,24 @@ namespace Game.Tests
 			Assert.Empty(Host.Errors);
 		}
 
+		[Theory]
+		[InlineData(8, 5f, 10f)]
+		[InlineData(0, 29.9f, 30.1f)]
+		public void AlignToNormalsTurnsTheWingTowardAWallOnLayer8(int layer, float min, float max)
+		{
+			Fly();
+			Player.rotation = Quaternion.Euler(0, 30, 0);
+			var cliff = new GameObject("Cliff");
+			cliff.AddComponent<Collider>();
+			cliff.layer = layer;
+			cliff.transform.position = Player.position + new Vector3(60, 0, 0);
+			cliff.transform.localScale = new Vector3(10, 1000, 1000);
+			Host.Run(30);
+
+			Assert.InRange(Player.eulerAngles.y, min, max);
+			Assert.Empty(Host.Errors);
+		}
+
 		[Fact]
 		public void ThrottleSpeedsUpTowardTopSpeedAndFallsBackTo120()
 		{
@@ -316,14 +334,8 @@ namespace Game.Tests
 			GatlingGunBuy.FireRate = 4;
 			Fly();
 			GameObject tank = MissionScenes.Vehicle("Tank", Player.position + new Vector3(0, 0, 600));
-			var laser = new GameObject("Laser");
-			laser.AddComponent<Renderer>();
-			laser.AddComponent<Collider>();
-			laser.transform.parent = new GameObject("Canon").transform;
-			laser.transform.parent.parent = tank.transform;
-			var sfx = new GameObject("TankSFX");
-			sfx.AddComponent<AudioSource>();
-			sfx.transform.parent = tank.transform;
+			var laser = MissionScenes.Child("Laser", MissionScenes.Child("Canon", tank.transform, Vector3.zero).transform, Vector3.zero, typeof(Renderer), typeof(Collider));
+			var sfx = MissionScenes.Child("TankSFX", tank.transform, Vector3.zero, typeof(AudioSource));
 			Host.Control(Pad.Action1, 1);
 			Host.Run(40);
 
@@ -331,6 +343,31 @@ namespace Game.Tests
 			Assert.Equal(1, Count("ImpactExplosion1(Clone)"));
 			Assert.Null(laser.renderer);
 			Assert.True(sfx.audio.mute);
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void GatlingStopsAnAnimatedTruckAndDropsItsTurretOnce()
+		{
+			Fly();
+			GameObject truck = MissionScenes.Vehicle("TruckAnim", Player.position + new Vector3(0, 0, 300));
+			truck.name = "TruckAnim";
+			truck.transform.parent = new GameObject("Convoy").transform;
+			truck.AddComponent<Animation>()["Drive"].length = 100;
+			truck.animation.Play("Drive");
+			MissionScenes.Child("Turret", truck.transform, Vector3.up);
+			MissionScenes.Child("TireDust", truck.transform, Vector3.zero, typeof(ParticleSystem)).GetComponent<ParticleSystem>().Play();
+			var sfx = MissionScenes.Child("TruckSFX", truck.transform, Vector3.zero, typeof(AudioSource));
+			Host.Control(Pad.Action1, 1);
+			Host.Run(20);
+
+			Assert.False(truck.animation.isPlaying);
+			Assert.Null(truck.transform.Find("Turret"));
+			Assert.False(truck.transform.Find("TireDust").GetComponent<ParticleSystem>().isPlaying);
+			Assert.True(truck.transform.Find("Fire").GetComponent<ParticleSystem>().isPlaying);
+			Assert.True(sfx.audio.mute);
+			Assert.Null(truck.transform.Find("MissileTarget"));
+			Assert.Equal(1, Count("ImpactExplosion2(Clone)"));
 			Assert.Empty(Host.Errors);
 		}
 

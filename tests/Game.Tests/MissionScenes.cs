@@ -11,7 +11,8 @@ namespace Game.Tests
 	{
 		public const int VehicleLayer = 11;
 
-		static GameObject Child(string name, Transform parent, Vector3 localPosition, params Type[] components)
+		// A child object at a local position, with the components named.
+		public static GameObject Child(string name, Transform parent, Vector3 localPosition, params Type[] components)
 		{
 			var go = new GameObject(name);
 			go.transform.parent = parent;
