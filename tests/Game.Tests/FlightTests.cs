@@ -24,10 +24,11 @@ namespace Game.Tests
 			PlaneController.Intro = false;
 		}
 
-		static void Press(InputControl control, int frames = 1)
+		// Pressed for one frame, released on the next.
+		static void Press(InputControl control)
 		{
 			Host.Control(control, 1);
-			Host.Run(frames);
+			Host.Step();
 			Host.Control(control, 0);
 			Host.Step();
 		}
@@ -383,6 +384,8 @@ namespace Game.Tests
 			Assert.Equal("X3", GameObject.Find("MissileLeft").guiText.text);
 			Assert.Equal(2, Count("Missile(Clone)"));
 			Assert.True(GameObject.Find("MissileLaunch").audio.isPlaying);
+			Host.RunFor(5);
+			Assert.Equal(0, Count("Missile(Clone)"));
 			Assert.Empty(Host.Errors);
 		}
 
@@ -459,8 +462,6 @@ namespace Game.Tests
 		[InlineData(false, true)]
 		public void PauseMutesEverythingAndResumeFollowsTheSoundSettings(bool musicOn, bool soundOn)
 		{
-			Music.IsMusicOn = musicOn;
-			SoundFX.IsSoundFXOn = soundOn;
 			Fly();
 			var music = GameObject.Find("Musik(Clone)").audio;
 			var wind = GameObject.Find("WindSFX").audio;
@@ -470,6 +471,10 @@ namespace Game.Tests
 			Vector3 at = Player.position;
 			Host.Run(60);
 			Assert.Equal(0f, Vector3.Distance(at, Player.position), 3);
+			if (!musicOn) GameObject.Find("Web/Music").SendMessage("OnMouseDown");
+			if (!soundOn) GameObject.Find("Web/SoundFX").SendMessage("OnMouseDown");
+			Assert.Equal(musicOn ? "On" : "Off", GameObject.Find("Touch/Music/MusicOnOff").guiText.text);
+			Assert.Equal(soundOn ? "On" : "Off", GameObject.Find("Web/SoundFX/SoundFXOnOff").guiText.text);
 
 			Key(KeyCode.Escape);
 			Assert.Equal(1f, Time.timeScale);
@@ -477,7 +482,6 @@ namespace Game.Tests
 			Assert.Equal(!soundOn, wind.mute);
 			Assert.Equal(!soundOn, Player.audio.mute);
 			Assert.Equal(1f, wind.pitch);
-			Assert.Equal(soundOn ? "On" : "Off", GameObject.Find("Web/SoundFX/SoundFXOnOff").guiText.text);
 			Assert.Empty(Host.Errors);
 		}
 
