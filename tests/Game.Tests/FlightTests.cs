@@ -431,6 +431,12 @@ namespace Game.Tests
 			Assert.False(van.rigidbody.isKinematic);
 			Assert.NotEmpty(van.rigidbody.forces);
 			Assert.NotNull(far.transform.Find("MissileTarget"));
+			var other = GameObject.Find("Missile(Clone)");
+			var hangar = new GameObject("Hangar");
+			hangar.tag = "Buildings";
+			other.SendMessage("OnTriggerEnter", hangar.AddComponent<Collider>());
+			Host.Step();
+			Assert.False(other);
 			Assert.Empty(Host.Errors);
 		}
 
@@ -516,6 +522,28 @@ namespace Game.Tests
 			Press(Pad.Action1);
 			Assert.Equal(1, Application.loadedLevel);
 			Assert.Equal(1f, Time.timeScale);
+			Assert.Empty(Host.Errors);
+		}
+
+		[Fact]
+		public void HeldStickStepsTheMenuOneRowPerPush()
+		{
+			Fly();
+			Key(KeyCode.Escape);
+			Host.Control(Pad.LeftStickY, -1);
+			Host.Run(10);
+			Assert.Equal(1f, GameObject.Find("Web/SoundFX").guiText.color.a);
+			Host.Control(Pad.LeftStickY, -0.45f);
+			Host.Step();
+			Host.Control(Pad.LeftStickY, -1);
+			Host.Step();
+			Assert.Equal(1f, GameObject.Find("Web/SoundFX").guiText.color.a);
+			Host.Control(Pad.LeftStickY, 0);
+			Host.Step();
+			Host.Control(Pad.LeftStickY, -1);
+			Host.Step();
+			Assert.Equal(1f, GameObject.Find("Web/Invert Y Axis").guiText.color.a);
+			Assert.Equal(0.5f, GameObject.Find("Web/SoundFX").guiText.color.a);
 			Assert.Empty(Host.Errors);
 		}
 
