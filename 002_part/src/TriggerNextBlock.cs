@@ -436,16 +436,14 @@ private GameObject Block7;
 					//random number for location of vehicle
 					int RandomNumberK = Random.Range(0,4);
 					
-					// Values 0 and 2 both use SpawnPoint1, so it gets half the civil vehicles.
-					// SpawnPoint4 is looked up but never receives one.
 					if (RandomNumberK == 0)
 						Instantiate(CivilVehicles[RandomVehicle],SpawnPoints1.position, SpawnPoints1.rotation );
 					if (RandomNumberK == 1)
 						Instantiate(CivilVehicles[RandomVehicle],SpawnPoints2.position, SpawnPoints2.rotation );
 					if (RandomNumberK == 2)
-						Instantiate(CivilVehicles[RandomVehicle],SpawnPoints1.position, SpawnPoints1.rotation );
-					if (RandomNumberK == 3)
 						Instantiate(CivilVehicles[RandomVehicle],SpawnPoints3.position, SpawnPoints3.rotation );
+					if (RandomNumberK == 3)
+						Instantiate(CivilVehicles[RandomVehicle],SpawnPoints4.position, SpawnPoints4.rotation );
 			}
 	}
 	
