@@ -265,6 +265,7 @@ namespace Game.Tests
 			GameObject button = Obj("Button", prompt.transform, new Vector3(0.5f, 0.7f, 0), typeof(GUITexture), typeof(DropTheBomb));
 			button.guiTexture.pixelInset = new Rect(-40, -40, 80, 80);
 			button.guiTexture.enabled = false;
+			button.guiTexture.color = new Color(0.5f, 0.5f, 0.5f, 0.25f); // dim until live (alpha 0.5)
 			Scenes.Gui("Letter", null, "X").guiText.enabled = false;
 			GameObject circle = Scenes.Gui("OuterCircle", null, null, typeof(Animation));
 			circle.guiTexture.enabled = false;
