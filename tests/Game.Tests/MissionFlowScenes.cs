@@ -226,6 +226,20 @@ namespace Game.Tests
 			Points(Obj("SpawnTank", block.transform).transform, 3, "Aim");
 		}
 
+		// A pause menu panel, hidden in flight: its rows are labels with an "OnOff" or "Numb" child.
+		static void Panel(string name, string tag, params string[] rows)
+		{
+			GameObject panel = Scenes.Gui(name, null, null);
+			panel.guiTexture.enabled = false;
+			foreach (string row in rows)
+			{
+				string[] parts = row.Split('/');
+				GameObject label = Scenes.Gui(parts[0], tag, "");
+				label.transform.parent = panel.transform;
+				if (parts.Length > 1) Scenes.Gui(parts[1], tag, "").transform.parent = label.transform;
+			}
+		}
+
 		// A mission level: Dialog.CurrentStage and InstPlayer.SelectedPlane are read when it starts.
 		public static void Mission()
 		{
@@ -274,6 +288,16 @@ namespace Game.Tests
 			Scenes.Gui("Explanation", null, "").guiText.enabled = false;
 			Scenes.Gui("StageClear", null, null).guiTexture.enabled = false;
 			Scenes.Gui("MissionFailed", null, null).guiTexture.enabled = false;
+
+			// The gamepad controls and the objects they look up. The pause menu and tutorial are
+			// hidden; their own scripts are left out here.
+			Obj("InGameConsoleControls", null, typeof(InGameConsoleControls));
+			Obj("Tilt", null).tag = "Tilt";
+			Obj("PauseMenu", null);
+			foreach (string f in new[] { "Tutorial", "Tutorial1", "QuitConfirmation" }) Scenes.Gui(f, null, null).guiTexture.enabled = false;
+			Panel("Web", "PMWebText", "Music/MusicOnOff", "SoundFX/SoundFXOnOff", "Invert Y Axis/InvertAxisOnOff", "Quit");
+			Panel("Touch", "PMTouchText", "Music/MusicOnOff", "SoundFX/SoundFXOnOff", "Invert Y Axis/InvertAxisOnOff", "Joystick/JoystickOnOff",
+				"Accelerometer/AccelerometerOnOff", "Sensitivity/SensitivityNumb", "Angle/AngleNumb", "Quit");
 		}
 
 		// The outer circle's animation as the engine plays it: it shrinks onto the button and its

@@ -55,7 +55,7 @@ namespace Game.Tests
 			Assert.Equal(1, TriggerNextBlock.BlockNumber);
 			Assert.Equal(target, DistanceTT.DistanceToTarget);
 			Assert.Equal(target - 1000, DistanceTT.NextStop);
-			Vector3 car = GameObject.FindWithTag("Vehicule").transform.position;
+			Vector3 car = Enumerable.Range(1, 4).Select(i => Clone("CivilCar" + i)).Single(c => c != null).transform.position;
 			Assert.Contains(car, Enumerable.Range(1, 4).Select(i => block2.transform.Find("CivilVehicles/SpawnPoint" + i).position));
 			Assert.Single(Soldiers());
 			Assert.NotNull(Clone("ArmyTruck") ?? Clone("TransportCopter"));
@@ -120,10 +120,18 @@ namespace Game.Tests
 			Clone("Tank").transform.Find("Canon").SendMessage("OnTriggerEnter", Player.transform.Find("DamageBody").collider);
 			Assert.NotNull(Clone("TankBoom"));
 
-			foreach (GameObject shooter in Soldiers().Concat(new[] { Clone("Truck"), Clone("Enemy_Migg29") })) shooter.SetActive(false);
+			Clone("ElectricPole").transform.Find("Hit").SendMessage("OnTriggerEnter", Player.transform.Find("DamageBody").collider);
+			Assert.False(Clone("ElectricPole").rigidbody.isKinematic);
+			Assert.NotEmpty(Clone("ElectricPole").rigidbody.forces);
+			Clone("EnemyBullet").SendMessage("OnTriggerEnter", MissionFlowScenes.Thing("Buildings"));
+			Assert.NotNull(Clone("BulletImpact"));
+
+			foreach (string shooter in new[] { "Soldier1", "Soldier2", "Soldier3", "Soldier4", "Truck", "Enemy_Migg29" })
+				while (Clone(shooter) != null) Clone(shooter).SetActive(false);
 			Host.RunFor(4.1f);
 			Assert.Null(Clone("EnemyBullet"));
 			Assert.Null(Clone("MiggBullet"));
+			Assert.Null(Clone("BulletImpact"));
 			Assert.Empty(Host.Errors);
 		}
 
@@ -216,14 +224,16 @@ namespace Game.Tests
 		}
 
 		[Theory]
-		[InlineData(false)]
-		[InlineData(true)]
-		public void DroppingTheBombInTimeCompletesTheMission(bool touch)
+		[InlineData("X")]
+		[InlineData("touch")]
+		[InlineData("Action1")]
+		public void DroppingTheBombInTimeCompletesTheMission(string press)
 		{
 			GameObject button = FlyToTheEnding();
 			Vector3 at = button.transform.position;
-			if (touch) Host.Touches(new Touch { phase = TouchPhase.Ended, position = new Vector2(at.x * Screen.width, at.y * Screen.height) });
-			else Host.Key(KeyCode.X, true);
+			if (press == "touch") Host.Touches(new Touch { phase = TouchPhase.Ended, position = new Vector2(at.x * Screen.width, at.y * Screen.height) });
+			else if (press == "X") Host.Key(KeyCode.X, true);
+			else Host.Control(InControl.InputManager.ActiveDevice.Action1, 1f);
 			Host.Step();
 			Assert.True(LevelProgressButton.isStageCompleted);
 			Host.RunFor(7.9f);
