@@ -207,29 +207,42 @@ namespace Game.Tests
 		}
 
 		// Flies the whole stage 1 path; the last pass starts the ending with its first-launch
-		// tutorial, which a click dismisses; then the outer circle closes on the button.
-		static GameObject FlyToTheEnding()
+		// tutorial, which a click dismisses; then the outer circle closes on the button. A press
+		// while the circle is inside the button (scale under 0.35) hides the button first.
+		static GameObject FlyToTheEnding(int burntWings = 0, bool pressInsideTheButton = false)
 		{
 			StartMission(1);
+			for (int w = 0; w < burntWings; w++)
+			{
+				Hit("DamageLeftWing", "FireLine");
+				Host.RunFor(1.1f);
+			}
 			for (int i = 0; i <= 9; i++) Pass();
 			Host.Step();
 			Assert.True(GameObject.Find("EndingCamera").camera.enabled);
 			Assert.True(GameObject.Find("DropBombTuto").guiTexture.enabled);
 			GameObject.Find("DropBombTuto").SendMessage("OnMouseDown");
+			GameObject button = GameObject.Find("Button");
+			if (pressInsideTheButton)
+			{
+				GameObject.Find("OuterCircle").transform.localScale = new Vector3(0.2f, 0.2f, 1);
+				Host.Key(KeyCode.X, true);
+				Host.Step();
+				Assert.False(button.guiTexture.enabled);
+			}
 			MissionFlowScenes.CircleReachesButton();
 			Host.Step();
-			GameObject button = GameObject.Find("Button");
 			Assert.Equal(0.5f, button.guiTexture.color.a);
 			return button;
 		}
 
 		[Theory]
-		[InlineData("X")]
-		[InlineData("touch")]
-		[InlineData("Action1")]
-		public void DroppingTheBombInTimeCompletesTheMission(string press)
+		[InlineData("X", 0, 150468, 100000)]
+		[InlineData("touch", 1, 100468, 70000)]
+		[InlineData("Action1", 2, 90468, 50000)]
+		public void DroppingTheBombInTimeCompletesTheMissionWithRewardsByWingDamage(string press, int burntWings, int xp, int money)
 		{
-			GameObject button = FlyToTheEnding();
+			GameObject button = FlyToTheEnding(burntWings);
 			Vector3 at = button.transform.position;
 			if (press == "touch") Host.Touches(new Touch { phase = TouchPhase.Ended, position = new Vector2(at.x * Screen.width, at.y * Screen.height) });
 			else if (press == "X") Host.Key(KeyCode.X, true);
@@ -244,19 +257,21 @@ namespace Game.Tests
 			Assert.Equal(5, Application.loadedLevel);
 			Assert.True(LevelProgressButton.isStageCompleted);
 			Assert.False(StartGame.IsFirstLaunch);
-			Assert.InRange(PlayerProgress.PendingXP, 150468, 170467);
-			Assert.InRange(Earnings.MissionEarnings, 100000, 129999);
+			Assert.InRange(PlayerProgress.PendingXP, xp, xp + (burntWings == 2 ? 14211 : 19999));
+			Assert.InRange(Earnings.MissionEarnings, money, money + (burntWings == 0 ? 29999 : 9999));
 			Assert.Empty(Host.Errors);
 		}
 
-		[Fact]
-		public void MissingTheBombWindowFailsTheMission()
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void MissingTheBombWindowFailsTheMission(bool pressInsideTheButton)
 		{
-			FlyToTheEnding();
-			Host.RunFor(4.3f);
+			FlyToTheEnding(0, pressInsideTheButton);
+			Host.RunFor(3.3f);
 			Assert.True(GameObject.Find("MissionFailed").guiTexture.enabled);
 			Assert.Equal(6, Application.loadedLevel);
-			Host.RunFor(0.3f);
+			Host.RunFor(1.3f);
 
 			Assert.Equal(5, Application.loadedLevel);
 			Assert.False(LevelProgressButton.isStageCompleted);
