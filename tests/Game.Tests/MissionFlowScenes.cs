@@ -10,7 +10,7 @@ namespace Game.Tests
 {
 	public static class MissionFlowScenes
 	{
-		public static readonly string[] Spawns = { "SpawnDown", "SpawnUp", "SpawnLeft", "SpawnRight", "SpawnForward" };
+		static readonly string[] Spawns = { "SpawnDown", "SpawnUp", "SpawnLeft", "SpawnRight", "SpawnForward" };
 		static readonly string[] SoldierSpots = { "SpawnTopLeft", "SpawnMiddleLeft", "SpawnBottomLeft", "SpawnBottomRight", "SpawnMiddleRight", "SpawnTopRight", "AimTop", "AimMiddle", "AimBottom" };
 
 		// An object under `parent` (or at the root) at a local position, with the components named.
@@ -43,6 +43,7 @@ namespace Game.Tests
 			return go.AddComponent<Collider>();
 		}
 
+		// Spawn and aim points under a group, each at its own place.
 		static void Points(Transform parent, params string[] names)
 		{
 			for (int i = 0; i < names.Length; i++) Obj(names[i], parent, new Vector3(10 * (i + 1), 5 * i, 100));
@@ -54,11 +55,13 @@ namespace Game.Tests
 			Points(parent, more);
 		}
 
+		// The muzzles a shooter's script picks from at random.
 		static void Shooter(GameObject go)
 		{
 			foreach (string s in Spawns) Obj(s, go.transform, Vector3.forward);
 		}
 
+		// An explosion prefab: a random blast sound, gone after its lifetime.
 		static Transform Exploder(string name, string tag = null)
 		{
 			GameObject go = Asset(name, tag);
