@@ -24,15 +24,6 @@ namespace Game.Tests
 			PlaneController.Intro = false;
 		}
 
-		// Pressed for one frame, released on the next.
-		static void Press(InputControl control)
-		{
-			Host.Control(control, 1);
-			Host.Step();
-			Host.Control(control, 0);
-			Host.Step();
-		}
-
 		// How many live objects bear the name (clones made by Instantiate or a pool).
 		static int Count(string name)
 		{

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using InControl;
 using UnityEngine;
 using Xunit;
 
@@ -40,6 +41,29 @@ namespace Game.Tests
 			foreach (var pair in initial)
 				pair.Key.SetValue(null, pair.Value is Array ? ((Array)pair.Value).Clone() : pair.Value);
 		}
+
+		// A pad control pressed for one frame and let go on the next.
+		protected static void Press(InputControl control)
+		{
+			Host.Control(control, 1);
+			Host.Step();
+			Host.Control(control, 0);
+			Host.Step();
+		}
+
+		// A key pressed for one frame and let go on the next.
+		protected static void Press(KeyCode key)
+		{
+			Host.Key(key, true);
+			Host.Step();
+			Host.Key(key, false);
+			Host.Step();
+		}
+
+		// A click on the named object, as the engine sends it.
+		protected static void Click(string name, string message = "OnMouseDown") { GameObject.Find(name).SendMessage(message); }
+
+		protected static float Alpha(string name) { return GameObject.Find(name).guiTexture.color.a; }
 
 		// A new process on the same PlayerPrefs file.
 		protected static void Restart()

@@ -10,25 +10,7 @@ namespace Game.Tests
 	public class HangarTests : GameTest
 	{
 		static string Text(string name) { return GameObject.Find(name).guiText.text; }
-		static float Alpha(string name) { return GameObject.Find(name).guiTexture.color.a; }
-		static void Click(string name, string message = "OnMouseDown") { GameObject.Find(name).SendMessage(message); }
 		static string Money(int amount) { return "$" + amount.ToString("N0"); }
-
-		static void Press(InputControl control)
-		{
-			Host.Control(control, 1);
-			Host.Step();
-			Host.Control(control, 0);
-			Host.Step();
-		}
-
-		static void Press(KeyCode key)
-		{
-			Host.Key(key, true);
-			Host.Step();
-			Host.Key(key, false);
-			Host.Step();
-		}
 
 		static bool Shown(string name)
 		{

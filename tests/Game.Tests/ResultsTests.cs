@@ -39,15 +39,6 @@ namespace Game.Tests
 			new GameObject("ResultsConsoleControls").AddComponent<ResultsConsoleControls>();
 		}
 
-		static void Press(InputControl control)
-		{
-			Host.Control(control, 1f);
-			Host.Step();
-			Host.Control(control, 0f);
-			Host.Step();
-		}
-
-		static float Alpha(string name) { return GameObject.Find(name).guiTexture.color.a; }
 
 		[Fact]
 		public void CountUpCreditsExactlyWhatWasEarned()

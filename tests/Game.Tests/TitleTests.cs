@@ -21,15 +21,6 @@ namespace Game.Tests
 			Host.Run(2);
 		}
 
-		static void Press(InputControl control)
-		{
-			Host.Control(control, 1);
-			Host.Step();
-			Host.Control(control, 0);
-			Host.Step();
-		}
-
-		static void Click(string name, string message = "OnMouseDown") { GameObject.Find(name).SendMessage(message); }
 		static GUITexture Tex(string name) { return GameObject.Find(name).guiTexture; }
 		static AudioSource Musik { get { return GameObject.Find("Musik(Clone)").audio; } }
 

@@ -8,27 +8,8 @@ namespace Game.Tests
 	// Level 12 (gatling gun and missile upgrades) and level 4 (pilot skills), reached from scene 0.
 	public class WeaponsSkillsTests : GameTest
 	{
-		static void Click(string name) { GameObject.Find(name).SendMessage("OnMouseDown"); }
 		static GUIText Label(string name) { return GameObject.Find(name).guiText; }
 		static GUITexture Shown(string name) { return GameObject.Find(name).guiTexture; }
-		static float Alpha(string name) { return GameObject.Find(name).guiTexture.color.a; }
-
-		// A pad button pressed for one frame and let go on the next.
-		static void Press(InputControl control)
-		{
-			Host.Control(control, 1f);
-			Host.Step();
-			Host.Control(control, 0f);
-			Host.Step();
-		}
-
-		static void Tap(KeyCode key)
-		{
-			Host.Key(key, true);
-			Host.Step();
-			Host.Key(key, false);
-			Host.Step();
-		}
 
 		[Fact]
 		public void GatlingGunUpgradeIsPaidFromEarningsAndRaisesTheFireRate()
@@ -263,8 +244,8 @@ namespace Game.Tests
 			Click("AgilityFrame");
 			Click("AgilityFrame");
 
-			Tap(KeyCode.Escape);
-			Tap(KeyCode.Joystick1Button7);
+			Press(KeyCode.Escape);
+			Press(KeyCode.Joystick1Button7);
 
 			Assert.Equal(4, Application.loadedLevel);
 			Assert.Equal("1/1", Label("HalfFlipText").text);
@@ -344,7 +325,7 @@ namespace Game.Tests
 			Host.Level(3, () => { new GameObject("RemoveAds"); new GameObject("Purchase"); Store(); });
 			Open(level);
 
-			Tap(key);
+			Press(key);
 
 			Assert.Equal(next, Application.loadedLevel);
 			Assert.Empty(Host.Errors);
