@@ -2,6 +2,7 @@ using DeltaStrikeHost;
 using InControl;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.SceneParts;
 
 namespace Game.Tests
 {
@@ -14,7 +15,7 @@ namespace Game.Tests
 			Scenes.Gui("General", null, null);
 			Scenes.Gui("Pilot", null, null);
 			Scenes.Gui("Dialog", null, "", typeof(Dialog));
-			Scenes.Gui("Loading", null, "Loading...").guiText.enabled = false;
+			Text("Loading", "Loading...", false);
 			new GameObject("MissionBriefingConsoleControls").AddComponent<MissionBriefingConsoleControls>();
 		}
 
@@ -27,11 +28,11 @@ namespace Game.Tests
 			var sfx = new GameObject("Wind");
 			sfx.tag = "2DSoundFX";
 			sfx.AddComponent<AudioSource>();
-			Scenes.Gui("Tutorial", null, null).guiTexture.enabled = false;
-			for (int i = 1; i <= 10; i++) Scenes.Gui("Tutorial" + i, null, null, typeof(Tutorial)).guiTexture.enabled = false;
-			Scenes.Gui("DropBombTuto", null, null, typeof(DropBombTuto)).guiTexture.enabled = false;
-			Scenes.Gui("DropTheBomb1", null, "Drop the bomb").guiText.enabled = false;
-			Scenes.Gui("Explanation", null, "").guiText.enabled = false;
+			Button("Tutorial", null, false);
+			for (int i = 1; i <= 10; i++) Button("Tutorial" + i, null, false, typeof(Tutorial));
+			Button("DropBombTuto", null, false, typeof(DropBombTuto));
+			Text("DropTheBomb1", "Drop the bomb", false);
+			Text("Explanation", "", false);
 		}
 
 		static void Click()

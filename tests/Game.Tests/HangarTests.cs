@@ -21,7 +21,7 @@ namespace Game.Tests
 		[Fact]
 		public void ArrowsBrowseTheAircraftAndResetThePaint()
 		{
-			HangarScenes.Open();
+			StoreScenes.OpenHangar();
 			Assert.Equal("Spitfire", Text("AirCraftsName"));
 			Assert.Equal(0.25f, Alpha("LeftArrow"));
 
@@ -48,7 +48,7 @@ namespace Game.Tests
 		{
 			Splash.RemoveInApps = removeInApps;
 			InstPlayer.SelectedPlane = from;
-			HangarScenes.Open();
+			StoreScenes.OpenHangar();
 			for (int i = 0; i < 3; i++)
 			{
 				Click("RightArrow", "OnMouseUp");
@@ -65,7 +65,7 @@ namespace Game.Tests
 		[Fact]
 		public void SwatchPaintsTheAircraftOnShow()
 		{
-			HangarScenes.Open();
+			StoreScenes.OpenHangar();
 			Assert.Equal("SpitFire Army", GameObject.Find("SpitFire(Clone)").renderer.material.mainTexture.name);
 
 			Click("Black");
@@ -81,7 +81,7 @@ namespace Game.Tests
 		public void BuyingTheShownAircraftTakesItsPriceAndUnlocksIt()
 		{
 			Earnings.TotalEarnings = 550000;
-			HangarScenes.Open();
+			StoreScenes.OpenHangar();
 			Click("RightArrow", "OnMouseUp");
 			Host.Run(2);
 			Assert.Equal(Money(550000), Text("AirCraftsCost"));
@@ -109,7 +109,7 @@ namespace Game.Tests
 		{
 			Splash.RemoveInApps = removeInApps;
 			Earnings.TotalEarnings = 549999;
-			HangarScenes.Open();
+			StoreScenes.OpenHangar();
 			Click("RightArrow", "OnMouseUp");
 			Host.Run(2);
 			Click("Purchase");
@@ -141,7 +141,7 @@ namespace Game.Tests
 		public void UpgradeBuysOneLevelForItsCost(string stat, int cost, int nextCost, float multiplier)
 		{
 			Earnings.TotalEarnings = 1000000;
-			HangarScenes.Open();
+			StoreScenes.OpenHangar();
 			float bar = GameObject.Find(stat + "Bar").guiTexture.pixelInset.width;
 			Assert.Equal("Level 1", Text(stat + "Levels"));
 
@@ -170,7 +170,7 @@ namespace Game.Tests
 			Splash.RemoveInApps = true;
 			InstPlayer.SelectedPlane = plane;
 			Earnings.TotalEarnings = money;
-			HangarScenes.Open();
+			StoreScenes.OpenHangar();
 			Click("TopSpeedBar");
 			Click("TopSpeedBuy");
 
@@ -188,7 +188,7 @@ namespace Game.Tests
 		{
 			TopSpeedBuy.SpitFireTopSpeedLevel = 3;
 			Earnings.TotalEarnings = 1000000;
-			HangarScenes.Open();
+			StoreScenes.OpenHangar();
 			Click("TopSpeedBar");
 			Click("TopSpeedBuy");
 			Host.Step();
@@ -210,7 +210,7 @@ namespace Game.Tests
 		[Fact]
 		public void CancelClosesThePanelAndTheMoneyOfferOpensTheStore()
 		{
-			HangarScenes.Open();
+			StoreScenes.OpenHangar();
 			Click("TopSpeedBar");
 			Click("Cancel");
 			Assert.False(Shown("UpgradeConfirmation"));
@@ -244,7 +244,7 @@ namespace Game.Tests
 		{
 			Splash.IsDesktop = true;
 			InstPlayer.SelectedPlane = 1;
-			HangarScenes.Open();
+			StoreScenes.OpenHangar();
 			Click("Next", "OnMouseUp");
 			Host.Step();
 
@@ -270,7 +270,7 @@ namespace Game.Tests
 		{
 			Splash.IsMobile = mobile;
 			Splash.IsDesktop = !mobile;
-			Host.Level(3, HangarScenes.Hangar);
+			Host.Level(3, StoreScenes.Hangar);
 			Host.Begin(level, () => Scenes.Gui("Back", "UnselectedGui", null, typeof(BackButton)).guiTexture.pixelInset = new Rect(0, 0, 100, 50));
 			Host.Step();
 
@@ -286,7 +286,7 @@ namespace Game.Tests
 		public void PadPicksBuysPaintsUpgradesAndBacksOut()
 		{
 			Earnings.TotalEarnings = 1000000;
-			HangarScenes.Open();
+			StoreScenes.OpenHangar();
 			InputDevice pad = InputManager.ActiveDevice;
 
 			Press(pad.DPadRight);                 // to the P38, still locked

@@ -3,6 +3,7 @@ using DeltaStrikeHost;
 using InControl;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.SceneParts;
 
 namespace Game.Tests
 {
@@ -18,8 +19,8 @@ namespace Game.Tests
 			Scenes.Gui("LikeButton", "UnselectedGui", null, typeof(LikeButton));
 			Scenes.Gui("Leaderboards", "UnselectedGui", null, typeof(Leaderboards));
 			Scenes.Gui("Achievements", "UnselectedGui", null);
-			Scenes.Gui("Loading", null, "Loading...").guiText.enabled = false;
-			foreach (string sfx in new[] { "NextButton", "Scoreboard", "LevelUpSFX" }) new GameObject(sfx).AddComponent<AudioSource>();
+			Text("Loading", "Loading...", false);
+			Sounds("NextButton", "Scoreboard", "LevelUpSFX");
 			foreach (string anim in new[] { "LevelUp", "NewSkillPoint", "NewTitle" }) new GameObject(anim).AddComponent<Animation>();
 			Scenes.Gui("MissionEarningsText", null, "");
 			Scenes.Gui("Earnings", null, "", typeof(Earnings));
@@ -28,17 +29,11 @@ namespace Game.Tests
 			Scenes.Gui("SkillPointsText", null, "", typeof(SkillPoints));
 			Scenes.Gui("ExperiencePointsText", null, "");
 			Scenes.Gui("XPBar", null, null, typeof(PlayerProgress));
-			GameObject prize = Scenes.Gui("DailyPrizeClaimPrize", null, "Claim", typeof(DailyPrize));
-			prize.guiText.enabled = false;
-			foreach (string part in new[] { "DailyPrizeTitle", "DailyPrizeText", "DailyPrizeAmount", "DailyPrizeBox" })
-			{
-				GameObject child = Scenes.Gui(part, null, part == "DailyPrizeBox" ? null : "");
-				child.transform.parent = prize.transform;
-				if (child.guiText) child.guiText.enabled = false; else child.guiTexture.enabled = false;
-			}
+			Transform prize = Text("DailyPrizeClaimPrize", "Claim", false, typeof(DailyPrize)).transform;
+			foreach (string part in new[] { "DailyPrizeTitle", "DailyPrizeText", "DailyPrizeAmount" }) Text(part, "", false).transform.parent = prize;
+			Button("DailyPrizeBox", null, false).transform.parent = prize;
 			new GameObject("ResultsConsoleControls").AddComponent<ResultsConsoleControls>();
 		}
-
 
 		[Fact]
 		public void CountUpCreditsExactlyWhatWasEarned()

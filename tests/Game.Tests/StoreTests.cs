@@ -1,4 +1,3 @@
-using System;
 using DeltaStrikeHost;
 using UnityEngine;
 using UnityEngine.PSM.Services;
@@ -10,59 +9,6 @@ namespace Game.Tests
 	// of levels 3, 4 and 12 start purchases and the listener calls their ThankYou when paid.
 	public class StoreTests : GameTest
 	{
-		// The store objects of a level: the nine packs (tagged InApps, the panel open), the panel's
-		// box, the "cannot buy" box, the success animation and the header the free layout swaps.
-		static void Store(string heading)
-		{
-			Scenes.Gui("1MDollars", "InApps", null, typeof(OneMDollars));
-			Scenes.Gui("4MDollars", "InApps", null, typeof(FourMDollars));
-			Scenes.Gui("10MDollars", "InApps", null, typeof(TenMDollars));
-			Scenes.Gui("2SP", "InApps", null, typeof(TwoSP));
-			Scenes.Gui("6SP", "InApps", null, typeof(SixSP));
-			Scenes.Gui("10SP", "InApps", null, typeof(TenSP));
-			Scenes.Gui("20MDollars10SP", "InApps", null, typeof(TwentyMDollarsTenSP));
-			Scenes.Gui("30MDollars15SP", "InApps", null, typeof(ThirtyMDollarsFifteenSP));
-			Scenes.Gui("50MDollars24SP", "InApps", null, typeof(FiftyMDollarsTwentyFourSP));
-			Scenes.Gui("InAppsBox", null, null);
-			var box = Scenes.Gui("Box", null, null);
-			box.guiTexture.enabled = false;
-			var text = Scenes.Gui("BoxText", null, "");
-			text.guiText.enabled = false;
-			text.transform.parent = box.transform;
-			new GameObject("PurchaseSuccessful").AddComponent<Animation>();
-			Scenes.Gui("Avatar", null, null);
-			Scenes.Gui("AvatarFree", null, null).guiTexture.enabled = false;
-			Scenes.Gui(heading, null, heading);
-			Scenes.Gui("Title", null, "Title");
-		}
-
-		// Level 3: the hangar's store, with the five premium planes on one "Purchase" button.
-		static void Hangar()
-		{
-			Store("Hangar");
-			Scenes.Gui("Purchase", null, null, typeof(ApachePurchase), typeof(DronePurchase), typeof(BiPlanePurchase), typeof(DestroyerPurchase), typeof(BuyVFourtyFive));
-			var ads = Scenes.Gui("RemoveAds", null, null, typeof(RemoveAds));
-			ads.guiTexture.enabled = false;
-			ads.AddComponent<Animation>();
-		}
-
-		// Level 12: the weapons store with the infinite ammo button.
-		static void Weapons()
-		{
-			Store("Weapons");
-			Scenes.Gui("InfiniteAmmo", null, null, typeof(InfiniteAmmo)).AddComponent<Animation>();
-		}
-
-		// Scene 0 until the listener is Ready, then the store level, until its buttons have started.
-		static void OpenStore(int level, Action scene)
-		{
-			Host.Level(level, scene);
-			Host.Begin(0, Scenes.Splash);
-			Host.Run(3);
-			Application.LoadLevel(level);
-			Host.Run(2);
-		}
-
 		static InAppPurchaseProduct Product(string label) { return PlaystationEventListener.dialog.ProductList[label]; }
 
 		[Fact]
@@ -101,7 +47,8 @@ namespace Game.Tests
 		[Fact]
 		public void UnpaidPackGrantsNothingAndTheListenerGoesBackToReady()
 		{
-			OpenStore(4, () => Store("Pilot"));
+			StoreScenes.Open(4);
+			Click("GetMore");
 			GameObject.Find("1MDollars").SendMessage("OnMouseDown");
 			Assert.Equal(6, PlaystationEventListener.selectedItem);
 			Assert.Equal(DialogSequence.Action, PlaystationEventListener.dialogSequence);
@@ -120,7 +67,8 @@ namespace Game.Tests
 		{
 			InAppPurchaseDialog.PayForTests(true);
 			SkillPoints.UnspentPoints = SkillPoints.TotalSkillPoints = 20;
-			OpenStore(4, () => Store("Pilot"));
+			StoreScenes.Open(4);
+			Click("GetMore");
 			GameObject.Find("20MDollars10SP").SendMessage("OnMouseDown");
 			Host.Run(2);
 
@@ -140,7 +88,7 @@ namespace Game.Tests
 		{
 			InAppPurchaseDialog.PayForTests(true);
 			SkillPoints.UnspentPoints = SkillPoints.TotalSkillPoints = 24;
-			OpenStore(4, () => Store("Pilot"));
+			StoreScenes.Open(4);
 			GameObject.Find("6SP").SendMessage("OnMouseDown");
 
 			Assert.Equal("Cant get more skill points.", GameObject.Find("Box/BoxText").guiText.text);
@@ -157,8 +105,8 @@ namespace Game.Tests
 		public void PaidPremiumPlaneUnlocksOnlyThePlaneOnShow()
 		{
 			InAppPurchaseDialog.PayForTests(true);
-			OpenStore(3, Hangar);
-			new GameObject("Drone(Clone)");
+			InstPlayer.SelectedPlane = 12;
+			StoreScenes.Open(3);
 			GameObject.Find("Purchase").SendMessage("OnMouseDown");
 			Host.Run(2);
 
@@ -174,7 +122,7 @@ namespace Game.Tests
 		public void PaidInfiniteAmmoSetsItAndBothWeaponLevelsToFour()
 		{
 			InAppPurchaseDialog.PayForTests(true);
-			OpenStore(12, Weapons);
+			StoreScenes.Open(12);
 			var button = GameObject.Find("InfiniteAmmo");
 			Assert.True(button.animation.isPlaying);
 			button.SendMessage("OnMouseDown");
@@ -220,8 +168,7 @@ namespace Game.Tests
 		{
 			Host.Platform(RuntimePlatform.Android);
 			Splash.IsFullVersion = false;
-			Host.Level(4, () => Store("Pilot"));
-			OpenStore(3, Hangar);
+			StoreScenes.Open(3);
 
 			Assert.False(GameObject.Find("Avatar").guiTexture.enabled);
 			Assert.True(GameObject.Find("AvatarFree").guiTexture.enabled);

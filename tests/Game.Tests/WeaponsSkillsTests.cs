@@ -1,7 +1,7 @@
 using InControl;
 using UnityEngine;
 using Xunit;
-using static Game.Tests.WeaponsSkillsScenes;
+using static Game.Tests.StoreScenes;
 
 namespace Game.Tests
 {
@@ -321,8 +321,6 @@ namespace Game.Tests
 		[InlineData(4, KeyCode.Joystick1Button7, 2)]
 		public void BackAndNextLeaveTheScreen(int level, KeyCode key, int next)
 		{
-			// What the store listener looks up when the hangar (level 3) is loaded.
-			Host.Level(3, () => { new GameObject("RemoveAds"); new GameObject("Purchase"); Store(); });
 			Open(level);
 
 			Press(key);
