@@ -326,8 +326,8 @@ namespace Game.Tests
 			GatlingGunBuy.FireRate = 4;
 			Fly();
 			GameObject tank = MissionScenes.Vehicle("Tank", Player.position + new Vector3(0, 0, 600));
-			var laser = MissionScenes.Child("Laser", MissionScenes.Child("Canon", tank.transform, Vector3.zero).transform, Vector3.zero, typeof(Renderer), typeof(Collider));
-			var sfx = MissionScenes.Child("TankSFX", tank.transform, Vector3.zero, typeof(AudioSource));
+			var laser = MissionScenes.Obj("Laser", MissionScenes.Obj("Canon", tank.transform, Vector3.zero).transform, Vector3.zero, typeof(Renderer), typeof(Collider));
+			var sfx = MissionScenes.Obj("TankSFX", tank.transform, Vector3.zero, typeof(AudioSource));
 			Host.Control(Pad.Action1, 1);
 			Host.Run(40);
 
@@ -347,9 +347,9 @@ namespace Game.Tests
 			truck.transform.parent = new GameObject("Convoy").transform;
 			truck.AddComponent<Animation>()["Drive"].length = 100;
 			truck.animation.Play("Drive");
-			MissionScenes.Child("Turret", truck.transform, Vector3.up);
-			MissionScenes.Child("TireDust", truck.transform, Vector3.zero, typeof(ParticleSystem)).GetComponent<ParticleSystem>().Play();
-			var sfx = MissionScenes.Child("TruckSFX", truck.transform, Vector3.zero, typeof(AudioSource));
+			MissionScenes.Obj("Turret", truck.transform, Vector3.up);
+			MissionScenes.Obj("TireDust", truck.transform, Vector3.zero, typeof(ParticleSystem)).GetComponent<ParticleSystem>().Play();
+			var sfx = MissionScenes.Obj("TruckSFX", truck.transform, Vector3.zero, typeof(AudioSource));
 			Host.Control(Pad.Action1, 1);
 			Host.Run(20);
 

@@ -14,7 +14,7 @@ namespace Game.Tests
 		{
 			Dialog.CurrentStage = stage;
 			Host.Level(5, () => { });
-			Host.Begin(6, MissionFlowScenes.Mission);
+			Host.Begin(6, MissionScenes.Mission);
 			Host.Step();
 		}
 
@@ -26,7 +26,7 @@ namespace Game.Tests
 
 		static void Hit(string part, string tag)
 		{
-			GameObject.Find(part).SendMessage("OnTriggerEnter", MissionFlowScenes.Thing(tag));
+			GameObject.Find(part).SendMessage("OnTriggerEnter", MissionScenes.Thing(tag));
 		}
 
 		static GameObject Clone(string name) { return GameObject.Find(name + "(Clone)"); }
@@ -107,7 +107,7 @@ namespace Game.Tests
 			Pass();
 			Host.Step();
 			Transform laser = Clone("ArmoredVehicle").transform.Find("Laser");
-			GameObject wall = MissionFlowScenes.Obj("Wall", null, laser.position + laser.forward * 40, typeof(Collider));
+			GameObject wall = MissionScenes.Obj("Wall", null, laser.position + laser.forward * 40, typeof(Collider));
 			wall.layer = 9;
 			wall.transform.localScale = new Vector3(30, 30, 2);
 			Host.RunFor(2);
@@ -123,7 +123,7 @@ namespace Game.Tests
 			Clone("ElectricPole").transform.Find("Hit").SendMessage("OnTriggerEnter", Player.transform.Find("DamageBody").collider);
 			Assert.False(Clone("ElectricPole").rigidbody.isKinematic);
 			Assert.NotEmpty(Clone("ElectricPole").rigidbody.forces);
-			Clone("EnemyBullet").SendMessage("OnTriggerEnter", MissionFlowScenes.Thing("Buildings"));
+			Clone("EnemyBullet").SendMessage("OnTriggerEnter", MissionScenes.Thing("Buildings"));
 			Assert.NotNull(Clone("BulletImpact"));
 
 			foreach (string shooter in new[] { "Soldier1", "Soldier2", "Soldier3", "Soldier4", "Truck", "Enemy_Migg29" })
@@ -230,7 +230,7 @@ namespace Game.Tests
 				Host.Step();
 				Assert.False(button.guiTexture.enabled);
 			}
-			MissionFlowScenes.CircleReachesButton();
+			MissionScenes.CircleReachesButton();
 			Host.Step();
 			Assert.Equal(0.5f, button.guiTexture.color.a);
 			return button;
