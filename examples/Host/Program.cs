@@ -10,7 +10,7 @@ namespace DeltaStrikeHost
 	{
 		public static int Main()
 		{
-			Console.WriteLine("PlayerPrefs file: " + Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
+			Console.WriteLine("PlayerPrefs file: " + (Environment.GetEnvironmentVariable("PLAYERPREFS_FILE") ?? "DeltaStrike/playerprefs.txt in the user's config folder"));
 			bool saved = PlayerPrefs.HasKey("IsFirstLaunch");
 			Host.Level(1, Scenes.Title);
 			Host.Begin(0, Scenes.Splash);

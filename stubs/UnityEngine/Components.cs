@@ -19,10 +19,6 @@ namespace UnityEngine
 
 		public Component GetComponent(Type type) { return owner.GetComponent(type); }
 		public T GetComponent<T>() where T : Component { return owner.GetComponent<T>(); }
-		public Component GetComponent(string type) { return owner.GetComponent(type); }
-		public Component[] GetComponentsInChildren(Type type) { return owner.GetComponentsInChildren(type); }
-		public void SendMessage(string methodName) { owner.SendMessage(methodName); }
-		public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
 
 		public Animation animation { get { return owner.animation; } }
 		public AudioSource audio { get { return owner.audio; } }
@@ -32,7 +28,6 @@ namespace UnityEngine
 		public GUITexture guiTexture { get { return owner.guiTexture; } }
 		public Light light { get { return owner.light; } }
 		public ParticleEmitter particleEmitter { get { return owner.particleEmitter; } }
-		public ParticleSystem particleSystem { get { return owner.particleSystem; } }
 		public Renderer renderer { get { return owner.renderer; } }
 		public Rigidbody rigidbody { get { return owner.rigidbody; } }
 	}
@@ -69,11 +64,9 @@ namespace UnityEngine
 		}
 
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
-		public Vector3 lossyScale
+		internal Vector3 lossyScale
 		{
 			get { return parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale); }
 		}
@@ -103,15 +96,10 @@ namespace UnityEngine
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
 
 		public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
-		public Vector3 TransformPoint(Vector3 point) { return position + rotation * Vector3.Scale(lossyScale, point); }
 		public void Translate(Vector3 translation) { position += rotation * translation; }
-		public void Translate(Vector3 translation, Space relativeTo) { position += relativeTo == Space.World ? translation : rotation * translation; }
 		public void Rotate(Vector3 eulerAngles) { localRotation = localRotation * Quaternion.Euler(eulerAngles); }
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
 
 		public void Rotate(Vector3 axis, float angle, Space relativeTo)
 		{
@@ -119,8 +107,7 @@ namespace UnityEngine
 			else rotation = Quaternion.AngleAxis(angle, axis) * rotation;
 		}
 
-		public void LookAt(Transform target) { LookAt(target.position); }
-		public void LookAt(Vector3 worldPosition) { rotation = Quaternion.LookRotation(worldPosition - position, Vector3.up); }
+		public void LookAt(Transform target) { rotation = Quaternion.LookRotation(target.position - position, Vector3.up); }
 
 		public Transform Find(string name)
 		{
@@ -135,8 +122,6 @@ namespace UnityEngine
 			}
 			return current;
 		}
-
-		public Transform FindChild(string name) { return Find(name); }
 	}
 
 	public class Behaviour : Component
@@ -221,13 +206,12 @@ namespace UnityEngine
 		public float pitch = 1;
 		public float volume = 1;
 		public bool mute;
-		public bool loop;
 
 		public bool isPlaying
 		{
 			get
 			{
-				if (playing && !loop && clip != null && clip.length > 0 && Time.time - startedAt >= clip.length) playing = false;
+				if (playing && clip != null && clip.length > 0 && Time.time - startedAt >= clip.length) playing = false;
 				return playing;
 			}
 		}
@@ -323,7 +307,6 @@ namespace UnityEngine
 
 	public class ParticleEmitter : Component
 	{
-		public bool emit = true;
 		public Vector3 localVelocity;
 	}
 
@@ -333,7 +316,7 @@ namespace UnityEngine
 
 	public class Material : Object
 	{
-		public Color color = Color.white;
+		public Color color = new Color(1, 1, 1, 1);
 		public Texture mainTexture;
 		public Vector2 mainTextureOffset;
 
@@ -370,10 +353,9 @@ namespace UnityEngine
 	{
 		public bool isKinematic;
 		public bool useGravity = true;
-		public Vector3 velocity;
 		public readonly List<Vector3> forces = new List<Vector3>();
 
-		public void AddForce(Vector3 force) { forces.Add(force); velocity += force; }
+		public void AddForce(Vector3 force) { forces.Add(force); }
 		public void AddRelativeForce(Vector3 force) { AddForce(transform.rotation * force); }
 
 		public void AddExplosionForce(float explosionForce, Vector3 explosionPosition, float explosionRadius, float upwardsModifier)
@@ -393,22 +375,16 @@ namespace UnityEngine
 
 	public sealed class Camera : Behaviour
 	{
-		public float fieldOfView = 60;
-
 		public Vector3 WorldToScreenPoint(Vector3 position)
 		{
 			Vector3 v = Quaternion.Inverse(transform.rotation) * (position - transform.position);
-			float scale = Screen.height * 0.5f / (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
+			float scale = Screen.height * 0.5f / (float)Math.Tan(30 * Mathf.Deg2Rad);
 			float z = Math.Abs(v.z) < 1e-5f ? 1e-5f : v.z;
 			return new Vector3(Screen.width * 0.5f + v.x / z * scale, Screen.height * 0.5f + v.y / z * scale, v.z);
 		}
 	}
 
-	public sealed class Light : Behaviour
-	{
-		public float intensity = 1;
-		public Color color = Color.white;
-	}
+	public sealed class Light : Behaviour { }
 
 	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class AddComponentMenu : Attribute

@@ -123,7 +123,7 @@ namespace UnityEngine
 			foreach (Transform child in go.transform.children.ToArray()) Activate(child.gameObject);
 		}
 
-		internal static void StopCoroutinesOf(GameObject go)
+		internal static void StopInactiveCoroutines()
 		{
 			foreach (Coroutine c in coroutines)
 				if (!c.owner || !c.owner.gameObject.activeInHierarchy) c.done = true;
@@ -203,7 +203,6 @@ namespace UnityEngine
 			Input.BeginFrame();
 			Time.deltaTime = dt * Time.timeScale;
 			Time.time += Time.deltaTime;
-			Time.unscaledTime += dt;
 			foreach (var timer in timers.ToArray())
 				if (timer.Key <= Time.time) { timers.Remove(timer); timer.Value(); }
 			for (List<MonoBehaviour> fresh; (fresh = Behaviours().FindAll(mb => !mb.started)).Count > 0; )

@@ -92,7 +92,7 @@ namespace UnityEngine
 			Application.urls.Clear();
 			Application.quit = false;
 			Application.platformOverride = null;
-			Time.time = Time.unscaledTime = Time.deltaTime = 0;
+			Time.time = Time.deltaTime = 0;
 			Time.timeScale = 1;
 			Screen.width = 960;
 			Screen.height = 640;

@@ -44,7 +44,7 @@ namespace UnityEngine
 
 		static GameObject CopyTree(GameObject source, Transform parent, Dictionary<Object, Object> map)
 		{
-			var copy = new GameObject(source.name, false);
+			var copy = new GameObject(source.name);
 			map[source] = copy;
 			copy.tag = source.tag;
 			copy.layer = source.layer;
@@ -106,10 +106,7 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject() : this("New Game Object") { }
-		public GameObject(string name) : this(name, true) { }
-
-		internal GameObject(string name, bool activate)
+		public GameObject(string name)
 		{
 			this.name = name;
 			ownTransform = new Transform();
@@ -119,9 +116,8 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get { return ownTransform; } }
-		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return active; } }
-		public bool activeInHierarchy
+		internal bool activeInHierarchy
 		{
 			get
 			{
@@ -136,7 +132,7 @@ namespace UnityEngine
 			if (active == value) return;
 			active = value;
 			if (value) Engine.Activate(this);
-			else Engine.StopCoroutinesOf(this);
+			else Engine.StopInactiveCoroutines();
 		}
 
 		public Component AddComponent(Type type)
@@ -158,13 +154,6 @@ namespace UnityEngine
 		}
 
 		public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
-
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in components)
-				if (c.GetType().Name == type && !c.destroyed) return c;
-			return null;
-		}
 
 		public Component[] GetComponentsInChildren(Type type)
 		{
@@ -198,7 +187,6 @@ namespace UnityEngine
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 		public Light light { get { return GetComponent<Light>(); } }
 		public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
-		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 
@@ -226,8 +214,6 @@ namespace UnityEngine
 				if (go.tag == tag && go.activeInHierarchy) return go;
 			return null;
 		}
-
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{

@@ -55,7 +55,6 @@ namespace UnityEngine
 	{
 		public static float deltaTime { get; internal set; }
 		public static float time { get; internal set; }
-		public static float unscaledTime { get; internal set; }
 		public static float timeScale = 1;
 	}
 
@@ -63,11 +62,9 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId;
 		public TouchPhase phase;
 		public Vector2 position;
 		public Vector2 deltaPosition;
-		public int tapCount;
 	}
 
 	public enum KeyCode
@@ -89,15 +86,10 @@ namespace UnityEngine
 		internal static Vector3 accel = new Vector3(0, 0, -1);
 
 		public static Touch[] touches { get { return touchList; } }
-		public static int touchCount { get { return touchList.Length; } }
 		public static Vector3 acceleration { get { return accel; } }
 
-		public static bool GetKey(KeyCode key) { return held.Contains(key); }
 		public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
 		public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
-		public static bool GetMouseButton(int button) { return held.Contains(KeyCode.Mouse0 + button); }
-		public static bool GetMouseButtonDown(int button) { return down.Contains(KeyCode.Mouse0 + button); }
-		public static bool GetMouseButtonUp(int button) { return up.Contains(KeyCode.Mouse0 + button); }
 
 		// A key counts as pressed or released on the one frame where it changed.
 		internal static void BeginFrame()
@@ -186,32 +178,12 @@ namespace UnityEngine
 		internal static void Forget() { values = null; }
 
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { Values.Remove(key); }
-		public static void DeleteAll() { Values.Clear(); }
 		public static void SetInt(string key, int value) { Values[key] = value; }
 		public static void SetFloat(string key, float value) { Values[key] = value; }
 		public static void SetString(string key, string value) { Values[key] = value ?? ""; }
-		public static int GetInt(string key) { return GetInt(key, 0); }
-		public static float GetFloat(string key) { return GetFloat(key, 0); }
-		public static string GetString(string key) { return GetString(key, ""); }
-
-		public static int GetInt(string key, int defaultValue)
-		{
-			object v;
-			return Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
-		}
-
-		public static float GetFloat(string key, float defaultValue)
-		{
-			object v;
-			return Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
-		}
-
-		public static string GetString(string key, string defaultValue)
-		{
-			object v;
-			return Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue;
-		}
+		public static int GetInt(string key) { object v; return Values.TryGetValue(key, out v) && v is int ? (int)v : 0; }
+		public static float GetFloat(string key) { object v; return Values.TryGetValue(key, out v) && v is float ? (float)v : 0; }
+		public static string GetString(string key) { object v; return Values.TryGetValue(key, out v) && v is string ? (string)v : ""; }
 
 		public static void Save()
 		{
@@ -236,9 +208,8 @@ namespace UnityEngine
 	{
 		internal static System.Random source = new System.Random();
 
-		public static float value { get { return (float)source.NextDouble(); } }
 		public static int Range(int min, int max) { return max <= min ? min : source.Next(min, max); }
-		public static float Range(float min, float max) { return min + (max - min) * value; }
+		public static float Range(float min, float max) { return min + (max - min) * (float)source.NextDouble(); }
 
 		public static Vector3 insideUnitSphere
 		{
@@ -328,12 +299,6 @@ namespace UnityEngine
 		{
 			requests.Add("ShowLeaderboardUI");
 			Console.WriteLine("Social.ShowLeaderboardUI");
-		}
-
-		public static void ShowAchievementsUI()
-		{
-			requests.Add("ShowAchievementsUI");
-			Console.WriteLine("Social.ShowAchievementsUI");
 		}
 	}
 }

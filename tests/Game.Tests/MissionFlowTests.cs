@@ -117,10 +117,10 @@ namespace Game.Tests
 			Assert.True(Clone("Truck").transform.Find("TruckAnim").animation.isPlaying);
 			Assert.InRange(laser.localScale.z, 38.5f, 39.5f);
 			Assert.NotNull(Clone("LaserImpact"));
-			Clone("Tank").transform.Find("Canon").SendMessage("OnTriggerEnter", Player.transform.Find("DamageBody").collider);
+			Clone("Tank").transform.Find("Canon").gameObject.SendMessage("OnTriggerEnter", Player.transform.Find("DamageBody").collider);
 			Assert.NotNull(Clone("TankBoom"));
 
-			Clone("ElectricPole").transform.Find("Hit").SendMessage("OnTriggerEnter", Player.transform.Find("DamageBody").collider);
+			Clone("ElectricPole").transform.Find("Hit").gameObject.SendMessage("OnTriggerEnter", Player.transform.Find("DamageBody").collider);
 			Assert.False(Clone("ElectricPole").rigidbody.isKinematic);
 			Assert.NotEmpty(Clone("ElectricPole").rigidbody.forces);
 			Clone("EnemyBullet").SendMessage("OnTriggerEnter", MissionScenes.Thing("Buildings"));
