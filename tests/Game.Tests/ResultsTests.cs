@@ -55,6 +55,17 @@ namespace Game.Tests
 			Assert.Empty(Host.Errors);
 		}
 
+		// XPBar draws the saved progress on a bar of 130 units spread over Screen.width / 2.4.
+		[Fact]
+		public void XPBarShowsTheSavedProgressOnItsScale()
+		{
+			PlayerProgress.XPBarWidth = 200;
+			Host.Build(() => Scenes.Gui("XPBar", null, null, typeof(XPBar)));
+			Host.Step();
+
+			Assert.Equal(65f, GameObject.Find("XPBar").guiTexture.pixelInset.width, 3);
+		}
+
 		// A full bar raises the level; a skill point only while the total is under 24; a title at level 5.
 		[Theory]
 		[InlineData(4, 0, 5, 1, "First Lieutenant")]
