@@ -30,8 +30,6 @@ namespace UnityEngine
 		public static GameObject Prefab(GameObject go)
 		{
 			go.isPrefab = true;
-			Engine.objects.Remove(go);
-			Engine.objects.Add(go);
 			return go;
 		}
 
