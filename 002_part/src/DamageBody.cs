@@ -70,11 +70,12 @@ public class DamageBody : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Each call adds a hit, so several triggers in one frame can start the sequence more than
-	/// once.
+	/// Runs once per crash: a call that finds the plane already down (no longer kinematic) ends at
+	/// once, so several triggers in one frame add one hit.
 	/// </summary>
 	public virtual IEnumerator DestroyAirPlane()
 	{ 
+		if (ThePlayer.rigidbody.isKinematic == false) yield break;
 
 		HitCount +=1;
 		print(HitCount); 

@@ -206,6 +206,25 @@ namespace Game.Tests
 			Assert.Empty(Host.Errors);
 		}
 
+		[Fact]
+		public void ATankBlastOnTheBodyAndBothWingsInOneStepCrashesThePlaneOnce()
+		{
+			StartMission(19);
+			int resultsLoads = 0;
+			Host.Level(5, () => resultsLoads++);
+			Collider blast = MissionScenes.Thing("Tankaboom");
+			foreach (string part in new[] { "DamageBody", "DamageLeftWing", "DamageRightWing" })
+				GameObject.Find(part).SendMessage("OnTriggerEnter", blast);
+			Host.RunFor(6.3f);
+
+			Assert.Equal(1, DamageBody.HitCount);
+			Assert.InRange(PlayerProgress.PendingXP, 30000, 35999);
+			Assert.InRange(Earnings.MissionEarnings, 17000, 21999);
+			Assert.Equal(5, Application.loadedLevel);
+			Assert.Equal(1, resultsLoads);
+			Assert.Empty(Host.Errors);
+		}
+
 		// Flies the whole stage 1 path; the last pass starts the ending with its first-launch
 		// tutorial, which a click dismisses; then the outer circle closes on the button. A press
 		// while the circle is inside the button (scale under 0.35) hides the button first.
