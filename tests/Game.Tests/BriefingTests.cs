@@ -28,8 +28,7 @@ namespace Game.Tests
 			var sfx = new GameObject("Wind");
 			sfx.tag = "2DSoundFX";
 			sfx.AddComponent<AudioSource>();
-			Button("Tutorial", null, false);
-			for (int i = 1; i <= 10; i++) Button("Tutorial" + i, null, false, typeof(Tutorial));
+			Tutorials();
 			Button("DropBombTuto", null, false, typeof(DropBombTuto));
 			Text("DropTheBomb1", "Drop the bomb", false);
 			Text("Explanation", "", false);
@@ -102,13 +101,14 @@ namespace Game.Tests
 			Assert.Empty(Host.Errors);
 		}
 
-		// On mobile at first launch: after 0.5 s time almost stops and pitch goes to 0, ten clicks
-		// step through the slides and bring both back; a second mission in the same run shows none.
+		// On a mission level, on mobile at first launch: after 0.5 s time almost stops and pitch goes
+		// to 0, ten clicks step through the slides and bring both back; a second mission in the
+		// same run shows none.
 		[Fact]
 		public void FirstLaunchTutorialFreezesTimeUntilItsLastSlide()
 		{
 			Splash.IsMobile = true;
-			Host.Begin(6, MissionTutorials);
+			Host.Begin(6, MissionScenes.Mission);
 			Host.RunFor(0.4f);
 			Assert.Equal(1f, Time.timeScale);
 			Assert.False(Shown("Tutorial1"));
@@ -126,7 +126,7 @@ namespace Game.Tests
 			Assert.Equal(1f, Time.timeScale);
 			Assert.Equal(2f, Pitches);
 
-			Host.Level(6, MissionTutorials);
+			Host.Level(6, MissionScenes.Mission);
 			Application.LoadLevel(6);
 			Host.RunFor(1f);
 			Assert.Equal(1f, Time.timeScale);

@@ -148,8 +148,7 @@ namespace Game.Tests
 			}
 
 			// Tutorial slides, hidden; Tutorial shows them only on a mobile's first launch.
-			Hidden("Tutorial", null, null);
-			for (int i = 1; i <= 10; i++) Hidden("Tutorial" + i, null, null, i == 1 ? new[] { typeof(Tutorial) } : new Type[0]);
+			SceneParts.Tutorials();
 
 			PauseMenu();
 			Obj("InGameConsoleControls", null, typeof(InGameConsoleControls));

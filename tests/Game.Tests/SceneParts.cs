@@ -23,6 +23,14 @@ namespace Game.Tests
 			return go;
 		}
 
+		// A mission level's first-launch tutorial: the backdrop and its ten slides, hidden, each
+		// slide with Tutorial, since a tap reaches HideTuto through the slide it lands on.
+		public static void Tutorials()
+		{
+			Button("Tutorial", null, false);
+			for (int i = 1; i <= 10; i++) Button("Tutorial" + i, null, false, typeof(Tutorial));
+		}
+
 		// Objects that only play a sound, found by name.
 		public static void Sounds(params string[] names)
 		{
