@@ -9,6 +9,6 @@ public class LikeButton : MonoBehaviour {
 
 	//Open the game's Facebook page
 	public virtual void OpenFaceBook() {
-		Application.OpenURL("http://www.facebook.com/deltastrike.example");
+		Application.OpenURL("http://facebook.example/game");
 	}
 }

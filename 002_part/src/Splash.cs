@@ -22,7 +22,7 @@ public class Splash : MonoBehaviour
 	public static bool IsFacebookAvailable = true;
 	public static bool IsGameServices = true;
 
-	//Restored by LoadGame, set by RemoveAds and the like button
+	//Restored by LoadGame; RemoveAds.ThankYou sets IsAdvertisingRemoved
 	public static bool IsAdvertisingRemoved = false;
 	public static bool IsAlreadyShared = false;
 

@@ -3,7 +3,7 @@
 using System;
 using UnityEngine;
 
-namespace DeltaStrikeHost
+namespace GameHost
 {
 	public static class Scenes
 	{

@@ -17,7 +17,7 @@ namespace UnityEngine.PSM.Services
 {
 	public enum InAppPurchaseCommand
 	{
-		UNKNOWN, GETPRODUCTINFO, GETTICKETINFO, PURCHASE, CONSUME,
+		UNKNOWN, PURCHASE, CONSUME,
 		Purchase = PURCHASE, Consume = CONSUME
 	}
 

@@ -54,9 +54,6 @@ namespace UnityEngine
 		}
 		public static void Seed(int seed) { Random.source = new System.Random(seed); }
 
-		// Sends the message to every live behaviour, as the engine sends its own.
-		public static void Send(string message, object arg = null) { Engine.Send(message, arg); }
-
 		// Quitting as the engine does: OnApplicationQuit to every behaviour, PlayerPrefs written.
 		public static void Quit()
 		{

@@ -12,7 +12,7 @@ namespace UnityEngine
 {
 	public enum RuntimePlatform
 	{
-		OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, LinuxPlayer, IPhonePlayer, Android,
+		OSXPlayer, WindowsPlayer, LinuxPlayer, IPhonePlayer, Android,
 		WP8Player, BlackBerryPlayer, TizenPlayer, PS3, PS4, PSP2, PSMPlayer, XBOX360, XboxOne, WiiU
 	}
 
@@ -58,7 +58,7 @@ namespace UnityEngine
 		public static float timeScale = 1;
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Ended, Canceled }
 
 	public struct Touch
 	{
@@ -69,11 +69,7 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None, Backspace, Tab, Return, Escape, Space, LeftArrow, RightArrow, UpArrow, DownArrow,
-		A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-		Mouse0, Mouse1, Mouse2,
-		Joystick1Button0, Joystick1Button1, Joystick1Button2, Joystick1Button3, Joystick1Button4,
-		Joystick1Button5, Joystick1Button6, Joystick1Button7, Joystick1Button8, Joystick1Button9
+		Escape, X, Mouse0, Joystick1Button7
 	}
 
 	public sealed class Input
@@ -140,7 +136,7 @@ namespace UnityEngine
 
 	// Keys with int, float and string values. Save() writes them to a file, and the first read
 	// loads it, so progress outlives the program. The file is PLAYERPREFS_FILE, else
-	// playerprefs.txt in the user's config folder under DeltaStrike.
+	// playerprefs.txt in the user's config folder under GameHost.
 	public sealed class PlayerPrefs
 	{
 		static Dictionary<string, object> values;
@@ -151,7 +147,7 @@ namespace UnityEngine
 			{
 				string path = Environment.GetEnvironmentVariable("PLAYERPREFS_FILE");
 				if (!string.IsNullOrEmpty(path)) return path;
-				return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "DeltaStrike", "playerprefs.txt");
+				return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "GameHost", "playerprefs.txt");
 			}
 		}
 
@@ -290,7 +286,7 @@ namespace UnityEngine
 		public static void DrawTexture(Rect position, Texture image) { }
 	}
 
-	// Sign-in and leaderboards are an online service: this stand-in records the requests.
+	// The leaderboard UI is an online service: this stand-in records each request to show it.
 	public static class Social
 	{
 		internal static readonly List<string> requests = new List<string>();

@@ -1,4 +1,4 @@
-using DeltaStrikeHost;
+using GameHost;
 using InControl;
 using UnityEngine;
 using Xunit;
@@ -34,14 +34,6 @@ namespace Game.Tests
 			Text("Explanation", "", false);
 		}
 
-		static void Click()
-		{
-			Host.Key(KeyCode.Mouse0, true);
-			Host.Step();
-			Host.Key(KeyCode.Mouse0, false);
-			Host.Step();
-		}
-
 		static string Line { get { return GameObject.Find("Dialog").guiText.text; } }
 		static float Lit(string name) { return GameObject.Find(name).guiTexture.color.r; }
 		static float Pitches { get { return GameObject.FindWithTag("ThePlayer").audio.pitch + GameObject.FindWithTag("2DSoundFX").audio.pitch; } }
@@ -56,16 +48,16 @@ namespace Game.Tests
 			Assert.StartsWith("My name is Duncan Steel", Line);
 			Assert.Equal(new[] { 0.5f, 0.25f }, new[] { Lit("General"), Lit("Pilot") });
 
-			Click();
+			Press(KeyCode.Mouse0);
 			Assert.StartsWith("I heard a lot about you", Line);
 			Assert.Equal(new[] { 0.25f, 0.5f }, new[] { Lit("General"), Lit("Pilot") });
 
-			for (int i = 3; i <= 12; i++) Click();
+			for (int i = 3; i <= 12; i++) Press(KeyCode.Mouse0);
 			Assert.Equal("Good luck soldier.", Line);
 			Assert.Equal(2, Application.loadedLevel);
 			Assert.Equal(0, RetryButton.RetryLevel);
 
-			Click();
+			Press(KeyCode.Mouse0);
 			Assert.Equal(6, Application.loadedLevel);
 			Assert.Equal(6, RetryButton.RetryLevel);
 			Assert.Empty(Host.Errors);

@@ -40,14 +40,6 @@ namespace Game.Tests
 			return Mathf.Abs(d.x) <= half.x && Mathf.Abs(d.y) <= half.y && Mathf.Abs(d.z) <= half.z;
 		}
 
-		static void Key(KeyCode key)
-		{
-			Host.Key(key, true);
-			Host.Step();
-			Host.Key(key, false);
-			Host.Step();
-		}
-
 		static float Signed(float angle) { return Mathf.DeltaAngle(0, angle); }
 
 		[Fact]
@@ -443,7 +435,7 @@ namespace Game.Tests
 			GameObject button = GameObject.Find("PauseMenu");
 			if (input == "mouse") button.SendMessage("OnMouseUp");
 			else if (input == "touch") Host.Touches(new Touch { phase = TouchPhase.Ended, position = new Vector2(880, 600) });
-			else Key((KeyCode)System.Enum.Parse(typeof(KeyCode), input));
+			else Press((KeyCode)System.Enum.Parse(typeof(KeyCode), input));
 			Host.Step();
 
 			Assert.Equal(paused, PauseMenuController.IsPauseMenu);
@@ -462,7 +454,7 @@ namespace Game.Tests
 			Fly();
 			var music = GameObject.Find("Musik(Clone)").audio;
 			var wind = GameObject.Find("WindSFX").audio;
-			Key(KeyCode.Escape);
+			Press(KeyCode.Escape);
 			Assert.True(music.mute && wind.mute && Player.audio.mute);
 			Assert.Equal(0f, wind.pitch);
 			Vector3 at = Player.position;
@@ -473,7 +465,7 @@ namespace Game.Tests
 			Assert.Equal(musicOn ? "On" : "Off", GameObject.Find("Touch/Music/MusicOnOff").guiText.text);
 			Assert.Equal(soundOn ? "On" : "Off", GameObject.Find("Web/SoundFX/SoundFXOnOff").guiText.text);
 
-			Key(KeyCode.Escape);
+			Press(KeyCode.Escape);
 			Assert.Equal(1f, Time.timeScale);
 			Assert.Equal(!musicOn, music.mute);
 			Assert.Equal(!soundOn, wind.mute);
@@ -486,8 +478,8 @@ namespace Game.Tests
 		public void PadWalksTheRowsTogglesSettingsAndQuitsAfterConfirming()
 		{
 			Fly();
-			Host.Level(1, DeltaStrikeHost.Scenes.Title);
-			Key(KeyCode.Escape);
+			Host.Level(1, GameHost.Scenes.Title);
+			Press(KeyCode.Escape);
 			Press(Pad.DPadDown);
 			Assert.Equal(1f, GameObject.Find("Web/SoundFX").guiText.color.a);
 			Assert.Equal(0.5f, GameObject.Find("Web/Music").guiText.color.a);
@@ -520,7 +512,7 @@ namespace Game.Tests
 		public void HeldStickStepsTheMenuOneRowPerPush()
 		{
 			Fly();
-			Key(KeyCode.Escape);
+			Press(KeyCode.Escape);
 			Host.Control(Pad.LeftStickY, -1);
 			Host.Run(10);
 			Assert.Equal(1f, GameObject.Find("Web/SoundFX").guiText.color.a);

@@ -19,7 +19,7 @@ namespace Game.Tests
 
 		protected GameTest()
 		{
-			PrefsFile = Path.Combine(Path.GetTempPath(), "deltastrike-" + Guid.NewGuid().ToString("N") + ".txt");
+			PrefsFile = Path.Combine(Path.GetTempPath(), "playerprefs-" + Guid.NewGuid().ToString("N") + ".txt");
 			Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", PrefsFile);
 			Host.Reset();
 			RestoreStatics();

@@ -1,5 +1,5 @@
 using System;
-using DeltaStrikeHost;
+using GameHost;
 using InControl;
 using UnityEngine;
 using Xunit;

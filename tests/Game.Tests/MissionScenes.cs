@@ -4,7 +4,7 @@
 // (each with the Tilt that carries PlaneController), the cameras, the HUD and touch controls, the
 // map limits, the pause menu and its settings rows, the ending and the bomb prompt.
 using System;
-using DeltaStrikeHost;
+using GameHost;
 using UnityEngine;
 
 namespace Game.Tests

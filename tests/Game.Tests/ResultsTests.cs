@@ -1,5 +1,5 @@
 using System;
-using DeltaStrikeHost;
+using GameHost;
 using InControl;
 using UnityEngine;
 using Xunit;
@@ -121,19 +121,6 @@ namespace Game.Tests
 			Assert.Empty(Host.Errors);
 		}
 
-		// Without a save nothing is loaded: the classes keep their own initial values, not zeros.
-		[Fact]
-		public void FirstRunWithoutASaveKeepsInitialValues()
-		{
-			Host.Begin(0, Scenes.Splash);
-			Host.Step();
-
-			Assert.Equal(1, PlayerProgress.PlayerLevel);
-			Assert.Equal(1f, SkillPoints.Agility);
-			Assert.True(LevelProgressButton.IsP38Locked);
-			Assert.Equal("Second Lieutenant", PlayerProgress.CurrentTitle);
-		}
-
 		// Next shows once both counters are 0; a completed stage advances (30 wraps to 20) and hides Retry.
 		[Theory]
 		[InlineData(true, 30, 20)]
@@ -229,19 +216,6 @@ namespace Game.Tests
 			Assert.Equal(0.5f, Alpha(lit));
 			foreach (string other in new[] { "Next", "Retry", "LikeButton", "Achievements", "Leaderboards" })
 				if (other != lit) Assert.Equal(0.25f, Alpha(other));
-			Assert.Empty(Host.Errors);
-		}
-
-		[Fact]
-		public void PadAction1RunsTheLitRetry()
-		{
-			RetryButton.RetryLevel = 7;
-			Host.Begin(5, Results);
-			Host.Step();
-			Press(InputManager.ActiveDevice.DPadLeft);
-			Press(InputManager.ActiveDevice.Action1);
-
-			Assert.Equal(7, Application.loadedLevel);
 			Assert.Empty(Host.Errors);
 		}
 

@@ -1,6 +1,6 @@
-// The small makers the scene builders share, on top of DeltaStrikeHost.Scenes.Gui.
+// The small makers the scene builders share, on top of GameHost.Scenes.Gui.
 using System;
-using DeltaStrikeHost;
+using GameHost;
 using UnityEngine;
 
 namespace Game.Tests

@@ -2,7 +2,7 @@
 // upgrades), level 12 (weapons upgrades) and level 4 (pilot skills) hold, with the names, tags,
 // children and components their scripts look up. All three hold the same store panel.
 using System;
-using DeltaStrikeHost;
+using GameHost;
 using UnityEngine;
 using static Game.Tests.SceneParts;
 

@@ -1,4 +1,4 @@
-using DeltaStrikeHost;
+using GameHost;
 using UnityEngine;
 using UnityEngine.PSM.Services;
 using Xunit;

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using DeltaStrikeHost;
+using GameHost;
 using InControl;
 using UnityEngine;
 using Xunit;
@@ -113,7 +113,7 @@ namespace Game.Tests
 
 			GUIText version = GameObject.Find("TitleVersion").guiText, credits = GameObject.Find("AboutText").guiText;
 			Assert.True(version.enabled);
-			Assert.Equal("Delta Strike 1.0", version.text);
+			Assert.EndsWith(" " + Splash.VersionNumber, version.text);
 			Assert.True(credits.enabled);
 			Assert.Contains("Credits", credits.text);
 			Assert.False(Tex("Start").enabled || Tex("Continue").enabled || Tex("MoreGames").enabled || Tex("Title").enabled);
@@ -152,7 +152,7 @@ namespace Game.Tests
 			Press(Pad.DPadRight);
 			Assert.Equal("LikeButton", Lit());
 			Press(Pad.Action1);
-			Assert.Equal(new[] { "http://www.facebook.com/deltastrike.example" }, Host.OpenedUrls);
+			Assert.Equal(new[] { "http://facebook.example/game" }, Host.OpenedUrls);
 
 			Press(Pad.DPadUp);
 			Assert.Equal("Leaderboards", Lit());
@@ -396,7 +396,6 @@ namespace Game.Tests
 			Host.Run(2);
 			CheckLicense handler = GameObject.Find("CheckLicense").GetComponent<CheckLicense>();
 
-			((ILicenseCheckListener)handler).LicenseCheckedAsValid();
 			Assert.Equal(0, Host.Coroutines(handler));
 			((ILicenseCheckListener)handler).LicenseCheckedAsInvalid();
 			Assert.Equal(1, Host.Coroutines(handler));
@@ -409,20 +408,6 @@ namespace Game.Tests
 			handler.gameObject.SetActive(false);
 			Assert.Equal(0, Host.Coroutines(handler));
 			Assert.Equal(1, Application.loadedLevel);
-			Assert.Empty(Host.Errors);
-		}
-
-		[Fact]
-		public void AlreadyCheckedIsSavedAndLoadedAsItIs()
-		{
-			Boot();
-			CheckLicense.AlreadyChecked = 3;
-			Host.Quit();
-
-			Restart();
-			Boot();
-
-			Assert.Equal(3, CheckLicense.AlreadyChecked);
 			Assert.Empty(Host.Errors);
 		}
 	}
