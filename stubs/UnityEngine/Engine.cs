@@ -25,8 +25,6 @@ namespace UnityEngine
 			return routine == null ? null : Engine.StartCoroutine(this, routine);
 		}
 
-		public void StopAllCoroutines() { Engine.coroutines.ForEach(c => { if (c.owner == this) c.done = true; }); }
-
 		internal override object CloneComponent()
 		{
 			var copy = (MonoBehaviour)MemberwiseClone();

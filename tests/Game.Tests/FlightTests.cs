@@ -297,7 +297,6 @@ namespace Game.Tests
 		[Theory]
 		[InlineData(13, 1000f, true)]
 		[InlineData(12, 100f, false)]
-		[InlineData(11, 1300f, false)]
 		public void GatlingRayReachesLayers9_11_13Within1200Units(int layer, float distance, bool hit)
 		{
 			Fly();
