@@ -2115,11 +2115,12 @@ GameObject.Find("DimBackGround").guiTexture.enabled = false;
 
 /// <summary>
 /// This hides every element of the upgrade confirmation dialog, including the buy buttons for
-/// handling and top speed, so no other upgrade prompt stays visible. It does not hide MoneyBuy.
+/// handling and top speed and MoneyBuy, so no other upgrade prompt stays visible.
 /// </summary>
 public void RemoveConfirmationScreen()
 {
 GameObject.Find("UpgradeConfirmation").guiTexture.enabled = false;
+GameObject.Find("MoneyBuy").guiTexture.enabled = false;
 GameObject.Find("AccelerationBuy").guiTexture.enabled = false;
 GameObject.Find("BuyUpgradeFor").guiText.enabled = false;
 GameObject.Find("Cancel").guiTexture.enabled = false;

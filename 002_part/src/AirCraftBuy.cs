@@ -173,6 +173,7 @@ public class AirCraftBuy : MonoBehaviour
 	public void RemoveConfirmationScreen()
 	{
 		GameObject.Find("UpgradeConfirmation").guiTexture.enabled = false;
+		GameObject.Find("MoneyBuy").guiTexture.enabled = false;
 		GameObject.Find("AccelerationBuy").guiTexture.enabled = false;
 		GameObject.Find("AirCraftBuy").guiTexture.enabled = false;
 		GameObject.Find("BuyUpgradeFor").guiText.enabled = false;

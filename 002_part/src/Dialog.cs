@@ -403,7 +403,7 @@ public class Dialog : MonoBehaviour
                     break;
                 case 7:
                     DialogText.guiText.text = "You have to stop the transporter \nand destroy the blueprints.";
-                    IsGeneralSpeaking = false;
+                    IsGeneralSpeaking = true;
                     break;
                 case 8:
                     DialogText.guiText.text = "Count me in.";
@@ -480,7 +480,7 @@ public class Dialog : MonoBehaviour
                     break;
                 case 14:
                     DialogText.guiText.text = "I' m on it";
-                    IsGeneralSpeaking = true;
+                    IsGeneralSpeaking = false;
                     break;
                 case 15:
                     ShowLoading();
@@ -973,23 +973,23 @@ public class Dialog : MonoBehaviour
                     DialogText.guiText.text = "Good, that's what i wanted to hear.";
                     IsGeneralSpeaking = true;
                     break;
-                case 6:
+                case 5:
                     DialogText.guiText.text = "A tank will shoot you down \ninstantly, avoid their fire line at \nall cost.";
                     IsGeneralSpeaking = true;
                     break;
-                case 7:
+                case 6:
                     DialogText.guiText.text = "I transferred your target's \ncoordinates, let's see how it goes.";
                     IsGeneralSpeaking = true;
                     break;
-                case 8:
+                case 7:
                     DialogText.guiText.text = "I hope you're all watching.";
                     IsGeneralSpeaking = false;
                     break;
-                case 9:
+                case 8:
                     DialogText.guiText.text = "Show me what you got, son.";
                     IsGeneralSpeaking = true;
                     break;
-                case 10:
+                case 9:
                     ShowLoading();
                     break;
             }

@@ -14,7 +14,8 @@ public class Earnings : MonoBehaviour
 		if(MissionEarnings > 0)
 		{
 			// The counter moves 1111 per frame, so it usually overshoots below zero; the total
-			// takes only what was left, and the next block clamps the counter back to 0.
+			// takes only what was left, the text shows no less than 0, and the next block clamps
+			// the counter back to 0.
 			MissionEarnings -= 1111;
 			TotalEarnings += MissionEarnings < 0 ? 1111 + MissionEarnings : 1111;
 			
@@ -22,7 +23,7 @@ public class Earnings : MonoBehaviour
 			GameObject.Find ("Scoreboard").audio.Play();
 		}
 		
-		GameObject.Find("MissionEarningsText").guiText.text = "$" + MissionEarnings.ToString("N0");
+		GameObject.Find("MissionEarningsText").guiText.text = "$" + (MissionEarnings < 0 ? 0 : MissionEarnings).ToString("N0");
 		guiText.text = "$" + TotalEarnings.ToString("N0");
 		
 		if(MissionEarnings < 0)

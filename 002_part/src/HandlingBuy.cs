@@ -1873,6 +1873,7 @@ public class HandlingBuy : MonoBehaviour
 	public virtual void RemoveConfirmationScreen ()
 	{
 		GameObject.Find("UpgradeConfirmation").guiTexture.enabled = false;
+		GameObject.Find("MoneyBuy").guiTexture.enabled = false;
 		GameObject.Find("AccelerationBuy").guiTexture.enabled = false;
 		GameObject.Find("BuyUpgradeFor").guiText.enabled = false;
 		GameObject.Find("Cancel").guiTexture.enabled = false;

@@ -32,14 +32,14 @@ public class LeftArrow : MonoBehaviour
 	
 	/// <summary>
 	/// Dims all unselected buttons, then lights this arrow so the alpha check in NextButton passes
-	/// on this click.
+	/// on this click; at the first aircraft it stays dimmed, so the click does nothing.
 	/// </summary>
 	public void OnMouseUp()
 	{
 		DimGui();
 		{
 			Color c = guiTexture.color;
-			c.a = 0.5f;
+			c.a = InstPlayer.SelectedPlane == 0 ? 0.25f : 0.5f;
 			guiTexture.color = c;
 		}
 		NextButton();

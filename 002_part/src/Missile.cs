@@ -112,9 +112,9 @@ public class Missile : MonoBehaviour {
 			if (RandomExplosion==1) Instantiate (Explosion3, transform.position, transform.rotation); 
 			if (RandomExplosion==2) Instantiate (Explosion4, transform.position, transform.rotation);  
 			if (RandomExplosion==3) Instantiate (ExplosionMulti, transform.position, transform.rotation); 
-			// The locked target is destroyed as well, which may not be the vehicle the missile
-			// struck.
-			if (this.Target!=null) Destroy(this.Target.gameObject);
+			// The struck vehicle's target marker goes, so no later missile locks on the wreck.
+			if (other.transform.root.Find("MissileTarget") != null) Destroy(other.transform.root.Find("MissileTarget").gameObject);
+			if (other.transform.root.Find("TruckAnim/MissileTarget") != null) Destroy(other.transform.root.Find("TruckAnim/MissileTarget").gameObject);
 			Destroy(gameObject);  
 		} 
 		

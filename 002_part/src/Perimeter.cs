@@ -34,9 +34,9 @@ public class Perimeter : MonoBehaviour
 		if(other.gameObject.tag == "ThePlayer")
 		{
 			Outside = true;
-			// Each exit starts its own warning, so quick repeated exits overlap and the first to
-			// finish hides the dialog early.
-			StartCoroutine(General());
+			// A new exit restarts the warning, so an earlier one can't hide the dialog early.
+			StopCoroutine("General");
+			StartCoroutine("General");
 		}
 	}
 

@@ -55,9 +55,9 @@ using InControl;
 	}
 	public virtual void Start ()
 	{
-		SetStartPosition();
-		
 		CloseCrossRef = (CloseCross) GameObject.Find("CloseCross").GetComponent(typeof(CloseCross));
+		
+		SetStartPosition();
 	}
 	public virtual void SetStartPosition()
 	{

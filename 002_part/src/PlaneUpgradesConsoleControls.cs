@@ -105,9 +105,9 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 	/// SetStartPosition uses them.
 	/// </summary>
 	public virtual void  Start (){
+		CloseCrossRef = GameObject.Find("CloseCross").GetComponent<CloseCross>();
 		SetStartPosition();
 		CancelRef = GameObject.Find("Cancel").GetComponent<Cancel>();
-		CloseCrossRef = GameObject.Find("CloseCross").GetComponent<CloseCross>();
 	}
 
 ////// Setup
@@ -779,6 +779,8 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 			if (GameObject.Find("LeftArrow").guiTexture.color.a == 0.25f && GameObject.Find("RightArrow").guiTexture.color.a == 0.25f)
 			{
 				DimGui();
+				// Back on the arrows ends the colour choice, so left and right move only the plane.
+				IsSelectingColor = false;
 				// At the first plane, index 0, only the right arrow is lit because there is
 				// nothing further left.
 				if (InstPlayer.SelectedPlane == 0)

@@ -12,6 +12,8 @@ public class PlayerProgress : MonoBehaviour
 	public static float XPBarWidth;
 	[System.NonSerialized]
 	public static string CurrentTitle = "Second Lieutenant";
+	// Whether the last level up granted a skill point, for DingAnimations.
+	bool NewSkillPoint;
 
 	public virtual void Start ()
 	{
@@ -55,7 +57,8 @@ public class PlayerProgress : MonoBehaviour
 				
 				// Skill points are awarded only while the total stays under 24. The total is then
 				// recomputed from all categories.
-				if(SkillPoints.TotalSkillPoints < 24)
+				NewSkillPoint = SkillPoints.TotalSkillPoints < 24;
+				if(NewSkillPoint)
 				{
 					SkillPoints.UnspentPoints++;
 					SkillPoints.TotalSkillPoints = SkillPoints.UnspentPoints + SkillPoints.PointsInBasic + SkillPoints.PointsInTechnical 
@@ -93,9 +96,8 @@ public class PlayerProgress : MonoBehaviour
 		GameObject.Find("LevelUpSFX").audio.Play();
 		yield return new WaitForSeconds (2);
 		
-		// This matches the skill-point award condition, so the new-point animation plays only when
-		// a point was actually granted.
-		if(SkillPoints.TotalSkillPoints < 24)
+		// The new-point animation plays only when a point was actually granted.
+		if(NewSkillPoint)
 		{
 			GameObject.Find("NewSkillPoint").animation.Play();
 			GameObject.Find("LevelUpSFX").audio.Play();

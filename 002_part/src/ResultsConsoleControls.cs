@@ -270,6 +270,12 @@ public class ResultsConsoleControls : MonoBehaviour
 		else if(GameObject.Find("Next").guiTexture.color.a == 0.5f){
 			NextRef.Next();
 		}
+		else if(GameObject.Find("LikeButton").guiTexture.color.a == 0.5f){
+			LikeButtonRef.OpenFaceBook();
+		}
+		else if(GameObject.Find("Leaderboards").guiTexture.color.a == 0.5f){
+			LeaderboardsRef.OpenLeaderboards();
+		}
 	}
 	
 	public virtual void BackButton()

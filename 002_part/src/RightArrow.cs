@@ -50,9 +50,9 @@ public class RightArrow : MonoBehaviour
     public virtual void OnMouseUp()
     {
         // Dimming every untagged control first, then restoring this arrow to 0.5, leaves only this
-        // arrow highlighted.
+        // arrow highlighted; at the last plane it stays dimmed, so the click does nothing.
         DimGui();
-        var alpha = 0.5f;
+        var alpha = InstPlayer.SelectedPlane == (Splash.RemoveInApps ? InstPlayer.TotalPlanesNoInApps : InstPlayer.TotalPlanesInApps) ? 0.25f : 0.5f;
         var color = guiTexture.color;
         color.a = alpha;
         guiTexture.color = color;

@@ -111,11 +111,11 @@ public static float height = 5.0f;
 	
 	public void LateUpdate () {
 		bool bo3 = true;
+		if ( !target )
+            return;
 		// The damped follow only runs while the target body is kinematic; a non-kinematic target
 		// is handled by StopCamToClose instead.
 		if ( target.rigidbody.isKinematic == bo3 ) {
-			if ( !target )
-            return;
 
         // Calculate the current rotation angles
 			float wantedRotationAngle = target.eulerAngles.y ;

@@ -13,9 +13,8 @@ public class SoldierSpawnBullets : MonoBehaviour
 	
 	public void Start()
 	{
-		// Integer Random.Range excludes the max, so (1, 2) always yields 1 and every animation
-		// state plays at normal speed.
-		RandomSpeed = Random.Range (1, 2);
+		// Each soldier plays its animation states at a random speed from 1 to 2.
+		RandomSpeed = Random.Range (1.0f, 2.0f);
 		foreach (AnimationState animationState  in animation)
 		{
 			animationState.speed = RandomSpeed;

@@ -1729,6 +1729,7 @@ public class TopSpeedBuy : MonoBehaviour {
 	/// </summary>
 	public virtual  void  RemoveConfirmationScreen (){
 		GameObject.Find("UpgradeConfirmation").guiTexture.enabled = false;
+		GameObject.Find("MoneyBuy").guiTexture.enabled = false;
 		GameObject.Find("AccelerationBuy").guiTexture.enabled = false;
 		GameObject.Find("BuyUpgradeFor").guiText.enabled = false;
 		GameObject.Find("Cancel").guiTexture.enabled = false;

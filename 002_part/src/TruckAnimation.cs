@@ -7,8 +7,8 @@ public class TruckAnimation : MonoBehaviour
 {
 	public virtual IEnumerator Start()
 	{
-		// Unity runs Start as a coroutine, so the waits delay only this truck. Speeds of 150 or
-		// 151, and 200 or more, match neither branch and play nothing.
+		// Unity runs Start as a coroutine, so the waits delay only this truck. Speeds of 200 or
+		// more match neither branch and play nothing.
 		var temp_Yield1 = PlaneController.RegularSpeed >= 150;
 		if (!(temp_Yield1))
 		{
@@ -18,8 +18,8 @@ public class TruckAnimation : MonoBehaviour
 			PlayAnimation();
 		}
 		
-		// Covers 152 to 199: faster playback after a shorter delay.
-		var temp_Yield2 = PlaneController.RegularSpeed <= 151 || PlaneController.RegularSpeed >= 200;
+		// Covers 150 to 199: faster playback after a shorter delay.
+		var temp_Yield2 = PlaneController.RegularSpeed < 150 || PlaneController.RegularSpeed >= 200;
 		if (!(temp_Yield2))
 		{
 			animation["TruckAnimationRight"].speed = 1.5f;

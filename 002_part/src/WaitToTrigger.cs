@@ -17,24 +17,24 @@ public class WaitToTrigger : MonoBehaviour
 		{
 			if (GameObject.Find("ElectricPole(Clone)"))
 			{
-				// Slower planes wait longer before the bomb drops: under 150 waits 3 s, 152 to 199
-				// waits 1 s, 202 to 249 waits 0.5 s, above 251 drops at once.
+				// Slower planes wait longer before the bomb drops: under 150 waits 3 s, 150 to 199
+				// waits 1 s, 200 to 249 waits 0.5 s, 250 and above drops at once.
 				if (!(PlaneController.RegularSpeed >= 150))
 				{
 					yield return new WaitForSeconds(3);
 					rigidbody.useGravity = true;
 				}
-				if (!(PlaneController.RegularSpeed <= 151) && !(PlaneController.RegularSpeed >= 200))
+				if (!(PlaneController.RegularSpeed < 150) && !(PlaneController.RegularSpeed >= 200))
 				{
 					yield return new WaitForSeconds(1);
 					rigidbody.useGravity = true;
 				}
-				if (!(PlaneController.RegularSpeed <= 201) && !(PlaneController.RegularSpeed >= 250))
+				if (!(PlaneController.RegularSpeed < 200) && !(PlaneController.RegularSpeed >= 250))
 				{
 					yield return new WaitForSeconds(0.5f);
 					rigidbody.useGravity = true;
 				}
-				if (!(PlaneController.RegularSpeed <= 251))
+				if (!(PlaneController.RegularSpeed < 250))
 				{
 					rigidbody.useGravity = true;
 				}

@@ -65,12 +65,12 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 	
 	//START //////////////////////////////////////////////////////////////////////////////
 	public virtual void Start(){
+		// CloseCross is looked up here rather than in Awake, before SetStartPosition, whose
+		// BackButton closes an open store through this field, as does the CloseCross action.
+		CloseCrossRef = GameObject.Find("CloseCross").GetComponent(typeof(CloseCross)) as CloseCross;
 		// Resets the highlight to MissileBar each time this component starts, so the screen never
 		// opens with no button at 0.5.
 		SetStartPosition();
-		// CloseCross is looked up here rather than in Awake. BackButton and the CloseCross action
-		// in ActionButton depend on this field.
-		CloseCrossRef = GameObject.Find("CloseCross").GetComponent(typeof(CloseCross)) as CloseCross;
 	}
 	
 	

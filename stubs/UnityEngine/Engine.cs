@@ -22,7 +22,17 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(string methodName, object value)
 		{
 			var routine = Engine.Call(this, methodName, value, false) as IEnumerator;
-			return routine == null ? null : Engine.StartCoroutine(this, routine);
+			if (routine == null) return null;
+			var co = Engine.StartCoroutine(this, routine);
+			co.methodName = methodName;
+			return co;
+		}
+
+		// Stops this behaviour's coroutines that were started by that method name.
+		public void StopCoroutine(string methodName)
+		{
+			foreach (var co in Engine.coroutines)
+				if (ReferenceEquals(co.owner, this) && co.methodName == methodName) co.done = true;
 		}
 
 		internal override object CloneComponent()
@@ -46,6 +56,7 @@ namespace UnityEngine
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal MonoBehaviour owner;
+		internal string methodName;
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal object waitFor;
 		internal float resumeAt;

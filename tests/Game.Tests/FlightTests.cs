@@ -395,7 +395,7 @@ namespace Game.Tests
 			Vector3 p = Player.position;
 			GameObject van = MissionScenes.Vehicle("Van", p + new Vector3(80, 0, 300));
 			GameObject far = MissionScenes.Vehicle("GasTruck", p + new Vector3(-40, 0, 450));
-			MissionScenes.Vehicle("ArmyTruck", p + new Vector3(0, 0, -150));
+			GameObject behind = MissionScenes.Vehicle("ArmyTruck", p + new Vector3(0, 0, -150));
 			Press(Pad.Action2);
 			var missile = GameObject.Find("Missile(Clone)");
 			for (int i = 0; i < 240 && !Inside(missile, van); i++) Host.Step();
@@ -419,6 +419,14 @@ namespace Game.Tests
 			other.SendMessage("OnTriggerEnter", hangar.AddComponent<Collider>());
 			Host.Step();
 			Assert.False(other);
+
+			// A missile locked on one vehicle that strikes another clears the struck one's marker.
+			GameObject locked = MissionScenes.Vehicle("Van", Player.position + Player.forward * 200);
+			Press(Pad.Action2);
+			GameObject.Find("Missile(Clone)").SendMessage("OnTriggerEnter", behind.collider);
+			Host.Step();
+			Assert.Null(behind.transform.Find("MissileTarget"));
+			Assert.NotNull(locked.transform.Find("MissileTarget"));
 			Assert.Empty(Host.Errors);
 		}
 

@@ -24,6 +24,10 @@ namespace Game.Tests
 			StoreScenes.OpenHangar();
 			Assert.Equal("Spitfire", Text("AirCraftsName"));
 			Assert.Equal(0.25f, Alpha("LeftArrow"));
+			GameObject first = GameObject.FindWithTag("ThePlayer");
+			Click("LeftArrow", "OnMouseUp");      // dimmed at the first aircraft: nothing happens
+			Host.Step();
+			Assert.True(first);
 
 			Click("RightArrow", "OnMouseUp");
 			Host.Step();
@@ -56,8 +60,12 @@ namespace Game.Tests
 			}
 
 			Assert.Equal(last, InstPlayer.SelectedPlane);
-			Assert.Equal(shown, Assert.Single(GameObject.FindGameObjectsWithTag("ThePlayer")).name);
+			GameObject plane = Assert.Single(GameObject.FindGameObjectsWithTag("ThePlayer"));
+			Assert.Equal(shown, plane.name);
 			Assert.Equal(0.25f, Alpha("RightArrow"));
+			Click("RightArrow", "OnMouseUp");     // dimmed at the last one: nothing happens
+			Host.Step();
+			Assert.True(plane);
 			Assert.Equal(!removeInApps, Shown("GetMore"));
 			Assert.Empty(Host.Errors);
 		}
@@ -313,9 +321,15 @@ namespace Game.Tests
 			Assert.Equal(2, AccelerationBuy.P38AccelerationLevel);
 			Assert.Equal(450000 - 126450, Earnings.TotalEarnings);
 
-			Press(KeyCode.Escape);                // back to the arrows, then out
+			Press(KeyCode.Escape);                // back to the arrows
 			Assert.Equal(new[] { 0.5f, 0.5f }, new[] { Alpha("LeftArrow"), Alpha("RightArrow") });
-			Press(pad.Action2);
+			Press(pad.DPadLeft);                  // to the Spitfire, paint, back: left leaves the paint
+			Press(pad.Action1);
+			Press(KeyCode.Escape);
+			Press(pad.DPadLeft);
+			Assert.Equal("Army", PlaneTexture.SelectedColor);
+			Assert.Equal(new[] { 0.25f, 0.25f, 0.25f }, new[] { Alpha("Army"), Alpha("Black"), Alpha("Grey") });
+			Press(pad.Action2);                   // out
 			Assert.Equal(1, Application.loadedLevel);
 			Assert.Empty(Host.Errors);
 		}

@@ -87,6 +87,24 @@ namespace Game.Tests
 			Assert.Empty(Host.Errors);
 		}
 
+		// Beside a pole the rock drops after a wait that shortens with the plane's speed.
+		[Theory]
+		[InlineData(150, 1f)]
+		[InlineData(200, 0.5f)]
+		[InlineData(250, 0f)]
+		public void RockDropsSoonerTheFasterThePlane(float speed, float wait)
+		{
+			Host.Seed(1);
+			StartMission(5);
+			PlaneController.RegularSpeed = PlaneController.MinSpeed = speed;
+			Pass();
+			Host.RunFor(wait);
+			Host.Step();
+
+			Assert.True(Clone("Rock").rigidbody.useGravity);
+			Assert.Empty(Host.Errors);
+		}
+
 		[Fact]
 		public void CivilVehiclesGoToEachOfTheFourSpawnPoints()
 		{

@@ -219,6 +219,28 @@ namespace Game.Tests
 			Assert.Empty(Host.Errors);
 		}
 
+		// Confirm on the like button opens its page, on Leaderboards the game services' board.
+		[Fact]
+		public void PadConfirmOpensTheLikePageAndTheLeaderboards()
+		{
+			Splash.IsGameServices = true;
+			LevelProgressButton.isStageCompleted = true;
+			Host.Begin(5, Results);
+			GameObject.Find("LikeButton").guiTexture.enabled = true;
+			Host.Step();
+			InputDevice pad = InputManager.ActiveDevice;
+
+			Press(pad.DPadLeft);                  // Retry is hidden: the like button
+			Press(pad.Action1);
+			Assert.Single(Host.OpenedUrls);
+			Press(pad.DPadUp);                    // Achievements, then Leaderboards
+			Press(pad.DPadRight);
+			Press(pad.Action1);
+			Assert.Single(Host.LeaderboardRequests);
+			Assert.Equal(5, Application.loadedLevel);
+			Assert.Empty(Host.Errors);
+		}
+
 		[Theory]
 		[InlineData(KeyCode.Escape)]
 		[InlineData(KeyCode.Joystick1Button7)]

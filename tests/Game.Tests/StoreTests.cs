@@ -44,6 +44,25 @@ namespace Game.Tests
 			Assert.Empty(Host.Errors);
 		}
 
+		// A screen that opens with the store box shown closes it as it starts.
+		[Theory]
+		[InlineData(3)]
+		[InlineData(12)]
+		[InlineData(4)]
+		public void AScreenOpeningOnTheStoreBoxClosesIt(int level)
+		{
+			Host.Begin(level, () =>
+			{
+				new GameObject("PlaystationEventListener").AddComponent<PlaystationEventListener>();
+				(level == 3 ? (System.Action)StoreScenes.Hangar : level == 12 ? StoreScenes.Weapons : StoreScenes.PilotSkills)();
+				GameObject.Find("InAppsBox").guiTexture.enabled = true;
+			});
+			Host.Step();
+
+			Assert.False(GameObject.Find("InAppsBox").guiTexture.enabled);
+			Assert.Empty(Host.Errors);
+		}
+
 		[Fact]
 		public void UnpaidPackGrantsNothingAndTheListenerGoesBackToReady()
 		{
