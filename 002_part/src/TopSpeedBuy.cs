@@ -16,10 +16,6 @@ public class TopSpeedBuy : MonoBehaviour {
 	/// </summary>
 	private  PlaneUpgradesConsoleControls ConsoleControlsRef;
 	
-	public TopSpeedBuy()
-	{
-	}
-	
 	/// <summary>
 	/// Each aircraft's level ranges from 1 to 4, and 4 is the max. The Levels and Upgrade methods
 	/// only handle these four values; any other value shows and charges nothing.
