@@ -145,7 +145,7 @@ public class TopSpeedBuy : MonoBehaviour {
 		// "N0" adds group separators and drops decimals, so 125650 shows as "$125,650" in an
 		// English culture. At max level the cost is 0 and this shows "$0".
 		if ((GameObject.Find("TopSpeedCost") != null)) {
-			GameObject.Find("TopSpeedCost").guiText.text = (("$" + UpgradeTopSpeedCost.ToString("N0")) as string);
+			GameObject.Find("TopSpeedCost").guiText.text = "$" + UpgradeTopSpeedCost.ToString("N0");
 		}
 	}
 	
