@@ -2088,9 +2088,8 @@ ConsoleControlsRef.SetStart();
 
 // Alpha 0.5 dims the acceleration bar while the dialog is up. Nothing in this method restores full
 // alpha.
-float fade = 0.5f;
 Color color = GameObject.Find("AccelerationBar").guiTexture.color;
-color.a = fade;
+color.a = 0.5f;
 GameObject.Find("AccelerationBar").guiTexture.color = color;
 }
 }

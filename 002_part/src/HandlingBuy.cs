@@ -1841,9 +1841,8 @@ public class HandlingBuy : MonoBehaviour
 			ConsoleControlsRef.SetStart();
 			// Half alpha dims the handling bar behind the dialog. Nothing in this script restores
 			// it, so whatever closes the dialog has to reset the alpha.
-			float alph = 0.5f;
 			Color col = GameObject.Find("HandlingBar").guiTexture.color;
-			col.a = alph;
+			col.a = 0.5f;
 			GameObject.Find("HandlingBar").guiTexture.color = col;
 		}
 	}
