@@ -341,15 +341,13 @@ public class HandlingBuy : MonoBehaviour
 			// pixelInset is a struct copy, so the edited Rect has to be assigned back to take
 			// effect.
 			Rect barSize2 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize2 = halfScreen2;
-			barSize2.width = newBarSize2;
+			barSize2.width = halfScreen2;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize2;
 			// Places the marker line at a fraction of the screen width, measured from the GUI
 			// element's origin. On a 1280-pixel-wide screen, 1280 / 2.7195 gives about 470.7 px.
 			float lineDistance2 = Screen.width / 2.7195f;
 			Rect linePosition2 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos2 = lineDistance2;
-			linePosition2.x = linePos2;
+			linePosition2.x = lineDistance2;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition2;
 		}
 		if(SpitFireHandlingLevel == 2) {
@@ -358,13 +356,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			float halfScreen3 = Screen.width / 4.266f;
 			Rect barSize3 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize3 = halfScreen3;
-			barSize3.width = newBarSize3;
+			barSize3.width = halfScreen3;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize3;
 			float lineDistance3 = Screen.width / 2.5065f;
 			Rect linePosition3 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos3 = lineDistance3;
-			linePosition3.x = linePos3;
+			linePosition3.x = lineDistance3;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition3;
 		}
 		if(SpitFireHandlingLevel == 3) {
@@ -373,13 +369,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			float halfScreen4 = Screen.width / 3.764f;
 			Rect barSize4 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize4 = halfScreen4;
-			barSize4.width = newBarSize4;
+			barSize4.width = halfScreen4;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize4;
 			float lineDistance4 = Screen.width / 2.3244f;
 			Rect linePosition4 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos4 = lineDistance4;
-			linePosition4.x = linePos4;
+			linePosition4.x = lineDistance4;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition4;
 		}
 		if(SpitFireHandlingLevel == 4) {
@@ -390,16 +384,14 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			float halfScreen5 = Screen.width / 3.368f;
 			Rect barSize5 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize5 = halfScreen5;
-			barSize5.width = newBarSize5;
+			barSize5.width = halfScreen5;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize5;
 			// Uses the same divisor as level 3, so at max level the marker line stays where it was
 			// while the bar grows. On a 1280-pixel-wide screen, the bar goes from about 340 to
 			// about 380 px.
 			float lineDistance5 = Screen.width / 2.3244f;
 			Rect linePosition5 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos5 = lineDistance5;
-			linePosition5.x = linePos5;
+			linePosition5.x = lineDistance5;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition5;
 		}
 	}
@@ -416,13 +408,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
 			float halfScreen6 = Screen.width / 5.333f;
 			Rect barSize6 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize6 = halfScreen6;
-			barSize6.width = newBarSize6;
+			barSize6.width = halfScreen6;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize6;
 			float lineDistance6 = Screen.width / 2.8402f;
 			Rect linePosition6 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos6 = lineDistance6;
-			linePosition6.x = linePos6;
+			linePosition6.x = lineDistance6;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition6;
 		}
 		if(P38HandlingLevel == 2) {
@@ -431,13 +421,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			float halfScreen7 = Screen.width / 4.571f;
 			Rect barSize7 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize7 = halfScreen7;
-			barSize7.width = newBarSize7;
+			barSize7.width = halfScreen7;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize7;
 			float lineDistance7 = Screen.width / 2.6086f;
 			Rect linePosition7 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos7 = lineDistance7;
-			linePosition7.x = linePos7;
+			linePosition7.x = lineDistance7;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition7;
 		}
 		if(P38HandlingLevel == 3) {
@@ -448,13 +436,11 @@ public class HandlingBuy : MonoBehaviour
 			// rather than 320.25. The float divisions elsewhere keep the fraction.
 			int halfScreen8 = Screen.width / 4;
 			Rect barSize8 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize8 = halfScreen8;
-			barSize8.width = newBarSize8;
+			barSize8.width = halfScreen8;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize8;
 			float lineDistance8 = Screen.width / 2.412f;
 			Rect linePosition8 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos8 = lineDistance8;
-			linePosition8.x = linePos8;
+			linePosition8.x = lineDistance8;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition8;
 		}
 		if(P38HandlingLevel == 4) {
@@ -463,13 +449,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			float halfScreen9 = Screen.width / 3.555f;
 			Rect barSize9 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize9 = halfScreen9;
-			barSize9.width = newBarSize9;
+			barSize9.width = halfScreen9;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize9;
 			float lineDistance9 = Screen.width / 2.412f;
 			Rect linePosition9 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos9 = lineDistance9;
-			linePosition9.x = linePos9;
+			linePosition9.x = lineDistance9;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition9;
 		}
 	}
@@ -486,13 +470,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
 			float halfScreen10 = Screen.width / 5.818f;
 			Rect barSize10 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize10 = halfScreen10;
-			barSize10.width = newBarSize10;
+			barSize10.width = halfScreen10;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize10;
 			float lineDistance10 = Screen.width / 2.9721f;
 			Rect linePosition10 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos10 = lineDistance10;
-			linePosition10.x = linePos10;
+			linePosition10.x = lineDistance10;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition10;
 		}
 		if(A10HandlingLevel == 2) {
@@ -501,13 +483,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			float halfScreen11 = Screen.width / 4.923f;
 			Rect barSize11 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize11 = halfScreen11;
-			barSize11.width = newBarSize11;
+			barSize11.width = halfScreen11;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize11;
 			float lineDistance11 = Screen.width / 2.7195f;
 			Rect linePosition11 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos11 = lineDistance11;
-			linePosition11.x = linePos11;
+			linePosition11.x = lineDistance11;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition11;
 		}
 		if(A10HandlingLevel == 3) {
@@ -516,13 +496,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			float halfScreen12 = Screen.width / 4.266f;
 			Rect barSize12 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize12 = halfScreen12;
-			barSize12.width = newBarSize12;
+			barSize12.width = halfScreen12;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize12;
 			float lineDistance12 = Screen.width / 2.5065f;
 			Rect linePosition12 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos12 = lineDistance12;
-			linePosition12.x = linePos12;
+			linePosition12.x = lineDistance12;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition12;
 		}
 		if(A10HandlingLevel == 4) {
@@ -531,13 +509,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			float halfScreen13 = Screen.width / 3.764f;
 			Rect barSize13 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize13 = halfScreen13;
-			barSize13.width = newBarSize13;
+			barSize13.width = halfScreen13;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize13;
 			float lineDistance13 = Screen.width / 2.5065f;
 			Rect linePosition13 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos13 = lineDistance13;
-			linePosition13.x = linePos13;
+			linePosition13.x = lineDistance13;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition13;
 		}
 	}
@@ -554,13 +530,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
 			float halfScreen14 = Screen.width / 4.571f;
 			Rect barSize14 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize14 = halfScreen14;
-			barSize14.width = newBarSize14;
+			barSize14.width = halfScreen14;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize14;
 			float lineDistance14 = Screen.width / 2.6086f;
 			Rect linePosition14 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos14 = lineDistance14;
-			linePosition14.x = linePos14;
+			linePosition14.x = lineDistance14;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition14;
 		}
 		if(HarrierHandlingLevel == 2) {
@@ -570,13 +544,11 @@ public class HandlingBuy : MonoBehaviour
 			// Integer division truncates here, as in the other "/ 4" and "/ 8" cases.
 			int halfScreen15 = Screen.width / 4;
 			Rect barSize15 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize15 = halfScreen15;
-			barSize15.width = newBarSize15;
+			barSize15.width = halfScreen15;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize15;
 			float lineDistance15 = Screen.width / 2.412f;
 			Rect linePosition15 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos15 = lineDistance15;
-			linePosition15.x = linePos15;
+			linePosition15.x = lineDistance15;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition15;
 		}
 		if(HarrierHandlingLevel == 3) {
@@ -585,13 +557,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			float halfScreen16 = Screen.width / 3.555f;
 			Rect barSize16 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize16 = halfScreen16;
-			barSize16.width = newBarSize16;
+			barSize16.width = halfScreen16;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize16;
 			float lineDistance16 = Screen.width / 2.2429f;
 			Rect linePosition16 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos16 = lineDistance16;
-			linePosition16.x = linePos16;
+			linePosition16.x = lineDistance16;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition16;
 		}
 		if(HarrierHandlingLevel == 4) {
@@ -600,13 +570,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			float halfScreen17 = Screen.width / 3.2f;
 			Rect barSize17 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize17 = halfScreen17;
-			barSize17.width = newBarSize17;
+			barSize17.width = halfScreen17;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize17;
 			float lineDistance17 = Screen.width / 2.2429f;
 			Rect linePosition17 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos17 = lineDistance17;
-			linePosition17.x = linePos17;
+			linePosition17.x = lineDistance17;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition17;
 		}
 	}
@@ -623,13 +591,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
 			float halfScreen18 = Screen.width / 6.4f;
 			Rect barSize18 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize18 = halfScreen18;
-			barSize18.width = newBarSize18;
+			barSize18.width = halfScreen18;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize18;
 			float lineDistance18 = Screen.width / 3.1168f;
 			Rect linePosition18 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos18 = lineDistance18;
-			linePosition18.x = linePos18;
+			linePosition18.x = lineDistance18;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition18;
 		}
 		if(F14HandlingLevel == 2) {
@@ -638,13 +604,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			float halfScreen19 = Screen.width / 5.333f;
 			Rect barSize19 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize19 = halfScreen19;
-			barSize19.width = newBarSize19;
+			barSize19.width = halfScreen19;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize19;
 			float lineDistance19 = Screen.width / 2.8402f;
 			Rect linePosition19 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos19 = lineDistance19;
-			linePosition19.x = linePos19;
+			linePosition19.x = lineDistance19;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition19;
 		}
 		if(F14HandlingLevel == 3) {
@@ -653,13 +617,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			float halfScreen20 = Screen.width / 4.571f;
 			Rect barSize20 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize20 = halfScreen20;
-			barSize20.width = newBarSize20;
+			barSize20.width = halfScreen20;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize20;
 			float lineDistance20 = Screen.width / 2.6086f;
 			Rect linePosition20 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos20 = lineDistance20;
-			linePosition20.x = linePos20;
+			linePosition20.x = lineDistance20;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition20;
 		}
 		if(F14HandlingLevel == 4) {
@@ -670,13 +632,11 @@ public class HandlingBuy : MonoBehaviour
 			// narrower than Screen.width / 4.0 would give.
 			int halfScreen21 = Screen.width / 4;
 			Rect barSize21 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize21 = halfScreen21;
-			barSize21.width = newBarSize21;
+			barSize21.width = halfScreen21;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize21;
 			float lineDistance21 = Screen.width / 2.6086f;
 			Rect linePosition21 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos21 = lineDistance21;
-			linePosition21.x = linePos21;
+			linePosition21.x = lineDistance21;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition21;
 		}
 	}
@@ -692,13 +652,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
 			float halfScreen22 = Screen.width / 7.111f;
 			Rect barSize22 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize22 = halfScreen22;
-			barSize22.width = newBarSize22;
+			barSize22.width = halfScreen22;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize22;
 			float lineDistance22 = Screen.width / 3.2764f;
 			Rect linePosition22 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos22 = lineDistance22;
-			linePosition22.x = linePos22;
+			linePosition22.x = lineDistance22;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition22;
 		}
 		if(F16HandlingLevel == 2) {
@@ -707,13 +665,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			float halfScreen23 = Screen.width / 5.818f;
 			Rect barSize23 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize23 = halfScreen23;
-			barSize23.width = newBarSize23;
+			barSize23.width = halfScreen23;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize23;
 			float lineDistance23 = Screen.width / 2.9721f;
 			Rect linePosition23 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos23 = lineDistance23;
-			linePosition23.x = linePos23;
+			linePosition23.x = lineDistance23;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition23;
 		}
 		if(F16HandlingLevel == 3) {
@@ -722,13 +678,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			float halfScreen24 = Screen.width / 4.923f;
 			Rect barSize24 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize24 = halfScreen24;
-			barSize24.width = newBarSize24;
+			barSize24.width = halfScreen24;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize24;
 			float lineDistance24 = Screen.width / 2.7195f;
 			Rect linePosition24 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos24 = lineDistance24;
-			linePosition24.x = linePos24;
+			linePosition24.x = lineDistance24;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition24;
 		}
 		if(F16HandlingLevel == 4) {
@@ -737,13 +691,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			float halfScreen25 = Screen.width / 4.266f;
 			Rect barSize25 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize25 = halfScreen25;
-			barSize25.width = newBarSize25;
+			barSize25.width = halfScreen25;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize25;
 			float lineDistance25 = Screen.width / 2.7195f;
 			Rect linePosition25 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos25 = lineDistance25;
-			linePosition25.x = linePos25;
+			linePosition25.x = lineDistance25;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition25;
 		}
 	}
@@ -760,13 +712,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
 			float halfScreen26 = Screen.width / 9.142f;
 			Rect barSize26 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize26 = halfScreen26;
-			barSize26.width = newBarSize26;
+			barSize26.width = halfScreen26;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize26;
 			float lineDistance26 = Screen.width / 3.6501f;
 			Rect linePosition26 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos26 = lineDistance26;
-			linePosition26.x = linePos26;
+			linePosition26.x = lineDistance26;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition26;
 		}
 		if(F22HandlingLevel == 2) {
@@ -775,13 +725,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			float halfScreen27 = Screen.width / 7.111f;
 			Rect barSize27 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize27 = halfScreen27;
-			barSize27.width = newBarSize27;
+			barSize27.width = halfScreen27;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize27;
 			float lineDistance27 = Screen.width / 3.2764f;
 			Rect linePosition27 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos27 = lineDistance27;
-			linePosition27.x = linePos27;
+			linePosition27.x = lineDistance27;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition27;
 		}
 		if(F22HandlingLevel == 3) {
@@ -790,13 +738,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			float halfScreen28 = Screen.width / 5.818f;
 			Rect barSize28 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize28 = halfScreen28;
-			barSize28.width = newBarSize28;
+			barSize28.width = halfScreen28;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize28;
 			float lineDistance28 = Screen.width / 2.9721f;
 			Rect linePosition28 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos28 = lineDistance28;
-			linePosition28.x = linePos28;
+			linePosition28.x = lineDistance28;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition28;
 		}
 		if(F22HandlingLevel == 4) {
@@ -805,13 +751,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			float halfScreen29 = Screen.width / 4.923f;
 			Rect barSize29 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize29 = halfScreen29;
-			barSize29.width = newBarSize29;
+			barSize29.width = halfScreen29;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize29;
 			float lineDistance29 = Screen.width / 2.9721f;
 			Rect linePosition29 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos29 = lineDistance29;
-			linePosition29.x = linePos29;
+			linePosition29.x = lineDistance29;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition29;
 		}
 	}
@@ -828,13 +772,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
 			float halfScreen30 = Screen.width / 10.666f;
 			Rect barSize30 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize30 = halfScreen30;
-			barSize30.width = newBarSize30;
+			barSize30.width = halfScreen30;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize30;
 			float lineDistance30 = Screen.width / 3.8709f;
 			Rect linePosition30 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos30 = lineDistance30;
-			linePosition30.x = linePos30;
+			linePosition30.x = lineDistance30;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition30;
 		}
 		if(S37HandlingLevel == 2) {
@@ -845,13 +787,11 @@ public class HandlingBuy : MonoBehaviour
 			// multiple of 8 is truncated.
 			int halfScreen31 = Screen.width / 8;
 			Rect barSize31 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize31 = halfScreen31;
-			barSize31.width = newBarSize31;
+			barSize31.width = halfScreen31;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize31;
 			float lineDistance31 = Screen.width / 3.4532f;
 			Rect linePosition31 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos31 = lineDistance31;
-			linePosition31.x = linePos31;
+			linePosition31.x = lineDistance31;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition31;
 		}
 		if(S37HandlingLevel == 3) {
@@ -860,13 +800,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			float halfScreen32 = Screen.width / 6.4f;
 			Rect barSize32 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize32 = halfScreen32;
-			barSize32.width = newBarSize32;
+			barSize32.width = halfScreen32;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize32;
 			float lineDistance32 = Screen.width / 3.1168f;
 			Rect linePosition32 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos32 = lineDistance32;
-			linePosition32.x = linePos32;
+			linePosition32.x = lineDistance32;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition32;
 		}
 		if(S37HandlingLevel == 4) {
@@ -875,13 +813,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			float halfScreen33 = Screen.width / 5.333f;
 			Rect barSize33 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize33 = halfScreen33;
-			barSize33.width = newBarSize33;
+			barSize33.width = halfScreen33;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize33;
 			float lineDistance33 = Screen.width / 3.1168f;
 			Rect linePosition33 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos33 = lineDistance33;
-			linePosition33.x = linePos33;
+			linePosition33.x = lineDistance33;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition33;
 		}
 	}
@@ -898,13 +834,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
 			int halfScreen34 = Screen.width / 8;
 			Rect barSize34 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize34 = halfScreen34;
-			barSize34.width = newBarSize34;
+			barSize34.width = halfScreen34;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize34;
 			float lineDistance34 = Screen.width / 3.4532f;
 			Rect linePosition34 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos34 = lineDistance34;
-			linePosition34.x = linePos34;
+			linePosition34.x = lineDistance34;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition34;
 		}
 		if(StealthFighterHandlingLevel == 2) {
@@ -913,13 +847,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			float halfScreen35 = Screen.width / 6.4f;
 			Rect barSize35 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize35 = halfScreen35;
-			barSize35.width = newBarSize35;
+			barSize35.width = halfScreen35;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize35;
 			float lineDistance35 = Screen.width / 3.1168f;
 			Rect linePosition35 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos35 = lineDistance35;
-			linePosition35.x = linePos35;
+			linePosition35.x = lineDistance35;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition35;
 		}
 		if(StealthFighterHandlingLevel == 3) {
@@ -928,13 +860,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			float halfScreen36 = Screen.width / 5.333f;
 			Rect barSize36 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize36 = halfScreen36;
-			barSize36.width = newBarSize36;
+			barSize36.width = halfScreen36;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize36;
 			float lineDistance36 = Screen.width / 2.8402f;
 			Rect linePosition36 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos36 = lineDistance36;
-			linePosition36.x = linePos36;
+			linePosition36.x = lineDistance36;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition36;
 		}
 		if(StealthFighterHandlingLevel == 4) {
@@ -943,13 +873,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			float halfScreen37 = Screen.width / 4.571f;
 			Rect barSize37 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize37 = halfScreen37;
-			barSize37.width = newBarSize37;
+			barSize37.width = halfScreen37;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize37;
 			float lineDistance37 = Screen.width / 2.8402f;
 			Rect linePosition37 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos37 = lineDistance37;
-			linePosition37.x = linePos37;
+			linePosition37.x = lineDistance37;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition37;
 		}
 	}
@@ -965,13 +893,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
 			float halfScreen38 = Screen.width / 7.111f;
 			Rect barSize38 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize38 = halfScreen38;
-			barSize38.width = newBarSize38;
+			barSize38.width = halfScreen38;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize38;
 			float lineDistance38 = Screen.width / 3.2764f;
 			Rect linePosition38 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos38 = lineDistance38;
-			linePosition38.x = linePos38;
+			linePosition38.x = lineDistance38;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition38;
 		}
 		if(K57HandlingLevel == 2) {
@@ -980,13 +906,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			float halfScreen39 = Screen.width / 5.818f;
 			Rect barSize39 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize39 = halfScreen39;
-			barSize39.width = newBarSize39;
+			barSize39.width = halfScreen39;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize39;
 			float lineDistance39 = Screen.width / 2.9721f;
 			Rect linePosition39 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos39 = lineDistance39;
-			linePosition39.x = linePos39;
+			linePosition39.x = lineDistance39;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition39;
 		}
 		if(K57HandlingLevel == 3) {
@@ -995,13 +919,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			float halfScreen40 = Screen.width / 4.923f;
 			Rect barSize40 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize40 = halfScreen40;
-			barSize40.width = newBarSize40;
+			barSize40.width = halfScreen40;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize40;
 			float lineDistance40 = Screen.width / 2.7195f;
 			Rect linePosition40 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos40 = lineDistance40;
-			linePosition40.x = linePos40;
+			linePosition40.x = lineDistance40;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition40;
 		}
 		if(K57HandlingLevel == 4) {
@@ -1010,13 +932,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			float halfScreen41 = Screen.width / 4.266f;
 			Rect barSize41 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize41 = halfScreen41;
-			barSize41.width = newBarSize41;
+			barSize41.width = halfScreen41;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize41;
 			float lineDistance41 = Screen.width / 2.7195f;
 			Rect linePosition41 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos41 = lineDistance41;
-			linePosition41.x = linePos41;
+			linePosition41.x = lineDistance41;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition41;
 		}
 	}
@@ -1033,13 +953,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
 			float halfScreen42 = Screen.width / 6.4f;
 			Rect barSize42 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize42 = halfScreen42;
-			barSize42.width = newBarSize42;
+			barSize42.width = halfScreen42;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize42;
 			float lineDistance42 = Screen.width / 3.1168f;
 			Rect linePosition42 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos42 = lineDistance42;
-			linePosition42.x = linePos42;
+			linePosition42.x = lineDistance42;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition42;
 		}
 		if(Mig29HandlingLevel == 2) {
@@ -1048,13 +966,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			float halfScreen43 = Screen.width / 5.333f;
 			Rect barSize43 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize43 = halfScreen43;
-			barSize43.width = newBarSize43;
+			barSize43.width = halfScreen43;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize43;
 			float lineDistance43 = Screen.width / 2.8402f;
 			Rect linePosition43 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos43 = lineDistance43;
-			linePosition43.x = linePos43;
+			linePosition43.x = lineDistance43;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition43;
 		}
 		if(Mig29HandlingLevel == 3) {
@@ -1063,13 +979,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			float halfScreen44 = Screen.width / 4.571f;
 			Rect barSize44 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize44 = halfScreen44;
-			barSize44.width = newBarSize44;
+			barSize44.width = halfScreen44;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize44;
 			float lineDistance44 = Screen.width / 2.6086f;
 			Rect linePosition44 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos44 = lineDistance44;
-			linePosition44.x = linePos44;
+			linePosition44.x = lineDistance44;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition44;
 		}
 		if(Mig29HandlingLevel == 4) {
@@ -1078,13 +992,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			int halfScreen45 = Screen.width / 4;
 			Rect barSize45 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize45 = halfScreen45;
-			barSize45.width = newBarSize45;
+			barSize45.width = halfScreen45;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize45;
 			float lineDistance45 = Screen.width / 2.6086f;
 			Rect linePosition45 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos45 = lineDistance45;
-			linePosition45.x = linePos45;
+			linePosition45.x = lineDistance45;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition45;
 		}
 	}
@@ -1100,13 +1012,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
 			float halfScreen46 = Screen.width / 4.923f;
 			Rect barSize46 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize46 = halfScreen46;
-			barSize46.width = newBarSize46;
+			barSize46.width = halfScreen46;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize46;
 			float lineDistance46 = Screen.width / 2.7195f;
 			Rect linePosition46 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos46 = lineDistance46;
-			linePosition46.x = linePos46;
+			linePosition46.x = lineDistance46;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition46;
 		}
 		if(V45HandlingLevel == 2) {
@@ -1115,13 +1025,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			float halfScreen47 = Screen.width / 4.266f;
 			Rect barSize47 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize47 = halfScreen47;
-			barSize47.width = newBarSize47;
+			barSize47.width = halfScreen47;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize47;
 			float lineDistance47 = Screen.width / 2.5065f;
 			Rect linePosition47 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos47 = lineDistance47;
-			linePosition47.x = linePos47;
+			linePosition47.x = lineDistance47;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition47;
 		}
 		if(V45HandlingLevel == 3) {
@@ -1130,13 +1038,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			float halfScreen48 = Screen.width / 3.764f;
 			Rect barSize48 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize48 = halfScreen48;
-			barSize48.width = newBarSize48;
+			barSize48.width = halfScreen48;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize48;
 			float lineDistance48 = Screen.width / 2.3244f;
 			Rect linePosition48 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos48 = lineDistance48;
-			linePosition48.x = linePos48;
+			linePosition48.x = lineDistance48;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition48;
 		}
 		if(V45HandlingLevel == 4) {
@@ -1145,13 +1051,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			float halfScreen49 = Screen.width / 3.368f;
 			Rect barSize49 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize49 = halfScreen49;
-			barSize49.width = newBarSize49;
+			barSize49.width = halfScreen49;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize49;
 			float lineDistance49 = Screen.width / 2.3244f;
 			Rect linePosition49 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos49 = lineDistance49;
-			linePosition49.x = linePos49;
+			linePosition49.x = lineDistance49;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition49;
 		}
 	}
@@ -1168,13 +1072,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
 			float halfScreen50 = Screen.width / 4.571f;
 			Rect barSize50 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize50 = halfScreen50;
-			barSize50.width = newBarSize50;
+			barSize50.width = halfScreen50;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize50;
 			float lineDistance50 = Screen.width / 2.6086f;
 			Rect linePosition50 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos50 = lineDistance50;
-			linePosition50.x = linePos50;
+			linePosition50.x = lineDistance50;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition50;
 		}
 		if(DroneHandlingLevel == 2) {
@@ -1183,13 +1085,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			int halfScreen51 = Screen.width / 4;
 			Rect barSize51 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize51 = halfScreen51;
-			barSize51.width = newBarSize51;
+			barSize51.width = halfScreen51;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize51;
 			float lineDistance51 = Screen.width / 2.412f;
 			Rect linePosition51 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos51 = lineDistance51;
-			linePosition51.x = linePos51;
+			linePosition51.x = lineDistance51;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition51;
 		}
 		if(DroneHandlingLevel == 3) {
@@ -1198,13 +1098,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			float halfScreen52 = Screen.width / 3.555f;
 			Rect barSize52 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize52 = halfScreen52;
-			barSize52.width = newBarSize52;
+			barSize52.width = halfScreen52;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize52;
 			float lineDistance52 = Screen.width / 2.2429f;
 			Rect linePosition52 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos52 = lineDistance52;
-			linePosition52.x = linePos52;
+			linePosition52.x = lineDistance52;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition52;
 		}
 		if(DroneHandlingLevel == 4) {
@@ -1213,13 +1111,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			float halfScreen53 = Screen.width / 3.2f;
 			Rect barSize53 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize53 = halfScreen53;
-			barSize53.width = newBarSize53;
+			barSize53.width = halfScreen53;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize53;
 			float lineDistance53 = Screen.width / 2.2429f;
 			Rect linePosition53 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos53 = lineDistance53;
-			linePosition53.x = linePos53;
+			linePosition53.x = lineDistance53;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition53;
 		}
 	}
@@ -1236,13 +1132,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
 			float halfScreen54 = Screen.width / 5.333f;
 			Rect barSize54 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize54 = halfScreen54;
-			barSize54.width = newBarSize54;
+			barSize54.width = halfScreen54;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize54;
 			float lineDistance54 = Screen.width / 2.8402f;
 			Rect linePosition54 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos54 = lineDistance54;
-			linePosition54.x = linePos54;
+			linePosition54.x = lineDistance54;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition54;
 		}
 		if(DestroyerHandlingLevel == 2) {
@@ -1251,13 +1145,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			float halfScreen55 = Screen.width / 4.571f;
 			Rect barSize55 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize55 = halfScreen55;
-			barSize55.width = newBarSize55;
+			barSize55.width = halfScreen55;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize55;
 			float lineDistance55 = Screen.width / 2.6086f;
 			Rect linePosition55 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos55 = lineDistance55;
-			linePosition55.x = linePos55;
+			linePosition55.x = lineDistance55;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition55;
 		}
 		if(DestroyerHandlingLevel == 3) {
@@ -1266,13 +1158,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			int halfScreen56 = Screen.width / 4;
 			Rect barSize56 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize56 = halfScreen56;
-			barSize56.width = newBarSize56;
+			barSize56.width = halfScreen56;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize56;
 			float lineDistance56 = Screen.width / 2.412f;
 			Rect linePosition56 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos56 = lineDistance56;
-			linePosition56.x = linePos56;
+			linePosition56.x = lineDistance56;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition56;
 		}
 		if(DestroyerHandlingLevel == 4) {
@@ -1281,13 +1171,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			float halfScreen57 = Screen.width / 3.555f;
 			Rect barSize57 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize57 = halfScreen57;
-			barSize57.width = newBarSize57;
+			barSize57.width = halfScreen57;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize57;
 			float lineDistance57 = Screen.width / 2.412f;
 			Rect linePosition57 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos57 = lineDistance57;
-			linePosition57.x = linePos57;
+			linePosition57.x = lineDistance57;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition57;
 		}
 	}
@@ -1303,13 +1191,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
 			float halfScreen58 = Screen.width / 6.4f;
 			Rect barSize58 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize58 = halfScreen58;
-			barSize58.width = newBarSize58;
+			barSize58.width = halfScreen58;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize58;
 			float lineDistance58 = Screen.width / 3.1168f;
 			Rect linePosition58 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos58 = lineDistance58;
-			linePosition58.x = linePos58;
+			linePosition58.x = lineDistance58;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition58;
 		}
 		if(BiPlaneHandlingLevel == 2) {
@@ -1318,13 +1204,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			float halfScreen59 = Screen.width / 5.333f;
 			Rect barSize59 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize59 = halfScreen59;
-			barSize59.width = newBarSize59;
+			barSize59.width = halfScreen59;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize59;
 			float lineDistance59 = Screen.width / 2.8402f;
 			Rect linePosition59 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos59 = lineDistance59;
-			linePosition59.x = linePos59;
+			linePosition59.x = lineDistance59;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition59;
 		}
 		if(BiPlaneHandlingLevel == 3) {
@@ -1333,13 +1217,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			float halfScreen60 = Screen.width / 4.571f;
 			Rect barSize60 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize60 = halfScreen60;
-			barSize60.width = newBarSize60;
+			barSize60.width = halfScreen60;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize60;
 			float lineDistance60 = Screen.width / 2.6086f;
 			Rect linePosition60 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos60 = lineDistance60;
-			linePosition60.x = linePos60;
+			linePosition60.x = lineDistance60;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition60;
 		}
 		if(BiPlaneHandlingLevel == 4) {
@@ -1348,13 +1230,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			int halfScreen61 = Screen.width / 4;
 			Rect barSize61 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize61 = halfScreen61;
-			barSize61.width = newBarSize61;
+			barSize61.width = halfScreen61;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize61;
 			float lineDistance61 = Screen.width / 2.6086f;
 			Rect linePosition61 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos61 = lineDistance61;
-			linePosition61.x = linePos61;
+			linePosition61.x = lineDistance61;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition61;
 		}
 	}
@@ -1370,13 +1250,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
 			float halfScreen62 = Screen.width / 4.923f;
 			Rect barSize62 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize62 = halfScreen62;
-			barSize62.width = newBarSize62;
+			barSize62.width = halfScreen62;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize62;
 			float lineDistance62 = Screen.width / 2.7195f;
 			Rect linePosition62 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos62 = lineDistance62;
-			linePosition62.x = linePos62;
+			linePosition62.x = lineDistance62;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition62;
 		}
 		if(ApacheHandlingLevel == 2) {
@@ -1385,13 +1263,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			float halfScreen63 = Screen.width / 4.266f;
 			Rect barSize63 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize63 = halfScreen63;
-			barSize63.width = newBarSize63;
+			barSize63.width = halfScreen63;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize63;
 			float lineDistance63 = Screen.width / 2.5065f;
 			Rect linePosition63 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos63 = lineDistance63;
-			linePosition63.x = linePos63;
+			linePosition63.x = lineDistance63;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition63;
 		}
 		if(ApacheHandlingLevel == 3) {
@@ -1400,13 +1276,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			float halfScreen64 = Screen.width / 3.764f;
 			Rect barSize64 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize64 = halfScreen64;
-			barSize64.width = newBarSize64;
+			barSize64.width = halfScreen64;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize64;
 			float lineDistance64 = Screen.width / 2.3244f;
 			Rect linePosition64 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos64 = lineDistance64;
-			linePosition64.x = linePos64;
+			linePosition64.x = lineDistance64;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition64;
 		}
 		if(ApacheHandlingLevel == 4) {
@@ -1415,13 +1289,11 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			float halfScreen65 = Screen.width / 3.368f;
 			Rect barSize65 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			float newBarSize65 = halfScreen65;
-			barSize65.width = newBarSize65;
+			barSize65.width = halfScreen65;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize65;
 			float lineDistance65 = Screen.width / 2.3244f;
 			Rect linePosition65 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
-			float linePos65 = lineDistance65;
-			linePosition65.x = linePos65;
+			linePosition65.x = lineDistance65;
 			GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset = linePosition65;
 		}
 	}
