@@ -337,11 +337,11 @@ public class HandlingBuy : MonoBehaviour
 			// The bar width is a fixed fraction of the screen width, so it scales with resolution.
 			// On a 1280-pixel-wide screen, 1280 / 4.923 gives about 260 px. Only width is changed;
 			// the other pixelInset fields stay as set in the scene.
-			float halfScreen2 = Screen.width / 4.923f;
+			float barWidth2 = Screen.width / 4.923f;
 			// pixelInset is a struct copy, so the edited Rect has to be assigned back to take
 			// effect.
 			Rect barSize2 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize2.width = halfScreen2;
+			barSize2.width = barWidth2;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize2;
 			// Places the marker line at a fraction of the screen width, measured from the GUI
 			// element's origin. On a 1280-pixel-wide screen, 1280 / 2.7195 gives about 470.7 px.
@@ -354,9 +354,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 276540;
 			HandlingUpgrade = 1.21f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
-			float halfScreen3 = Screen.width / 4.266f;
+			float barWidth3 = Screen.width / 4.266f;
 			Rect barSize3 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize3.width = halfScreen3;
+			barSize3.width = barWidth3;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize3;
 			float lineDistance3 = Screen.width / 2.5065f;
 			Rect linePosition3 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -367,9 +367,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 523480;
 			HandlingUpgrade = 1.26f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
-			float halfScreen4 = Screen.width / 3.764f;
+			float barWidth4 = Screen.width / 3.764f;
 			Rect barSize4 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize4.width = halfScreen4;
+			barSize4.width = barWidth4;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize4;
 			float lineDistance4 = Screen.width / 2.3244f;
 			Rect linePosition4 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -382,9 +382,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 0;
 			HandlingUpgrade = 1.3f;
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
-			float halfScreen5 = Screen.width / 3.368f;
+			float barWidth5 = Screen.width / 3.368f;
 			Rect barSize5 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize5.width = halfScreen5;
+			barSize5.width = barWidth5;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize5;
 			// Uses the same divisor as level 3, so at max level the marker line stays where it was
 			// while the bar grows. On a 1280-pixel-wide screen, the bar goes from about 340 to
@@ -406,9 +406,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 175060;
 			HandlingUpgrade = 1.14f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
-			float halfScreen6 = Screen.width / 5.333f;
+			float barWidth6 = Screen.width / 5.333f;
 			Rect barSize6 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize6.width = halfScreen6;
+			barSize6.width = barWidth6;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize6;
 			float lineDistance6 = Screen.width / 2.8402f;
 			Rect linePosition6 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -419,9 +419,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 264530;
 			HandlingUpgrade = 1.18f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
-			float halfScreen7 = Screen.width / 4.571f;
+			float barWidth7 = Screen.width / 4.571f;
 			Rect barSize7 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize7.width = halfScreen7;
+			barSize7.width = barWidth7;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize7;
 			float lineDistance7 = Screen.width / 2.6086f;
 			Rect linePosition7 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -434,9 +434,9 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
 			// Integer division: Screen.width / 4 truncates, so a 1281-pixel-wide screen gives 320
 			// rather than 320.25. The float divisions elsewhere keep the fraction.
-			int halfScreen8 = Screen.width / 4;
+			int barWidth8 = Screen.width / 4;
 			Rect barSize8 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize8.width = halfScreen8;
+			barSize8.width = barWidth8;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize8;
 			float lineDistance8 = Screen.width / 2.412f;
 			Rect linePosition8 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -447,9 +447,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 0;
 			HandlingUpgrade = 1.28f;
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
-			float halfScreen9 = Screen.width / 3.555f;
+			float barWidth9 = Screen.width / 3.555f;
 			Rect barSize9 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize9.width = halfScreen9;
+			barSize9.width = barWidth9;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize9;
 			float lineDistance9 = Screen.width / 2.412f;
 			Rect linePosition9 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -468,9 +468,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 165230;
 			HandlingUpgrade = 1.11f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
-			float halfScreen10 = Screen.width / 5.818f;
+			float barWidth10 = Screen.width / 5.818f;
 			Rect barSize10 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize10.width = halfScreen10;
+			barSize10.width = barWidth10;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize10;
 			float lineDistance10 = Screen.width / 2.9721f;
 			Rect linePosition10 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -481,9 +481,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 240650;
 			HandlingUpgrade = 1.16f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
-			float halfScreen11 = Screen.width / 4.923f;
+			float barWidth11 = Screen.width / 4.923f;
 			Rect barSize11 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize11.width = halfScreen11;
+			barSize11.width = barWidth11;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize11;
 			float lineDistance11 = Screen.width / 2.7195f;
 			Rect linePosition11 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -494,9 +494,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 526950;
 			HandlingUpgrade = 1.21f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
-			float halfScreen12 = Screen.width / 4.266f;
+			float barWidth12 = Screen.width / 4.266f;
 			Rect barSize12 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize12.width = halfScreen12;
+			barSize12.width = barWidth12;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize12;
 			float lineDistance12 = Screen.width / 2.5065f;
 			Rect linePosition12 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -507,9 +507,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 0;
 			HandlingUpgrade = 1.26f;
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
-			float halfScreen13 = Screen.width / 3.764f;
+			float barWidth13 = Screen.width / 3.764f;
 			Rect barSize13 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize13.width = halfScreen13;
+			barSize13.width = barWidth13;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize13;
 			float lineDistance13 = Screen.width / 2.5065f;
 			Rect linePosition13 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -528,9 +528,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 186450;
 			HandlingUpgrade = 1.18f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
-			float halfScreen14 = Screen.width / 4.571f;
+			float barWidth14 = Screen.width / 4.571f;
 			Rect barSize14 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize14.width = halfScreen14;
+			barSize14.width = barWidth14;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize14;
 			float lineDistance14 = Screen.width / 2.6086f;
 			Rect linePosition14 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -542,9 +542,9 @@ public class HandlingBuy : MonoBehaviour
 			HandlingUpgrade = 1.23f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			// Integer division truncates here, as in the other "/ 4" and "/ 8" cases.
-			int halfScreen15 = Screen.width / 4;
+			int barWidth15 = Screen.width / 4;
 			Rect barSize15 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize15.width = halfScreen15;
+			barSize15.width = barWidth15;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize15;
 			float lineDistance15 = Screen.width / 2.412f;
 			Rect linePosition15 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -555,9 +555,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 543560;
 			HandlingUpgrade = 1.28f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
-			float halfScreen16 = Screen.width / 3.555f;
+			float barWidth16 = Screen.width / 3.555f;
 			Rect barSize16 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize16.width = halfScreen16;
+			barSize16.width = barWidth16;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize16;
 			float lineDistance16 = Screen.width / 2.2429f;
 			Rect linePosition16 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -568,9 +568,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 0;
 			HandlingUpgrade = 1.33f;
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
-			float halfScreen17 = Screen.width / 3.2f;
+			float barWidth17 = Screen.width / 3.2f;
 			Rect barSize17 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize17.width = halfScreen17;
+			barSize17.width = barWidth17;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize17;
 			float lineDistance17 = Screen.width / 2.2429f;
 			Rect linePosition17 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -589,9 +589,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 135650;
 			HandlingUpgrade = 1.09f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
-			float halfScreen18 = Screen.width / 6.4f;
+			float barWidth18 = Screen.width / 6.4f;
 			Rect barSize18 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize18.width = halfScreen18;
+			barSize18.width = barWidth18;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize18;
 			float lineDistance18 = Screen.width / 3.1168f;
 			Rect linePosition18 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -602,9 +602,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 265180;
 			HandlingUpgrade = 1.14f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
-			float halfScreen19 = Screen.width / 5.333f;
+			float barWidth19 = Screen.width / 5.333f;
 			Rect barSize19 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize19.width = halfScreen19;
+			barSize19.width = barWidth19;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize19;
 			float lineDistance19 = Screen.width / 2.8402f;
 			Rect linePosition19 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -615,9 +615,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 549640;
 			HandlingUpgrade = 1.18f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
-			float halfScreen20 = Screen.width / 4.571f;
+			float barWidth20 = Screen.width / 4.571f;
 			Rect barSize20 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize20.width = halfScreen20;
+			barSize20.width = barWidth20;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize20;
 			float lineDistance20 = Screen.width / 2.6086f;
 			Rect linePosition20 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -630,9 +630,9 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
 			// The max-level bar width comes from integer division, so it can be up to 3 px
 			// narrower than Screen.width / 4.0 would give.
-			int halfScreen21 = Screen.width / 4;
+			int barWidth21 = Screen.width / 4;
 			Rect barSize21 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize21.width = halfScreen21;
+			barSize21.width = barWidth21;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize21;
 			float lineDistance21 = Screen.width / 2.6086f;
 			Rect linePosition21 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -650,9 +650,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 165180;
 			HandlingUpgrade = 1.07f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
-			float halfScreen22 = Screen.width / 7.111f;
+			float barWidth22 = Screen.width / 7.111f;
 			Rect barSize22 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize22.width = halfScreen22;
+			barSize22.width = barWidth22;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize22;
 			float lineDistance22 = Screen.width / 3.2764f;
 			Rect linePosition22 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -663,9 +663,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 246510;
 			HandlingUpgrade = 1.11f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
-			float halfScreen23 = Screen.width / 5.818f;
+			float barWidth23 = Screen.width / 5.818f;
 			Rect barSize23 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize23.width = halfScreen23;
+			barSize23.width = barWidth23;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize23;
 			float lineDistance23 = Screen.width / 2.9721f;
 			Rect linePosition23 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -676,9 +676,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 536180;
 			HandlingUpgrade = 1.16f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
-			float halfScreen24 = Screen.width / 4.923f;
+			float barWidth24 = Screen.width / 4.923f;
 			Rect barSize24 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize24.width = halfScreen24;
+			barSize24.width = barWidth24;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize24;
 			float lineDistance24 = Screen.width / 2.7195f;
 			Rect linePosition24 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -689,9 +689,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 0;
 			HandlingUpgrade = 1.21f;
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
-			float halfScreen25 = Screen.width / 4.266f;
+			float barWidth25 = Screen.width / 4.266f;
 			Rect barSize25 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize25.width = halfScreen25;
+			barSize25.width = barWidth25;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize25;
 			float lineDistance25 = Screen.width / 2.7195f;
 			Rect linePosition25 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -710,9 +710,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 126540;
 			HandlingUpgrade = 1.02f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
-			float halfScreen26 = Screen.width / 9.142f;
+			float barWidth26 = Screen.width / 9.142f;
 			Rect barSize26 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize26.width = halfScreen26;
+			barSize26.width = barWidth26;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize26;
 			float lineDistance26 = Screen.width / 3.6501f;
 			Rect linePosition26 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -723,9 +723,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 268450;
 			HandlingUpgrade = 1.07f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
-			float halfScreen27 = Screen.width / 7.111f;
+			float barWidth27 = Screen.width / 7.111f;
 			Rect barSize27 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize27.width = halfScreen27;
+			barSize27.width = barWidth27;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize27;
 			float lineDistance27 = Screen.width / 3.2764f;
 			Rect linePosition27 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -736,9 +736,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 565480;
 			HandlingUpgrade = 1.11f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
-			float halfScreen28 = Screen.width / 5.818f;
+			float barWidth28 = Screen.width / 5.818f;
 			Rect barSize28 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize28.width = halfScreen28;
+			barSize28.width = barWidth28;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize28;
 			float lineDistance28 = Screen.width / 2.9721f;
 			Rect linePosition28 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -749,9 +749,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 0;
 			HandlingUpgrade = 1.16f;
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
-			float halfScreen29 = Screen.width / 4.923f;
+			float barWidth29 = Screen.width / 4.923f;
 			Rect barSize29 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize29.width = halfScreen29;
+			barSize29.width = barWidth29;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize29;
 			float lineDistance29 = Screen.width / 2.9721f;
 			Rect linePosition29 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -770,9 +770,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 165490;
 			HandlingUpgrade = 1f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
-			float halfScreen30 = Screen.width / 10.666f;
+			float barWidth30 = Screen.width / 10.666f;
 			Rect barSize30 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize30.width = halfScreen30;
+			barSize30.width = barWidth30;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize30;
 			float lineDistance30 = Screen.width / 3.8709f;
 			Rect linePosition30 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -785,9 +785,9 @@ public class HandlingBuy : MonoBehaviour
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
 			// Integer division: at 1280 wide this gives 160 exactly, but a width that is not a
 			// multiple of 8 is truncated.
-			int halfScreen31 = Screen.width / 8;
+			int barWidth31 = Screen.width / 8;
 			Rect barSize31 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize31.width = halfScreen31;
+			barSize31.width = barWidth31;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize31;
 			float lineDistance31 = Screen.width / 3.4532f;
 			Rect linePosition31 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -798,9 +798,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 523650;
 			HandlingUpgrade = 1.09f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
-			float halfScreen32 = Screen.width / 6.4f;
+			float barWidth32 = Screen.width / 6.4f;
 			Rect barSize32 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize32.width = halfScreen32;
+			barSize32.width = barWidth32;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize32;
 			float lineDistance32 = Screen.width / 3.1168f;
 			Rect linePosition32 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -811,9 +811,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 0;
 			HandlingUpgrade = 1.14f;
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
-			float halfScreen33 = Screen.width / 5.333f;
+			float barWidth33 = Screen.width / 5.333f;
 			Rect barSize33 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize33.width = halfScreen33;
+			barSize33.width = barWidth33;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize33;
 			float lineDistance33 = Screen.width / 3.1168f;
 			Rect linePosition33 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -832,9 +832,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 165640;
 			HandlingUpgrade = 1.04f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
-			int halfScreen34 = Screen.width / 8;
+			int barWidth34 = Screen.width / 8;
 			Rect barSize34 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize34.width = halfScreen34;
+			barSize34.width = barWidth34;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize34;
 			float lineDistance34 = Screen.width / 3.4532f;
 			Rect linePosition34 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -845,9 +845,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 264560;
 			HandlingUpgrade = 1.09f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
-			float halfScreen35 = Screen.width / 6.4f;
+			float barWidth35 = Screen.width / 6.4f;
 			Rect barSize35 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize35.width = halfScreen35;
+			barSize35.width = barWidth35;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize35;
 			float lineDistance35 = Screen.width / 3.1168f;
 			Rect linePosition35 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -858,9 +858,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 532150;
 			HandlingUpgrade = 1.14f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
-			float halfScreen36 = Screen.width / 5.333f;
+			float barWidth36 = Screen.width / 5.333f;
 			Rect barSize36 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize36.width = halfScreen36;
+			barSize36.width = barWidth36;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize36;
 			float lineDistance36 = Screen.width / 2.8402f;
 			Rect linePosition36 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -871,9 +871,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 0;
 			HandlingUpgrade = 1.18f;
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
-			float halfScreen37 = Screen.width / 4.571f;
+			float barWidth37 = Screen.width / 4.571f;
 			Rect barSize37 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize37.width = halfScreen37;
+			barSize37.width = barWidth37;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize37;
 			float lineDistance37 = Screen.width / 2.8402f;
 			Rect linePosition37 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -891,9 +891,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 165180;
 			HandlingUpgrade = 1.07f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
-			float halfScreen38 = Screen.width / 7.111f;
+			float barWidth38 = Screen.width / 7.111f;
 			Rect barSize38 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize38.width = halfScreen38;
+			barSize38.width = barWidth38;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize38;
 			float lineDistance38 = Screen.width / 3.2764f;
 			Rect linePosition38 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -904,9 +904,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 246510;
 			HandlingUpgrade = 1.11f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
-			float halfScreen39 = Screen.width / 5.818f;
+			float barWidth39 = Screen.width / 5.818f;
 			Rect barSize39 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize39.width = halfScreen39;
+			barSize39.width = barWidth39;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize39;
 			float lineDistance39 = Screen.width / 2.9721f;
 			Rect linePosition39 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -917,9 +917,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 536180;
 			HandlingUpgrade = 1.16f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
-			float halfScreen40 = Screen.width / 4.923f;
+			float barWidth40 = Screen.width / 4.923f;
 			Rect barSize40 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize40.width = halfScreen40;
+			barSize40.width = barWidth40;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize40;
 			float lineDistance40 = Screen.width / 2.7195f;
 			Rect linePosition40 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -930,9 +930,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 0;
 			HandlingUpgrade = 1.21f;
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
-			float halfScreen41 = Screen.width / 4.266f;
+			float barWidth41 = Screen.width / 4.266f;
 			Rect barSize41 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize41.width = halfScreen41;
+			barSize41.width = barWidth41;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize41;
 			float lineDistance41 = Screen.width / 2.7195f;
 			Rect linePosition41 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -951,9 +951,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 135650;
 			HandlingUpgrade = 1.09f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
-			float halfScreen42 = Screen.width / 6.4f;
+			float barWidth42 = Screen.width / 6.4f;
 			Rect barSize42 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize42.width = halfScreen42;
+			barSize42.width = barWidth42;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize42;
 			float lineDistance42 = Screen.width / 3.1168f;
 			Rect linePosition42 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -964,9 +964,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 265180;
 			HandlingUpgrade = 1.14f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
-			float halfScreen43 = Screen.width / 5.333f;
+			float barWidth43 = Screen.width / 5.333f;
 			Rect barSize43 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize43.width = halfScreen43;
+			barSize43.width = barWidth43;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize43;
 			float lineDistance43 = Screen.width / 2.8402f;
 			Rect linePosition43 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -977,9 +977,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 549640;
 			HandlingUpgrade = 1.18f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
-			float halfScreen44 = Screen.width / 4.571f;
+			float barWidth44 = Screen.width / 4.571f;
 			Rect barSize44 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize44.width = halfScreen44;
+			barSize44.width = barWidth44;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize44;
 			float lineDistance44 = Screen.width / 2.6086f;
 			Rect linePosition44 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -990,9 +990,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 0;
 			HandlingUpgrade = 1.23f;
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
-			int halfScreen45 = Screen.width / 4;
+			int barWidth45 = Screen.width / 4;
 			Rect barSize45 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize45.width = halfScreen45;
+			barSize45.width = barWidth45;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize45;
 			float lineDistance45 = Screen.width / 2.6086f;
 			Rect linePosition45 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1010,9 +1010,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 165120;
 			HandlingUpgrade = 1.16f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
-			float halfScreen46 = Screen.width / 4.923f;
+			float barWidth46 = Screen.width / 4.923f;
 			Rect barSize46 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize46.width = halfScreen46;
+			barSize46.width = barWidth46;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize46;
 			float lineDistance46 = Screen.width / 2.7195f;
 			Rect linePosition46 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1023,9 +1023,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 276540;
 			HandlingUpgrade = 1.21f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
-			float halfScreen47 = Screen.width / 4.266f;
+			float barWidth47 = Screen.width / 4.266f;
 			Rect barSize47 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize47.width = halfScreen47;
+			barSize47.width = barWidth47;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize47;
 			float lineDistance47 = Screen.width / 2.5065f;
 			Rect linePosition47 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1036,9 +1036,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 523480;
 			HandlingUpgrade = 1.26f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
-			float halfScreen48 = Screen.width / 3.764f;
+			float barWidth48 = Screen.width / 3.764f;
 			Rect barSize48 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize48.width = halfScreen48;
+			barSize48.width = barWidth48;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize48;
 			float lineDistance48 = Screen.width / 2.3244f;
 			Rect linePosition48 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1049,9 +1049,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 0;
 			HandlingUpgrade = 1.3f;
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
-			float halfScreen49 = Screen.width / 3.368f;
+			float barWidth49 = Screen.width / 3.368f;
 			Rect barSize49 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize49.width = halfScreen49;
+			barSize49.width = barWidth49;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize49;
 			float lineDistance49 = Screen.width / 2.3244f;
 			Rect linePosition49 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1070,9 +1070,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 186450;
 			HandlingUpgrade = 1.18f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
-			float halfScreen50 = Screen.width / 4.571f;
+			float barWidth50 = Screen.width / 4.571f;
 			Rect barSize50 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize50.width = halfScreen50;
+			barSize50.width = barWidth50;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize50;
 			float lineDistance50 = Screen.width / 2.6086f;
 			Rect linePosition50 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1083,9 +1083,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 254350;
 			HandlingUpgrade = 1.23f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
-			int halfScreen51 = Screen.width / 4;
+			int barWidth51 = Screen.width / 4;
 			Rect barSize51 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize51.width = halfScreen51;
+			barSize51.width = barWidth51;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize51;
 			float lineDistance51 = Screen.width / 2.412f;
 			Rect linePosition51 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1096,9 +1096,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 543560;
 			HandlingUpgrade = 1.28f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
-			float halfScreen52 = Screen.width / 3.555f;
+			float barWidth52 = Screen.width / 3.555f;
 			Rect barSize52 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize52.width = halfScreen52;
+			barSize52.width = barWidth52;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize52;
 			float lineDistance52 = Screen.width / 2.2429f;
 			Rect linePosition52 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1109,9 +1109,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 0;
 			HandlingUpgrade = 1.33f;
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
-			float halfScreen53 = Screen.width / 3.2f;
+			float barWidth53 = Screen.width / 3.2f;
 			Rect barSize53 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize53.width = halfScreen53;
+			barSize53.width = barWidth53;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize53;
 			float lineDistance53 = Screen.width / 2.2429f;
 			Rect linePosition53 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1130,9 +1130,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 181060;
 			HandlingUpgrade = 1.14f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
-			float halfScreen54 = Screen.width / 5.333f;
+			float barWidth54 = Screen.width / 5.333f;
 			Rect barSize54 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize54.width = halfScreen54;
+			barSize54.width = barWidth54;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize54;
 			float lineDistance54 = Screen.width / 2.8402f;
 			Rect linePosition54 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1143,9 +1143,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 272530;
 			HandlingUpgrade = 1.18f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
-			float halfScreen55 = Screen.width / 4.571f;
+			float barWidth55 = Screen.width / 4.571f;
 			Rect barSize55 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize55.width = halfScreen55;
+			barSize55.width = barWidth55;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize55;
 			float lineDistance55 = Screen.width / 2.6086f;
 			Rect linePosition55 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1156,9 +1156,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 536500;
 			HandlingUpgrade = 1.23f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
-			int halfScreen56 = Screen.width / 4;
+			int barWidth56 = Screen.width / 4;
 			Rect barSize56 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize56.width = halfScreen56;
+			barSize56.width = barWidth56;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize56;
 			float lineDistance56 = Screen.width / 2.412f;
 			Rect linePosition56 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1169,9 +1169,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 0;
 			HandlingUpgrade = 1.28f;
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
-			float halfScreen57 = Screen.width / 3.555f;
+			float barWidth57 = Screen.width / 3.555f;
 			Rect barSize57 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize57.width = halfScreen57;
+			barSize57.width = barWidth57;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize57;
 			float lineDistance57 = Screen.width / 2.412f;
 			Rect linePosition57 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1189,9 +1189,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 115450;
 			HandlingUpgrade = 1.09f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
-			float halfScreen58 = Screen.width / 6.4f;
+			float barWidth58 = Screen.width / 6.4f;
 			Rect barSize58 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize58.width = halfScreen58;
+			barSize58.width = barWidth58;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize58;
 			float lineDistance58 = Screen.width / 3.1168f;
 			Rect linePosition58 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1202,9 +1202,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 245150;
 			HandlingUpgrade = 1.14f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
-			float halfScreen59 = Screen.width / 5.333f;
+			float barWidth59 = Screen.width / 5.333f;
 			Rect barSize59 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize59.width = halfScreen59;
+			barSize59.width = barWidth59;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize59;
 			float lineDistance59 = Screen.width / 2.8402f;
 			Rect linePosition59 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1215,9 +1215,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 489150;
 			HandlingUpgrade = 1.18f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
-			float halfScreen60 = Screen.width / 4.571f;
+			float barWidth60 = Screen.width / 4.571f;
 			Rect barSize60 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize60.width = halfScreen60;
+			barSize60.width = barWidth60;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize60;
 			float lineDistance60 = Screen.width / 2.6086f;
 			Rect linePosition60 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1228,9 +1228,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 0;
 			HandlingUpgrade = 1.23f;
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
-			int halfScreen61 = Screen.width / 4;
+			int barWidth61 = Screen.width / 4;
 			Rect barSize61 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize61.width = halfScreen61;
+			barSize61.width = barWidth61;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize61;
 			float lineDistance61 = Screen.width / 2.6086f;
 			Rect linePosition61 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1248,9 +1248,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 165120;
 			HandlingUpgrade = 1.16f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 1";
-			float halfScreen62 = Screen.width / 4.923f;
+			float barWidth62 = Screen.width / 4.923f;
 			Rect barSize62 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize62.width = halfScreen62;
+			barSize62.width = barWidth62;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize62;
 			float lineDistance62 = Screen.width / 2.7195f;
 			Rect linePosition62 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1261,9 +1261,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 276540;
 			HandlingUpgrade = 1.21f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 2";
-			float halfScreen63 = Screen.width / 4.266f;
+			float barWidth63 = Screen.width / 4.266f;
 			Rect barSize63 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize63.width = halfScreen63;
+			barSize63.width = barWidth63;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize63;
 			float lineDistance63 = Screen.width / 2.5065f;
 			Rect linePosition63 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1274,9 +1274,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 523480;
 			HandlingUpgrade = 1.26f;
 			GameObject.Find("HandlingLevels").guiText.text = "Level 3";
-			float halfScreen64 = Screen.width / 3.764f;
+			float barWidth64 = Screen.width / 3.764f;
 			Rect barSize64 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize64.width = halfScreen64;
+			barSize64.width = barWidth64;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize64;
 			float lineDistance64 = Screen.width / 2.3244f;
 			Rect linePosition64 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
@@ -1287,9 +1287,9 @@ public class HandlingBuy : MonoBehaviour
 			UpgradeHandlingCost = 0;
 			HandlingUpgrade = 1.3f;
 			GameObject.Find("HandlingLevels").guiText.text = "Max Level";
-			float halfScreen65 = Screen.width / 3.368f;
+			float barWidth65 = Screen.width / 3.368f;
 			Rect barSize65 = GameObject.Find("HandlingBar").guiTexture.pixelInset;
-			barSize65.width = halfScreen65;
+			barSize65.width = barWidth65;
 			GameObject.Find("HandlingBar").guiTexture.pixelInset = barSize65;
 			float lineDistance65 = Screen.width / 2.3244f;
 			Rect linePosition65 = GameObject.Find("HandlingUpgradeLine").guiTexture.pixelInset;
