@@ -61,8 +61,6 @@ using InControl;
 	}
 	public virtual void SetStartPosition()
 	{
-		bool Success = true;
-		
 		GameObject[] uiSelected2 = GameObject.FindGameObjectsWithTag("UnselectedGui");
 	    for (int a = 0, c = uiSelected2.Length; a < c; a++)
         {
@@ -76,7 +74,7 @@ using InControl;
 		newAlpha.a = dimmer;
 		GameObject.Find("HalfFlipFrame").guiTexture.color = newAlpha;
 		
-		if(GameObject.Find("InAppsBox").guiTexture.enabled == Success)
+		if(GameObject.Find("InAppsBox").guiTexture.enabled)
 			BackButton();
 		
 		HalfFlipRef.SelectHalfFlip();
@@ -144,7 +142,6 @@ using InControl;
 	
 	public virtual void ScrollMenuDown()
 	{
-		bool Success = true;
 		if(GameObject.Find("InAppsBox").guiTexture.enabled == false && GameObject.Find("UpgradeConfirmation").guiTexture.enabled == false)
 		{
 			if(GameObject.Find("HalfFlipFrame").guiTexture.color.a == 0.5f)
@@ -246,7 +243,7 @@ using InControl;
 			}
 		}
 		
-		if(GameObject.Find("InAppsBox").guiTexture.enabled == Success)
+		if(GameObject.Find("InAppsBox").guiTexture.enabled)
 		{
 			if(GameObject.Find("1MDollars").guiTexture.color.a == 0.5f)
 			{
@@ -351,7 +348,6 @@ using InControl;
 	}
 	public virtual void ScrollMenuUp()
 	{
-		bool Success = true;
 		if(GameObject.Find("InAppsBox").guiTexture.enabled == false && GameObject.Find("UpgradeConfirmation").guiTexture.enabled == false)
 		{
 			if(GameObject.Find("HalfFlipFrame").guiTexture.color.a == 0.5f)
@@ -463,7 +459,7 @@ using InControl;
 			}
 		}
 		
-		if(GameObject.Find("InAppsBox").guiTexture.enabled == Success)
+		if(GameObject.Find("InAppsBox").guiTexture.enabled)
 		{
 			if(GameObject.Find("20MDollars10SP").guiTexture.color.a == 0.5f)
 			{
@@ -568,9 +564,7 @@ using InControl;
 	}
 	public virtual void ScrollMenuLeft()
 	{
-		bool Success = true;
-		
-		if(GameObject.Find("UpgradeConfirmation").guiTexture.enabled == Success)
+		if(GameObject.Find("UpgradeConfirmation").guiTexture.enabled)
 		{
 			DimComfirmation();
 			
@@ -658,7 +652,7 @@ using InControl;
 			}
 		}
 		
-		if(GameObject.Find("InAppsBox").guiTexture.enabled == Success)
+		if(GameObject.Find("InAppsBox").guiTexture.enabled)
 		{
 			if(GameObject.Find("10MDollars").guiTexture.color.a == 0.5f)
 			{
@@ -763,9 +757,7 @@ using InControl;
 	}
 	public virtual void ScrollMenuRight()
 	{
-		bool Success = true;
-		
-		if(GameObject.Find("UpgradeConfirmation").guiTexture.enabled == Success)
+		if(GameObject.Find("UpgradeConfirmation").guiTexture.enabled)
 		{
 			if(GameObject.Find("Cancel").guiTexture.color.a == 0.5f)
 			{
@@ -919,7 +911,7 @@ using InControl;
 				}
 			}
 		}
-		if(GameObject.Find("InAppsBox").guiTexture.enabled == Success)
+		if(GameObject.Find("InAppsBox").guiTexture.enabled)
 		{
 			if(GameObject.Find("1MDollars").guiTexture.color.a == 0.5f)
 			{
@@ -1024,9 +1016,7 @@ using InControl;
 	}
 	public virtual void ActionButton()
 	{
-		bool Success = true;
-		
-		if(GameObject.Find("UpgradeConfirmation").guiTexture.enabled == Success)
+		if(GameObject.Find("UpgradeConfirmation").guiTexture.enabled)
 		{
 			if(GameObject.Find("Cancel").guiTexture.color.a == 0.5f)
 			{
@@ -1046,7 +1036,7 @@ using InControl;
 			{
 				StartCoroutine(HalfFlipRef.AllocatePoint());
 				
-				if(GameObject.Find("MoneyBuy").guiTexture.enabled == Success)
+				if(GameObject.Find("MoneyBuy").guiTexture.enabled)
 				{
 					DimComfirmation();
 					
@@ -1062,7 +1052,7 @@ using InControl;
 			{
 				StartCoroutine(RollingRef.AllocatePoint());
 				
-				if(GameObject.Find("MoneyBuy").guiTexture.enabled == Success)
+				if(GameObject.Find("MoneyBuy").guiTexture.enabled)
 				{
 					DimComfirmation();
 					
@@ -1078,7 +1068,7 @@ using InControl;
 			{
 				StartCoroutine(StealthRef.AllocatePoint());
 				
-				if(GameObject.Find("MoneyBuy").guiTexture.enabled == Success)
+				if(GameObject.Find("MoneyBuy").guiTexture.enabled)
 				{
 					DimComfirmation();
 					
@@ -1094,7 +1084,7 @@ using InControl;
 			{
 				StartCoroutine(EagleEyeRef.AllocatePoint());
 				
-				if(GameObject.Find("MoneyBuy").guiTexture.enabled == Success)
+				if(GameObject.Find("MoneyBuy").guiTexture.enabled)
 				{
 					DimComfirmation();
 					
@@ -1110,7 +1100,7 @@ using InControl;
 			{
 				StartCoroutine(AgilityRef.AllocatePoint());
 				
-				if(GameObject.Find("MoneyBuy").guiTexture.enabled == Success)
+				if(GameObject.Find("MoneyBuy").guiTexture.enabled)
 				{
 					DimComfirmation();
 					
@@ -1126,7 +1116,7 @@ using InControl;
 			{				
 				StartCoroutine(DexterityRef.AllocatePoint());
 				
-				if(GameObject.Find("MoneyBuy").guiTexture.enabled == Success)
+				if(GameObject.Find("MoneyBuy").guiTexture.enabled)
 				{
 					DimComfirmation();
 					
@@ -1142,7 +1132,7 @@ using InControl;
 			{
 				StartCoroutine(StealthTimeRef.AllocatePoint());
 				
-				if(GameObject.Find("MoneyBuy").guiTexture.enabled == Success)
+				if(GameObject.Find("MoneyBuy").guiTexture.enabled)
 				{
 					DimComfirmation();
 					
@@ -1158,7 +1148,7 @@ using InControl;
 			{
 				StartCoroutine(EagleEyeTimeRef.AllocatePoint());
 				
-				if(GameObject.Find("MoneyBuy").guiTexture.enabled == Success)
+				if(GameObject.Find("MoneyBuy").guiTexture.enabled)
 				{
 					DimComfirmation();
 					
@@ -1195,7 +1185,7 @@ using InControl;
 			}
 		}
 		
-		if(GameObject.Find("InAppsBox").guiTexture.enabled == Success)
+		if(GameObject.Find("InAppsBox").guiTexture.enabled)
 		{
 			if(GameObject.Find("1MDollars").guiTexture.color.a == 0.5f)
 			{
@@ -1235,10 +1225,10 @@ using InControl;
 			}
 			if(GameObject.Find("CloseCross").guiTexture.color.a == 0.5f)
 			{
-				if(GameObject.Find("InAppsBox").guiTexture.enabled == Success)
+				if(GameObject.Find("InAppsBox").guiTexture.enabled)
 					CloseCrossRef.CloseStore();
 				else
-				if(GameObject.Find("UpgradeConfirmation").guiTexture.enabled == Success)
+				if(GameObject.Find("UpgradeConfirmation").guiTexture.enabled)
 					CancelRef.RemoveConfirmationScreen();
 			}
 		}
@@ -1246,13 +1236,12 @@ using InControl;
 
 	public virtual void BackButton()
 	{
-		bool Success = true;
-		if(GameObject.Find("InAppsBox").guiTexture.enabled == Success)
+		if(GameObject.Find("InAppsBox").guiTexture.enabled)
 		{
 			CloseCrossRef.CloseStore();
 		}
 		else
-		if(GameObject.Find("UpgradeConfirmation").guiTexture.enabled == Success)
+		if(GameObject.Find("UpgradeConfirmation").guiTexture.enabled)
 		{
 			CancelRef.RemoveConfirmationScreen();
 		}
@@ -1265,8 +1254,6 @@ using InControl;
 	
 	public virtual void Update () 
 	{
-		bool Success = true;
-		
         if (Input.GetKeyDown(KeyCode.Joystick1Button7))
 		{
 			NextRef.Next();
@@ -1330,25 +1317,25 @@ using InControl;
 			print("DPadRight");
 		}			
 
-		if (inputDevice.LeftStickX.Value > 0.5f && OnlyOnce == Success)
+		if (inputDevice.LeftStickX.Value > 0.5f && OnlyOnce)
 		{
 			OnlyOnce = false;
 			ScrollMenuRight();
 			print("LRight");
 		}
-		if (inputDevice.LeftStickX.Value < -0.5f && OnlyOnce == Success)
+		if (inputDevice.LeftStickX.Value < -0.5f && OnlyOnce)
 		{
 			OnlyOnce = false;
 			ScrollMenuLeft();
 			print("LLeft");
 		}
-		if (inputDevice.LeftStickY.Value > 0.5f && OnlyOnce == Success)
+		if (inputDevice.LeftStickY.Value > 0.5f && OnlyOnce)
 		{
 			OnlyOnce = false;
 			ScrollMenuUp();
 			print("LUp");
 		}
-		if (inputDevice.LeftStickY.Value < -0.5f && OnlyOnce == Success)
+		if (inputDevice.LeftStickY.Value < -0.5f && OnlyOnce)
 		{
 			OnlyOnce = false;
 			ScrollMenuDown();
