@@ -113,11 +113,10 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 ////// Setup
 
 	public virtual void  SetStartPosition (){
-		bool BoxTrue = true;
 			DimGui();
 			// BackButton closes the store here only because "Box" is disabled at that moment. Its
 			// first block skips work while the store is open.
-			if (GameObject.Find("InAppsBox").guiTexture.enabled == BoxTrue)
+			if (GameObject.Find("InAppsBox").guiTexture.enabled)
 				 BackButton();
 			CancelRef.RemoveConfirmationScreen();
 	}
@@ -178,18 +177,17 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 	/// ActionButton then acts on the first one in its if/else order.
 	/// </summary>
 	public virtual void  SetStart (){
-		bool qwerty = true;
-		if (GameObject.Find("AccelerationBuy").guiTexture.enabled == qwerty)
+		if (GameObject.Find("AccelerationBuy").guiTexture.enabled)
 			SetAlpha("AccelerationBuy", 0.5f);
-		if (GameObject.Find("AirCraftBuy").guiTexture.enabled == qwerty)
+		if (GameObject.Find("AirCraftBuy").guiTexture.enabled)
 			SetAlpha("AirCraftBuy", 0.5f);
-		if (GameObject.Find("TopSpeedBuy").guiTexture.enabled == qwerty)
+		if (GameObject.Find("TopSpeedBuy").guiTexture.enabled)
 			SetAlpha("TopSpeedBuy", 0.5f);
-		if (GameObject.Find("AccelerationBuy").guiTexture.enabled == qwerty)
+		if (GameObject.Find("AccelerationBuy").guiTexture.enabled)
 			SetAlpha("AccelerationBuy", 0.5f);
-		if (GameObject.Find("HandlingBuy").guiTexture.enabled == qwerty)
+		if (GameObject.Find("HandlingBuy").guiTexture.enabled)
 			SetAlpha("HandlingBuy", 0.5f);
-		if (GameObject.Find("MoneyBuy").guiTexture.enabled == qwerty)
+		if (GameObject.Find("MoneyBuy").guiTexture.enabled)
 			SetAlpha("MoneyBuy", 0.5f);
 	}
 
@@ -198,8 +196,6 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 ////// ScrollMenu 
 
 	public virtual void  ScrollMenuDown (){
-		bool tue = true;
-
 		//Scroll through the Upgrades
 		if (GameObject.Find("UpgradeConfirmation").guiTexture.enabled == false && GameObject.Find("InAppsBox").guiTexture.enabled == false)
 		{
@@ -238,7 +234,7 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 		}
 		
 		//Scroll through the store
-		if (GameObject.Find("InAppsBox").guiTexture.enabled == tue)
+		if (GameObject.Find("InAppsBox").guiTexture.enabled)
 		  if (GameObject.Find("1MDollars").guiTexture.color.a == 0.5f)
 		  {
 		  	DimInApps();
@@ -293,8 +289,6 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 
 	// Scroll Menu Up
 	public virtual void ScrollMenuUp () { 
-		bool tue = true;
-
 		// Scroll through the Upgrades
 		if (GameObject.Find("UpgradeConfirmation").guiTexture.enabled == false && GameObject.Find("InAppsBox").guiTexture.enabled == false)
 		{
@@ -331,7 +325,7 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 		}
 		
 		// Scroll through the store
-		if (GameObject.Find("InAppsBox").guiTexture.enabled == tue)
+		if (GameObject.Find("InAppsBox").guiTexture.enabled)
 		  if (GameObject.Find("20MDollars10SP").guiTexture.color.a == 0.5f)
 		  {
 		  	DimInApps();
@@ -388,8 +382,6 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 
 	// Scroll Menu Left
 	public virtual void ScrollMenuLeft () {
-		bool tue = true;
-
 		//Down the Planes
 		if (GameObject.Find("UpgradeConfirmation").guiTexture.enabled == false && GameObject.Find("InAppsBox").guiTexture.enabled == false)
 		{
@@ -403,7 +395,7 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 		}
 
 		//Scroll in the Buy Box
-		if (GameObject.Find("UpgradeConfirmation").guiTexture.enabled == tue)
+		if (GameObject.Find("UpgradeConfirmation").guiTexture.enabled)
 		{
 			DimComfirmation();
 			SetAlpha("Cancel", 0.5f);
@@ -411,7 +403,7 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 
 		//Scroll Through the Colors
 		if (GameObject.Find("UpgradeConfirmation").guiTexture.enabled == false && GameObject.Find("InAppsBox").guiTexture.enabled == false)
-		if (IsSelectingColor == tue)
+		if (IsSelectingColor)
 		{
 			// Applies the colour immediately through SelectColor, which updates
 			// PlaneTexture.SelectedColor, then highlights its swatch. The cycle is Army → Black →
@@ -437,7 +429,7 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 		}
 
 		//Scroll Through the Store
-		if (GameObject.Find("InAppsBox").guiTexture.enabled == tue)
+		if (GameObject.Find("InAppsBox").guiTexture.enabled)
 		if (GameObject.Find("10MDollars").guiTexture.color.a == 0.5f)
 		{
 		  	DimInApps();
@@ -492,8 +484,6 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 
 	//Scroll Menu Right
   	public virtual void ScrollMenuRight () {
-		bool tue = true;
-
 		//Right the Planes
 		if (GameObject.Find("UpgradeConfirmation").guiTexture.enabled == false && GameObject.Find("InAppsBox").guiTexture.enabled == false)
 		{
@@ -505,7 +495,7 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 		}
 
 		//Scroll in the Buy Box
-		if (GameObject.Find("UpgradeConfirmation").guiTexture.enabled == tue)
+		if (GameObject.Find("UpgradeConfirmation").guiTexture.enabled)
 		if (GameObject.Find("Cancel").guiTexture.color.a == 0.5f)
 		{
 			 DimComfirmation();
@@ -514,7 +504,7 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 
 		//Scroll Trough the Colors
 		if (GameObject.Find("UpgradeConfirmation").guiTexture.enabled == false && GameObject.Find("InAppsBox").guiTexture.enabled == false)
-		if (IsSelectingColor == tue)
+		if (IsSelectingColor)
 		{
 			
 			// Right runs the colour cycle the other way from Left: Army → Grey → Black → Army.
@@ -539,7 +529,7 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 		}
 
 		//Scroll Through the store 
-		if (GameObject.Find("InAppsBox").guiTexture.enabled == tue)
+		if (GameObject.Find("InAppsBox").guiTexture.enabled)
 		if (GameObject.Find("1MDollars").guiTexture.color.a == 0.5f)
 		{
 		  	DimInApps();
@@ -594,8 +584,6 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 
 ////// ActionButtonPressed
 	public virtual void ActionButton () {
-		bool tue = true;
-		
 		//When a Buy could be maked, check if plane owned by user
 		if (GameObject.Find("UpgradeConfirmation").guiTexture.enabled == false && GameObject.Find("InAppsBox").guiTexture.enabled == false)
 		{
@@ -651,14 +639,14 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 		}
 		
 		//In Buy Options
-		if (GameObject.Find("UpgradeConfirmation").guiTexture.enabled == tue)
+		if (GameObject.Find("UpgradeConfirmation").guiTexture.enabled)
 		{
 			if (GameObject.Find("TopSpeedBuy").guiTexture.color.a == 0.5f)
 			 {
 			 	TopSpeedBuyRef.BuyTopSpeedUpgrade();
 			 	// If the buy shows the MoneyBuy option, the highlight moves to it so the player
 			 	// can go straight to the store.
-			 	if (GameObject.Find("MoneyBuy").guiTexture.enabled == tue)
+			 	if (GameObject.Find("MoneyBuy").guiTexture.enabled)
 			 		{
 			 			DimComfirmation();
 			 			SetAlpha("MoneyBuy", 0.5f);
@@ -668,7 +656,7 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 			 else if (GameObject.Find("AccelerationBuy").guiTexture.color.a == 0.5f)
 			 {
 			 	AccelerationBuyRef.BuyAccelerationUpgrade();
-			 	if (GameObject.Find("MoneyBuy").guiTexture.enabled == tue)
+			 	if (GameObject.Find("MoneyBuy").guiTexture.enabled)
 			 		{
 			 			DimComfirmation();
 			 			SetAlpha("MoneyBuy", 0.5f);
@@ -678,7 +666,7 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 			 else if (GameObject.Find("HandlingBuy").guiTexture.color.a == 0.5f)
 			 {
 			 	HandlingBuyRef.BuyHandlingUpgrade();
-			 	if (GameObject.Find("MoneyBuy").guiTexture.enabled == tue)
+			 	if (GameObject.Find("MoneyBuy").guiTexture.enabled)
 			 		{
 			 			DimComfirmation();
 			 			SetAlpha("MoneyBuy", 0.5f);
@@ -688,7 +676,7 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 			 else if (GameObject.Find("AirCraftBuy").guiTexture.color.a == 0.5f)
 			 {
 			 	AirCraftBuyRef.BuyNewAirCraft();
-			 	if (GameObject.Find("MoneyBuy").guiTexture.enabled == tue)
+			 	if (GameObject.Find("MoneyBuy").guiTexture.enabled)
 			 		{
 			 			DimComfirmation();
 			 			SetAlpha("MoneyBuy", 0.5f);
@@ -710,7 +698,7 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 		}
 		
 		//Store
-		if (GameObject.Find("InAppsBox").guiTexture.enabled == tue)
+		if (GameObject.Find("InAppsBox").guiTexture.enabled)
 		{
 			// These are independent ifs with no return. DimInApps keeps only one store item at
 			// 0.5, so normally one purchase fires. The SP purchases run as coroutines on this
@@ -743,7 +731,7 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 		}
 		
 		//Selecting Colors
-		if (IsSelectingColor == tue)
+		if (IsSelectingColor)
 		{ 
 			// A colour is confirmed only when its swatch is highlighted and matches
 			// PlaneTexture.SelectedColor. The highlight then returns to TopSpeedBar.
@@ -828,9 +816,9 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 		//From the Select Plane Screen, loads the Game Menu.
 		if (GameObject.Find("Box").guiTexture.enabled == false)
 		{
-			if (GameObject.Find("InAppsBox").guiTexture.enabled == tue)
+			if (GameObject.Find("InAppsBox").guiTexture.enabled)
 				CloseCrossRef.CloseStore();
-			else if (GameObject.Find("UpgradeConfirmation").guiTexture.enabled == tue)
+			else if (GameObject.Find("UpgradeConfirmation").guiTexture.enabled)
 				CancelRef.RemoveConfirmationScreen();
 			else if (GameObject.Find("LeftArrow").guiTexture.color.a == 0.5f || GameObject.Find("RightArrow").guiTexture.color.a == 0.5f)
 			{
@@ -845,8 +833,6 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 	
 ////// Update
 	public virtual void Update () {
-
-		bool tue = true;
 
 		// Joystick button 7 advances a level directly from any state on this screen.
 		if (Input.GetKeyDown(KeyCode.Joystick1Button7))
@@ -901,22 +887,22 @@ public class PlaneUpgradesConsoleControls : MonoBehaviour {
 			}
 		// The stick moves the highlight once per push. OnlyOnce blocks every further direction
 		// until the stick is recentred, so a diagonal push counts as a single step.
-		if (inputDevice.LeftStickX.Value > 0.5f && OnlyOnce == tue){
+		if (inputDevice.LeftStickX.Value > 0.5f && OnlyOnce){
 			OnlyOnce = false;
     			ScrollMenuRight(); 
     			print("LRight");
 			}
-		if (inputDevice.LeftStickX.Value < -0.5f && OnlyOnce == tue){
+		if (inputDevice.LeftStickX.Value < -0.5f && OnlyOnce){
 			OnlyOnce = false;
     			ScrollMenuLeft();
     			print("LLeft");
 			}
-		if (inputDevice.LeftStickY.Value > 0.5f && OnlyOnce == tue){
+		if (inputDevice.LeftStickY.Value > 0.5f && OnlyOnce){
 			OnlyOnce = false;
     			ScrollMenuUp();
     			print("LUp");
 			}
-		if (inputDevice.LeftStickY.Value < -0.5f && OnlyOnce == tue){
+		if (inputDevice.LeftStickY.Value < -0.5f && OnlyOnce){
 	    		OnlyOnce = false;
     			ScrollMenuDown();
     			print("LDown");
