@@ -71,7 +71,6 @@ public class ResultsConsoleControls : MonoBehaviour
 	
 	public virtual void ScrollMenuDown()
 	{
-		bool tmpBool = true;
 		// The highlighted button is the one whose alpha is exactly 0.5; every other tagged button
 		// sits at 0.25. Any other alpha, even one close to 0.5, makes every branch miss, so the
 		// highlight stays put.
@@ -87,7 +86,7 @@ public class ResultsConsoleControls : MonoBehaviour
 		}
 		else if(GameObject.Find("Achievements").guiTexture.color.a == 0.5f)
 		{
-			if(GameObject.Find("LikeButton").guiTexture.enabled == tmpBool)
+			if(GameObject.Find("LikeButton").guiTexture.enabled)
 			{
 				DimGui();
 				float guiAlpha = 0.5f;
@@ -95,7 +94,7 @@ public class ResultsConsoleControls : MonoBehaviour
 				guiColor.a = guiAlpha;
 				GameObject.Find("LikeButton").guiTexture.color = guiColor;
 			}
-			else if(GameObject.Find("Retry").guiTexture.enabled == tmpBool)
+			else if(GameObject.Find("Retry").guiTexture.enabled)
 			{
 				DimGui();
 				float guiAlpha = 0.5f;
@@ -116,10 +115,9 @@ public class ResultsConsoleControls : MonoBehaviour
 	
 	public virtual void ScrollMenuUp()
 	{
-		bool tmpBool = true;
 		// Up only leaves the bottom row when game services are on, so without them the top buttons
 		// are never reached by moving up.
-		if(GameObject.Find("Retry").guiTexture.color.a == 0.5f && Splash.IsGameServices == tmpBool)
+		if(GameObject.Find("Retry").guiTexture.color.a == 0.5f && Splash.IsGameServices)
 		{
 			DimGui();
 			float guiAlpha = 0.5f;
@@ -127,7 +125,7 @@ public class ResultsConsoleControls : MonoBehaviour
 			guiColor.a = guiAlpha;
 			GameObject.Find("Achievements").guiTexture.color = guiColor;			
 		}
-		else if(GameObject.Find("Next").guiTexture.color.a == 0.5f && Splash.IsGameServices == tmpBool)
+		else if(GameObject.Find("Next").guiTexture.color.a == 0.5f && Splash.IsGameServices)
 		{
 			DimGui();
 			float guiAlpha = 0.5f;
@@ -135,7 +133,7 @@ public class ResultsConsoleControls : MonoBehaviour
 			guiColor.a = guiAlpha;
 			GameObject.Find("Leaderboards").guiTexture.color = guiColor;	
 		}
-		else if(GameObject.Find("LikeButton").guiTexture.color.a == 0.5f && Splash.IsGameServices == tmpBool)
+		else if(GameObject.Find("LikeButton").guiTexture.color.a == 0.5f && Splash.IsGameServices)
 		{
 			DimGui();
 			float guiAlpha = 0.5f;
@@ -155,10 +153,9 @@ public class ResultsConsoleControls : MonoBehaviour
 	
 	public virtual void ScrollMenuLeft()
 	{
-		bool tmpBool = true;
 		if(GameObject.Find("Next").guiTexture.color.a == 0.5f)
 		{
-			if(GameObject.Find("Retry").guiTexture.enabled == tmpBool)
+			if(GameObject.Find("Retry").guiTexture.enabled)
 			{
 				DimGui();
 				float guiAlpha = 0.5f;
@@ -168,7 +165,7 @@ public class ResultsConsoleControls : MonoBehaviour
 			}
 			else
 			{
-				if(GameObject.Find("LikeButton").guiTexture.enabled == tmpBool)
+				if(GameObject.Find("LikeButton").guiTexture.enabled)
 				{
 					DimGui();
 					float guiAlpha = 0.5f;
@@ -176,7 +173,7 @@ public class ResultsConsoleControls : MonoBehaviour
 					guiColor.a = guiAlpha;
 					GameObject.Find("LikeButton").guiTexture.color = guiColor;	
 				}
-				else if(Splash.IsGameServices == tmpBool)
+				else if(Splash.IsGameServices)
 				{
 					DimGui();
 					float guiAlpha = 0.5f;
@@ -194,9 +191,9 @@ public class ResultsConsoleControls : MonoBehaviour
 			guiColor.a = guiAlpha;
 			GameObject.Find("Achievements").guiTexture.color = guiColor;	
 		}
-		else if(GameObject.Find("Retry").guiTexture.color.a == 0.5f && Splash.IsFacebookAvailable == tmpBool)
+		else if(GameObject.Find("Retry").guiTexture.color.a == 0.5f && Splash.IsFacebookAvailable)
 		{
-			if(GameObject.Find("LikeButton").guiTexture.enabled == tmpBool)
+			if(GameObject.Find("LikeButton").guiTexture.enabled)
 			{
 				DimGui();
 				float guiAlpha = 0.5f;
@@ -217,10 +214,9 @@ public class ResultsConsoleControls : MonoBehaviour
 	
 	public virtual void ScrollMenuRight()
 	{
-		bool tmpBool = true;
 		if(GameObject.Find("LikeButton").guiTexture.color.a == 0.5f)
 		{
-			if(GameObject.Find("Retry").guiTexture.enabled == tmpBool)
+			if(GameObject.Find("Retry").guiTexture.enabled)
 			{
 				DimGui();
 				float guiAlpha = 0.5f;
@@ -280,10 +276,9 @@ public class ResultsConsoleControls : MonoBehaviour
 	
 	public virtual void BackButton()
 	{
-		bool tmpBool = true;
 		// Back goes on only while the Next button is shown, so Back and Escape do nothing while
 		// Next is hidden.
-		if(GameObject.Find("Next").guiTexture.enabled == tmpBool)
+		if(GameObject.Find("Next").guiTexture.enabled)
 		{
 			NextRef.Next();
 		}
@@ -291,8 +286,6 @@ public class ResultsConsoleControls : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool tmpBool = true;
-		
 		// Joystick button 7 goes on unconditionally, without checking whether Next is enabled.
 		if(Input.GetKeyDown(KeyCode.Joystick1Button7))
 		{
@@ -373,7 +366,7 @@ public class ResultsConsoleControls : MonoBehaviour
 		{
 			if(inputDevice.LeftStickX.Value >0.5f)
 			{
-				if(OnlyOnce == tmpBool)
+				if(OnlyOnce)
 				{
 					OnlyOnce = false;
 					ScrollMenuRight();
@@ -386,7 +379,7 @@ public class ResultsConsoleControls : MonoBehaviour
 		{
 			if(inputDevice.LeftStickX.Value <-0.5f)
 			{
-				if(OnlyOnce == tmpBool)
+				if(OnlyOnce)
 				{
 					OnlyOnce = false;
 					ScrollMenuLeft();
@@ -399,7 +392,7 @@ public class ResultsConsoleControls : MonoBehaviour
 		{
 			if(inputDevice.LeftStickY.Value >0.5f)
 			{
-				if(OnlyOnce == tmpBool)
+				if(OnlyOnce)
 				{
 					OnlyOnce = false;
 					ScrollMenuUp();
@@ -413,7 +406,7 @@ public class ResultsConsoleControls : MonoBehaviour
 		{
 			if(inputDevice.LeftStickY.Value <-0.5f)
 			{
-				if(OnlyOnce == tmpBool)
+				if(OnlyOnce)
 				{
 					OnlyOnce = false;
 					ScrollMenuDown();
