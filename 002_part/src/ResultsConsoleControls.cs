@@ -38,11 +38,10 @@ public class ResultsConsoleControls : MonoBehaviour
 	/// </summary>
 	public virtual void SetStartPosition()
 	{
-		int i = 0;
 		// FindGameObjectsWithTag returns only active objects, so inactive buttons keep their own
 		// alpha.
 		GameObject[] array_0 = GameObject.FindGameObjectsWithTag("UnselectedGui");
-		for(int _len0 = array_0.Length; i < _len0; i++)
+		for(int i = 0; i < array_0.Length; i++)
 		{
 			float _guiAlpha = 0.25f;
 			Color _guiColor = array_0[i].guiTexture.color;
@@ -58,9 +57,8 @@ public class ResultsConsoleControls : MonoBehaviour
 	
 	public virtual void DimGui()
 	{
-		int i = 0;
 		GameObject[] array_1 = GameObject.FindGameObjectsWithTag("UnselectedGui");
-		for(int _len1 = array_1.Length; i < _len1; i++)
+		for(int i = 0; i < array_1.Length; i++)
 		{
 			float _guiAlpha = 0.25f;
 			Color _guiColor = array_1[i].guiTexture.color;
