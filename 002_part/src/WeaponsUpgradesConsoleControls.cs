@@ -82,20 +82,18 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 		foreach(GameObject weaponsUpgradeGameObject in GameObject.FindGameObjectsWithTag("UnselectedGui")){
 			// 0.25 is the "not selected" alpha. It must differ from 0.5 or the equality tests
 			// could match more than one button.
-			float a = 0.25f;
 			// Color is a struct, so it must be copied, changed and assigned back. Setting
 			// guiTexture.color.a directly would not compile.
 			Color color = weaponsUpgradeGameObject.guiTexture.color;
-			color.a = a;
+			color.a = 0.25f;
 			weaponsUpgradeGameObject.guiTexture.color = color;
 		}
 		
 		//THEN TURN ON THE ONE RIGHT
-		float b = 0.5f;
 		// MissileBar is the fixed starting spot. After the dimming loop it is the only main-screen
 		// button at 0.5.
 		Color color1 = GameObject.Find("MissileBar").guiTexture.color;
-		color1.a = b;
+		color1.a = 0.5f;
 		GameObject.Find("MissileBar").guiTexture.color = color1;
 		
 		
@@ -115,9 +113,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 		foreach(GameObject weaponsUpgradeGameObject in GameObject.FindGameObjectsWithTag("UnselectedGui")){
 			// Only objects tagged UnselectedGui are dimmed. A main-screen button without that tag
 			// would stay at 0.5 alongside the new highlight.
-			float a = 0.25f;
 			Color color = weaponsUpgradeGameObject.guiTexture.color;
-			color.a = a;
+			color.a = 0.25f;
 			weaponsUpgradeGameObject.guiTexture.color = color;
 		}
 	}
@@ -128,9 +125,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 		foreach(GameObject weaponsUpgradeGameObject in GameObject.FindGameObjectsWithTag("InApps")){
 			// Same dimming for the store buttons tagged InApps. It always runs before a store
 			// button is raised, so at most one store button reads 0.5.
-			float a = 0.25f;
 			Color color = weaponsUpgradeGameObject.guiTexture.color;
-			color.a = a;
+			color.a = 0.25f;
 			weaponsUpgradeGameObject.guiTexture.color = color;
 		}
 	}
@@ -140,23 +136,20 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 		// Only buy buttons that are currently shown get the 0.5 alpha. The confirmation panel can
 		// show Missile, Gatling or PurchaseMoney depending on what opened it.
 		if(GameObject.Find("MissileBuy").guiTexture.enabled==true){
-			float a = 0.5f;
 			Color color = GameObject.Find("MissileBuy").guiTexture.color;
-			color.a = a;
+			color.a = 0.5f;
 			GameObject.Find("MissileBuy").guiTexture.color = color;
 		}
 		
 		if(GameObject.Find("GatlingGunBuy").guiTexture.enabled==true){
-			float b = 0.5f;
 			Color color1 = GameObject.Find("GatlingGunBuy").guiTexture.color;
-			color1.a = b;
+			color1.a = 0.5f;
 			GameObject.Find("GatlingGunBuy").guiTexture.color = color1;
 		}
 		
 		if(GameObject.Find("PurchaseMoney").guiTexture.enabled==true){
-			float c = 0.5f;
 			Color color2 = GameObject.Find("PurchaseMoney").guiTexture.color;
-			color2.a = c;
+			color2.a = 0.5f;
 			GameObject.Find("PurchaseMoney").guiTexture.color = color2;
 		}
 	}
@@ -165,24 +158,20 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 	public virtual void DimComfirmation(){
 		// All four confirmation buttons are dimmed whether shown or hidden, so callers must raise
 		// one afterwards (SetStart or an explicit 0.5) or nothing is selectable.
-		float a = 0.25f;
 		Color color = GameObject.Find("GatlingGunBuy").guiTexture.color;
-		color.a = a;
+		color.a = 0.25f;
 		GameObject.Find("GatlingGunBuy").guiTexture.color = color;
 		
-		float b = 0.25f;
 		Color color1 = GameObject.Find("MissileBuy").guiTexture.color;
-		color1.a = b;
+		color1.a = 0.25f;
 		GameObject.Find("MissileBuy").guiTexture.color = color1;
 		
-		float c = 0.25f;
 		Color color2 = GameObject.Find("PurchaseMoney").guiTexture.color;
-		color2.a = c;
+		color2.a = 0.25f;
 		GameObject.Find("PurchaseMoney").guiTexture.color = color2;
 		
-		float d = 0.25f;
 		Color color3 = GameObject.Find("Cancel").guiTexture.color;
-		color3.a = d;
+		color3.a = 0.25f;
 		GameObject.Find("Cancel").guiTexture.color = color3;
 	}
 	
@@ -198,9 +187,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 				// Dim everything first, then raise the target. The reverse order would leave the
 				// target dimmed.
 				DimGui();
-				float a = 0.5f;
 				Color color = GameObject.Find("MissileBar").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("MissileBar").guiTexture.color = color;	
 				// Each move returns at once. Without it, a later branch would see the newly raised
 				// button at 0.5 and move the highlight again in the same press.
@@ -209,9 +197,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 			//BTN POS 4
 			else if(GameObject.Find("GatlingGunBar").guiTexture.color.a == 0.5f){
 				DimGui();
-				float a = 0.5f;
 				Color color = GameObject.Find("Back").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("Back").guiTexture.color = color;	
 				return;
 			}
@@ -220,18 +207,16 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 				//BTN POS 1
 				if(GameObject.Find("MissileBar").guiTexture.color.a == 0.5f){
 					DimGui();
-					float a = 0.5f;
 					Color color = GameObject.Find("InfiniteAmmo").guiTexture.color;
-					color.a = a;
+					color.a = 0.5f;
 					GameObject.Find("InfiniteAmmo").guiTexture.color = color;	
 					return;
 				}
 				//BTN POS 3
 				else if(GameObject.Find("InfiniteAmmo").guiTexture.color.a == 0.5f){
 					DimGui();
-					float a = 0.5f;
 					Color color = GameObject.Find("GetMore").guiTexture.color;
-					color.a = a;
+					color.a = 0.5f;
 					GameObject.Find("GetMore").guiTexture.color = color;	
 					return;
 				}
@@ -240,9 +225,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 				//BTN POS 1
 				if(GameObject.Find("MissileBar").guiTexture.color.a == 0.5f){
 					DimGui();
-					float a = 0.5f;
 					Color color = GameObject.Find("Back").guiTexture.color;
-					color.a = a;
+					color.a = 0.5f;
 					GameObject.Find("Back").guiTexture.color = color;	
 					return;
 				}
@@ -259,81 +243,71 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 				// back to 1M form one column. The else-if chain stops after one move, so no return
 				// is needed here.
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("2SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("2SP").guiTexture.color = color;	
 			}
 			//BTN 2
 			else if(GameObject.Find("2SP").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("20MDollars10SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("20MDollars10SP").guiTexture.color = color;	
 			}
 			//BTN 3
 			else if(GameObject.Find("20MDollars10SP").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("1MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("1MDollars").guiTexture.color = color;
 			}
 			//BTN 4
 			else if(GameObject.Find("4MDollars").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("6SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("6SP").guiTexture.color = color;	
 			}
 			//BTN 5
 			else if(GameObject.Find("6SP").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("30MDollars15SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("30MDollars15SP").guiTexture.color = color;	
 			}
 			//BTN 6
 			else if(GameObject.Find("30MDollars15SP").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("4MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("4MDollars").guiTexture.color = color;
 			}
 			//BTN 7
 			else if(GameObject.Find("10MDollars").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("10SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("10SP").guiTexture.color = color;
 			}
 			//BTN 9
 			else if(GameObject.Find("10SP").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("50MDollars24SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("50MDollars24SP").guiTexture.color = color;
 			}
 			//BTN 11
 			else if(GameObject.Find("50MDollars24SP").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("10MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("10MDollars").guiTexture.color = color;
 			}
 			//BTN 13
 			else if(GameObject.Find("CloseCross").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("10MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("10MDollars").guiTexture.color = color;
 			}
 		}
@@ -349,45 +323,40 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 			if(GameObject.Find("Next").guiTexture.color.a == 0.5f){
 				// Next and Back both go up to GatlingGunBar.
 				DimGui();
-				float a = 0.5f;
 				Color color = GameObject.Find("GatlingGunBar").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("GatlingGunBar").guiTexture.color = color;	
 				return;
 			}
 			//BTN POS 4
 			else if(GameObject.Find("Back").guiTexture.color.a == 0.5f){
 				DimGui();
-				float a = 0.5f;
 				Color color = GameObject.Find("GatlingGunBar").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("GatlingGunBar").guiTexture.color = color;	
 				return;
 			}
 			//BTN POS 1
 			else if(GameObject.Find("InfiniteAmmo").guiTexture.color.a == 0.5f){
 				DimGui();
-				float a = 0.5f;
 				Color color = GameObject.Find("MissileBar").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("MissileBar").guiTexture.color = color;	
 				return;
 			}
 			//BTN POS 2
 			else if(GameObject.Find("MissileBar").guiTexture.color.a == 0.5f && Splash.RemoveInApps!=true){
 				DimGui();
-				float a = 0.5f;
 				Color color = GameObject.Find("GetMore").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("GetMore").guiTexture.color = color;	
 				return;
 			}
 			//BTN POS 3
 			else if(GameObject.Find("GatlingGunBar").guiTexture.color.a == 0.5f && Splash.RemoveInApps!=true){
 				DimGui();
-				float a = 0.5f;
 				Color color = GameObject.Find("GetMore").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("GetMore").guiTexture.color = color;	
 				return;
 			}
@@ -402,81 +371,71 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 				// These mirror the Down columns in reverse. For example 20M10SP goes to 2SP, then
 				// 1M, then 20M10SP, then wraps.
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("2SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("2SP").guiTexture.color = color;	
 			}
 			//BTN 2
 			else if(GameObject.Find("2SP").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("1MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("1MDollars").guiTexture.color = color;
 			}
 			//BTN 3
 			else if(GameObject.Find("1MDollars").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("20MDollars10SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("20MDollars10SP").guiTexture.color = color;	
 			}
 			//BTN 4
 			else if(GameObject.Find("30MDollars15SP").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("6SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("6SP").guiTexture.color = color;	
 			}
 			//BTN 5
 			else if(GameObject.Find("6SP").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("4MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("4MDollars").guiTexture.color = color;	
 			}
 			//BTN 6
 			else if(GameObject.Find("4MDollars").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("30MDollars15SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("30MDollars15SP").guiTexture.color = color;
 			}
 			//BTN 7
 			else if(GameObject.Find("50MDollars24SP").guiTexture.color.a == 0.5f){ 
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("10SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("10SP").guiTexture.color = color;
 			}
 			//BTN 9
 			else if(GameObject.Find("10SP").guiTexture.color.a == 0.5f){  
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("10MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("10MDollars").guiTexture.color = color;
 			}
 			//BTN 11
 			else if(GameObject.Find("10MDollars").guiTexture.color.a == 0.5f){ 
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("CloseCross").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("CloseCross").guiTexture.color = color;
 			}
 			//BTN 13
 			else if(GameObject.Find("CloseCross").guiTexture.color.a == 0.5f){ 
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("50MDollars24SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("50MDollars24SP").guiTexture.color = color;
 			}
 		}
@@ -491,9 +450,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 			// On the confirmation panel, Left always selects Cancel. The next block does not run
 			// because it requires the panel to be closed.
 			DimComfirmation();
-			float a = 0.5f;
 			Color color = GameObject.Find("Cancel").guiTexture.color;
-			color.a = a;
+			color.a = 0.5f;
 			GameObject.Find("Cancel").guiTexture.color = color;	
 		}
 		
@@ -503,9 +461,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 			//BTN POS 4
 			if(GameObject.Find("Next").guiTexture.color.a == 0.5f){
 				DimGui();
-				float a = 0.5f;
 				Color color = GameObject.Find("Back").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("Back").guiTexture.color = color;	
 				return;
 			}
@@ -513,9 +470,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 			else if(PlaneController.InfiniteAmmo!=true){
 				if(GameObject.Find("Back").guiTexture.color.a == 0.5f && Splash.RemoveInApps!=true){
 					DimGui();
-					float a = 0.5f;
 					Color color = GameObject.Find("InfiniteAmmo").guiTexture.color;
-					color.a = a;
+					color.a = 0.5f;
 					GameObject.Find("InfiniteAmmo").guiTexture.color = color;	
 					return;
 				}
@@ -523,9 +479,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 			else{
 				if(GameObject.Find("Back").guiTexture.color.a == 0.5f){
 					DimGui();
-					float a = 0.5f;
 					Color color = GameObject.Find("MissileBar").guiTexture.color;
-					color.a = a;
+					color.a = 0.5f;
 					GameObject.Find("MissileBar").guiTexture.color = color;	
 					return;
 				}
@@ -534,9 +489,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 			//BTN POS 1
 			if(GameObject.Find("InfiniteAmmo").guiTexture.color.a == 0.5f){
 				DimGui();
-				float a = 0.5f;
 				Color color = GameObject.Find("Next").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("Next").guiTexture.color = color;	
 				return;
 			}
@@ -544,9 +498,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 			//BTN POS 2
 			else if(GameObject.Find("GatlingGunBar").guiTexture.color.a == 0.5f){
 				DimGui();
-				float a = 0.5f;
 				Color color = GameObject.Find("MissileBar").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("MissileBar").guiTexture.color = color;	
 				return;
 			}
@@ -559,81 +512,71 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 			//BTN 1
 			if(GameObject.Find("10MDollars").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("4MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("4MDollars").guiTexture.color = color;	
 			}
 			//BTN 2
 			else if(GameObject.Find("4MDollars").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("1MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("1MDollars").guiTexture.color = color;
 			}
 			//BTN 3
 			else if(GameObject.Find("1MDollars").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("10MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("10MDollars").guiTexture.color = color;
 			}
 			//BTN 5
 			else if(GameObject.Find("10SP").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("6SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("6SP").guiTexture.color = color;
 			}
 			//BTN 6
 			else if(GameObject.Find("6SP").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("2SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("2SP").guiTexture.color = color;
 			}
 			//BTN 4
 			else if(GameObject.Find("2SP").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("10SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("10SP").guiTexture.color = color;
 			}
 			//BTN 9
 			else if(GameObject.Find("50MDollars24SP").guiTexture.color.a == 0.5f){ 
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("30MDollars15SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("30MDollars15SP").guiTexture.color = color;
 			}
 			//BTN 10
 			else if(GameObject.Find("30MDollars15SP").guiTexture.color.a == 0.5f){  
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("20MDollars10SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("20MDollars10SP").guiTexture.color = color;
 			}
 			//BTN 11
 			else if(GameObject.Find("20MDollars10SP").guiTexture.color.a == 0.5f){ 
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("50MDollars24SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("50MDollars24SP").guiTexture.color = color;
 			}
 			//BTN 7
 			else if(GameObject.Find("CloseCross").guiTexture.color.a == 0.5f){ 
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("10MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("10MDollars").guiTexture.color = color;
 			}
 		}
@@ -662,9 +605,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 			if(PlaneController.InfiniteAmmo!=true){
 				if(GameObject.Find("Next").guiTexture.color.a == 0.5f && Splash.RemoveInApps!=true){
 					DimGui();
-					float a = 0.5f;
 					Color color = GameObject.Find("InfiniteAmmo").guiTexture.color;
-					color.a = a;
+					color.a = 0.5f;
 					GameObject.Find("InfiniteAmmo").guiTexture.color = color;	
 					return;
 				}
@@ -673,9 +615,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 			//BTN POS 2
 			if(GameObject.Find("InfiniteAmmo").guiTexture.color.a == 0.5f){
 				DimGui();
-				float a = 0.5f;
 				Color color = GameObject.Find("Back").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("Back").guiTexture.color = color;	
 				return;
 			}
@@ -683,9 +624,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 			//BTN POS 3
 			else if(GameObject.Find("Back").guiTexture.color.a == 0.5f){
 				DimGui();
-				float a = 0.5f;
 				Color color = GameObject.Find("Next").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("Next").guiTexture.color = color;	
 				return;
 			}
@@ -693,9 +633,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 			//BTN POS 4
 			else if(GameObject.Find("GetMore").guiTexture.color.a == 0.5f){
 				DimGui();
-				float a = 0.5f;
 				Color color = GameObject.Find("Next").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("Next").guiTexture.color = color;	
 				return;
 			}
@@ -703,9 +642,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 			//BTN POS 1
 			else if(GameObject.Find("MissileBar").guiTexture.color.a == 0.5f){
 				DimGui();
-				float a = 0.5f;
 				Color color = GameObject.Find("GatlingGunBar").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("GatlingGunBar").guiTexture.color = color;	
 				return;
 			}
@@ -713,9 +651,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 			//BTN POS 2
 			else if(GameObject.Find("GatlingGunBar").guiTexture.color.a == 0.5f){
 				DimGui();
-				float a = 0.5f;
 				Color color = GameObject.Find("Next").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("Next").guiTexture.color = color;	
 				return;
 			}
@@ -730,81 +667,71 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 				// Rows wrap right. The top row also passes through CloseCross: 1M goes to 4M, then
 				// 10M, then CloseCross, then 1M.
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("4MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("4MDollars").guiTexture.color = color;	
 			}
 			//BTN 2
 			else if(GameObject.Find("4MDollars").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("10MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("10MDollars").guiTexture.color = color;	
 			}
 			//BTN 3
 			else if(GameObject.Find("10MDollars").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("CloseCross").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("CloseCross").guiTexture.color = color;
 			}
 			//BTN 7
 			else if(GameObject.Find("CloseCross").guiTexture.color.a == 0.5f){ 
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("1MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("1MDollars").guiTexture.color = color;
 			}
 			//BTN 4
 			else if(GameObject.Find("2SP").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("6SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("6SP").guiTexture.color = color;
 			}
 			//BTN 5
 			else if(GameObject.Find("6SP").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("10SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("10SP").guiTexture.color = color;
 			}
 			//BTN 9
 			else if(GameObject.Find("10SP").guiTexture.color.a == 0.5f){ 
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("2SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("2SP").guiTexture.color = color;
 			}
 			//BTN 6
 			else if(GameObject.Find("20MDollars10SP").guiTexture.color.a == 0.5f){
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("30MDollars15SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("30MDollars15SP").guiTexture.color = color;
 			}
 			//BTN 7
 			else if(GameObject.Find("30MDollars15SP").guiTexture.color.a == 0.5f){ 
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("50MDollars24SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("50MDollars24SP").guiTexture.color = color;
 			}
 			//BTN 3
 			else if(GameObject.Find("50MDollars24SP").guiTexture.color.a == 0.5f){ 
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("20MDollars10SP").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("20MDollars10SP").guiTexture.color = color;
 			}
 		}
@@ -824,9 +751,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 				GetMoreRef.BringTheStore();
 
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("1MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("1MDollars").guiTexture.color = color;
 				return;
 			}
@@ -893,9 +819,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 				//If the store showed up dim confirmation buttons
 				if(GameObject.Find("PurchaseMoney").guiTexture.enabled==true){
 					DimComfirmation();
-					float a = 0.5f;
 					Color color = GameObject.Find("PurchaseMoney").guiTexture.color;
-					color.a = a;
+					color.a = 0.5f;
 					GameObject.Find("PurchaseMoney").guiTexture.color = color;
 				}
 				return;
@@ -909,9 +834,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 				//If the store showed up dim confirmation buttons
 				if(GameObject.Find("PurchaseMoney").guiTexture.enabled==true){
 					DimComfirmation();
-					float a = 0.5f;
 					Color color = GameObject.Find("PurchaseMoney").guiTexture.color;
-					color.a = a;
+					color.a = 0.5f;
 					GameObject.Find("PurchaseMoney").guiTexture.color = color;
 				}
 				return;
@@ -934,9 +858,8 @@ public class WeaponsUpgradesConsoleControls : MonoBehaviour {
 				
 				// This mirrors GetMore. The store opens on 1MDollars.
 				DimInApps();
-				float a = 0.5f;
 				Color color = GameObject.Find("1MDollars").guiTexture.color;
-				color.a = a;
+				color.a = 0.5f;
 				GameObject.Find("1MDollars").guiTexture.color = color;
 				return;
 			}
