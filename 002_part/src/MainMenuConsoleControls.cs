@@ -51,9 +51,8 @@ public class MainMenuConsoleControls : MonoBehaviour
 		// number of tagged objects squared.
 		for (int i = 0; i < GameObject.FindGameObjectsWithTag("UnselectedGui").Length; i++)
 		{
-			float colorTemp = 0.25f;
 			Color SelectedColorTemp = GameObject.FindGameObjectsWithTag("UnselectedGui")[i].guiTexture.color;
-				SelectedColorTemp.a = colorTemp;
+				SelectedColorTemp.a = 0.25f;
 					GameObject.FindGameObjectsWithTag("UnselectedGui")[i].guiTexture.color = SelectedColorTemp;
 		}
 	}
@@ -72,35 +71,31 @@ public class MainMenuConsoleControls : MonoBehaviour
 			if (GameObject.Find("LikeButton").guiTexture.enabled == true)
 			{
 	  			DimGui();
-				float HighLightBestColor = 0.5f;
 				Color MoreGameColorBest = GameObject.Find("LikeButton").guiTexture.color;
-					MoreGameColorBest.a = HighLightBestColor;
+					MoreGameColorBest.a = 0.5f;
 					GameObject.Find("LikeButton").guiTexture.color = MoreGameColorBest;
 			}
 			else 
 			{	//otherwise go to the About button
 	  			DimGui();
-				float HighLightColor = 0.5f;
 				Color MoreGameColor = GameObject.Find("AboutButton").guiTexture.color;
-					MoreGameColor.a = HighLightColor;
+					MoreGameColor.a = 0.5f;
 					GameObject.Find("AboutButton").guiTexture.color = MoreGameColor;
 			}
 		}//we are on the Like button
 		else if (GameObject.Find("LikeButton").guiTexture.color.a == 0.5f)
 		{
 	  		DimGui();
-			float HighLightColorSecond = 0.5f;
 			Color MoreGameColorSecond = GameObject.Find("AboutButton").guiTexture.color;
-				MoreGameColorSecond.a = HighLightColorSecond;
+				MoreGameColorSecond.a = 0.5f;
 				GameObject.Find("AboutButton").guiTexture.color = MoreGameColorSecond;
 		}
 		//if About button then go to Sound button
 		else if (GameObject.Find("AboutButton").guiTexture.color.a == 0.5f && !GameObject.Find("AboutText").guiText.enabled)
 		{
 	  		DimGui();
-			float HighLightColorTop = 0.5f;
 			Color MoreGameColorTop = GameObject.Find("Sound").guiTexture.color;
-				MoreGameColorTop.a = HighLightColorTop;
+				MoreGameColorTop.a = 0.5f;
 				GameObject.Find("Sound").guiTexture.color = MoreGameColorTop;
 		}
 	
@@ -117,9 +112,8 @@ public class MainMenuConsoleControls : MonoBehaviour
 		if (GameObject.Find("Sound").guiTexture.color.a == 0.5f)
 		{
 			DimGui();
-			float HighLightColor = 0.5f;
 			Color MoreGameColor = GameObject.Find("AboutButton").guiTexture.color;
-				MoreGameColor.a = HighLightColor;
+				MoreGameColor.a = 0.5f;
 				GameObject.Find("AboutButton").guiTexture.color = MoreGameColor;
 		} 
 		//if AboutButton
@@ -129,27 +123,24 @@ public class MainMenuConsoleControls : MonoBehaviour
 			if (GameObject.Find("LikeButton").guiTexture.enabled == true)
 			{
 	  			DimGui();
-				float HighLightBestColor = 0.5f;
 				Color MoreGameColorBest = GameObject.Find("LikeButton").guiTexture.color;
-					MoreGameColorBest.a = HighLightBestColor;
+					MoreGameColorBest.a = 0.5f;
 					GameObject.Find("LikeButton").guiTexture.color = MoreGameColorBest;
 			}
 			//otherwise go to Leaderboards if it is shown
 			else if ( GameObject.Find("Leaderboards").guiTexture.enabled == true)
 			{
 	  			DimGui();
-				float HighLightColorSecond = 0.5f;
 				Color MoreGameColorSecond = GameObject.Find("Leaderboards").guiTexture.color;
-					MoreGameColorSecond.a = HighLightColorSecond;
+					MoreGameColorSecond.a = 0.5f;
 					GameObject.Find("Leaderboards").guiTexture.color = MoreGameColorSecond;
 			}
 		}//if we are on the Like button then go to Leaderboards
 		else if (GameObject.Find("LikeButton").guiTexture.color.a == 0.5f && GameObject.Find("Leaderboards").guiTexture.enabled == true)
 		{
 			DimGui();
-			float HighLightTopColor = 0.5f;
 			Color MoreGameColorTop = GameObject.Find("Leaderboards").guiTexture.color;
-				MoreGameColorTop.a = HighLightTopColor;
+				MoreGameColorTop.a = 0.5f;
 				GameObject.Find("Leaderboards").guiTexture.color = MoreGameColorTop;
 		}
 	}
@@ -167,60 +158,51 @@ public class MainMenuConsoleControls : MonoBehaviour
 			if (GameObject.Find("MoreGames").guiTexture.enabled == true)
 			{
 	  			DimGui();
-				float HighLightColor = 0.5f;
 				Color MoreGameColor = GameObject.Find("MoreGames").guiTexture.color;
-					MoreGameColor.a = HighLightColor;
+					MoreGameColor.a = 0.5f;
 					GameObject.Find("MoreGames").guiTexture.color = MoreGameColor;
 			}
 		}
 		else if (GameObject.Find("Sound").guiTexture.color.a == 0.5f)
 		{
 	  		DimGui();
-			float HighLightColor1 = 0.5f;
 			Color MoreGameColor1 = GameObject.Find("Start").guiTexture.color;
-				MoreGameColor1.a = HighLightColor1;
+				MoreGameColor1.a = 0.5f;
 				GameObject.Find("Start").guiTexture.color = MoreGameColor1;
 			// Continue is highlighted along with Start so whichever of the two is currently shown
 			// appears selected.
-			float HighLightColorDead1 = 0.5f;
 			Color MoreGameColorDead1 = GameObject.Find("Continue").guiTexture.color;
-				MoreGameColorDead1.a = HighLightColorDead1;
+				MoreGameColorDead1.a = 0.5f;
 				GameObject.Find("Continue").guiTexture.color = MoreGameColorDead1;
 		}
 		else if (GameObject.Find("AboutButton").guiTexture.color.a == 0.5f && !GameObject.Find("AboutText").guiText.enabled)
 		{
 	  		DimGui();
-			float HighLightColor2 = 0.5f;
 			Color MoreGameColor2 = GameObject.Find("Start").guiTexture.color;
-				MoreGameColor2.a = HighLightColor2;
+				MoreGameColor2.a = 0.5f;
 				GameObject.Find("Start").guiTexture.color = MoreGameColor2;
-			float HighLightColorDead2 = 0.5f;
 			Color MoreGameColorDead2 = GameObject.Find("Continue").guiTexture.color;
-				MoreGameColorDead2.a = HighLightColorDead2;
+				MoreGameColorDead2.a = 0.5f;
 				GameObject.Find("Continue").guiTexture.color = MoreGameColorDead2;
 		}
 		else if (GameObject.Find("LikeButton").guiTexture.color.a == 0.5f)
 		{
 	  		DimGui();
-			float HighLightColor3 = 0.5f;
 			Color MoreGameColor3 = GameObject.Find("Start").guiTexture.color;
-				MoreGameColor3.a = HighLightColor3;
+				MoreGameColor3.a = 0.5f;
 				GameObject.Find("Start").guiTexture.color = MoreGameColor3;
-			float HighLightColorDead3 = 0.5f;
 			Color MoreGameColorDead3 = GameObject.Find("Continue").guiTexture.color;
-				MoreGameColorDead3.a = HighLightColorDead3;
+				MoreGameColorDead3.a = 0.5f;
 				GameObject.Find("Continue").guiTexture.color = MoreGameColorDead3;
 		}
 		else if (GameObject.Find("Leaderboards").guiTexture.color.a == 0.5f)
 		{
 	  		DimGui();
-			float HighLightColor4 = 0.5f;
 			Color MoreGameColor4 = GameObject.Find("Start").guiTexture.color;
-				MoreGameColor4.a = HighLightColor4;
+				MoreGameColor4.a = 0.5f;
 				GameObject.Find("Start").guiTexture.color = MoreGameColor4;
-			float HighLightColorDead4 = 0.5f;
 			Color MoreGameColorDead4 = GameObject.Find("Continue").guiTexture.color;
-				MoreGameColorDead4.a = HighLightColorDead4;
+				MoreGameColorDead4.a = 0.5f;
 				GameObject.Find("Continue").guiTexture.color = MoreGameColorDead4;
 		}
 	}
@@ -238,32 +220,28 @@ public class MainMenuConsoleControls : MonoBehaviour
 			if (GameObject.Find("LikeButton").guiTexture.enabled == true)
 			{
 	  			DimGui();
-				float HighLightColor = 0.5f;
 				Color MoreGameColor = GameObject.Find("LikeButton").guiTexture.color;
-					MoreGameColor.a = HighLightColor;
+					MoreGameColor.a = 0.5f;
 					GameObject.Find("LikeButton").guiTexture.color = MoreGameColor;
 			}
 			else
 			{
 	  			DimGui();
-				float HighLightColor1 = 0.5f;
 				Color MoreGameColor1 = GameObject.Find("AboutButton").guiTexture.color;
-					MoreGameColor1.a = HighLightColor1;
+					MoreGameColor1.a = 0.5f;
 					GameObject.Find("AboutButton").guiTexture.color = MoreGameColor1;
 			}
 		} //if we are on the MoreGamesButton then we highlight Start and Continue
 		else if (GameObject.Find("MoreGames").guiTexture.color.a == 0.5f)
 		{
 	  		DimGui();
-			float HighLightColorcontinue = 0.5f;
 			Color MoreGameColorContinue = GameObject.Find("Start").guiTexture.color;
-				MoreGameColorContinue.a = HighLightColorcontinue;
+				MoreGameColorContinue.a = 0.5f;
 				GameObject.Find("Start").guiTexture.color = MoreGameColorContinue;
 
 
-			float HighLightColorDeadcontinue = 0.5f;
 			Color MoreGameColorDeadContinue = GameObject.Find("Continue").guiTexture.color;
-				MoreGameColorDeadContinue.a = HighLightColorDeadcontinue;
+				MoreGameColorDeadContinue.a = 0.5f;
 				GameObject.Find("Continue").guiTexture.color = MoreGameColorDeadContinue;
 		}
 
