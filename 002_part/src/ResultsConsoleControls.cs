@@ -43,15 +43,13 @@ public class ResultsConsoleControls : MonoBehaviour
 		GameObject[] array_0 = GameObject.FindGameObjectsWithTag("UnselectedGui");
 		for(int i = 0; i < array_0.Length; i++)
 		{
-			float _guiAlpha = 0.25f;
 			Color _guiColor = array_0[i].guiTexture.color;
-			_guiColor.a = _guiAlpha;
+			_guiColor.a = 0.25f;
 			array_0[i].guiTexture.color = _guiColor;
 		}
 		
-		float guiAlpha = 0.5f;
 		Color guiColor = GameObject.Find("Next").guiTexture.color;
-		guiColor.a = guiAlpha;
+		guiColor.a = 0.5f;
 		GameObject.Find("Next").guiTexture.color = guiColor;
 	}
 	
@@ -60,9 +58,8 @@ public class ResultsConsoleControls : MonoBehaviour
 		GameObject[] array_1 = GameObject.FindGameObjectsWithTag("UnselectedGui");
 		for(int i = 0; i < array_1.Length; i++)
 		{
-			float _guiAlpha = 0.25f;
 			Color _guiColor = array_1[i].guiTexture.color;
-			_guiColor.a = _guiAlpha;
+			_guiColor.a = 0.25f;
 			array_1[i].guiTexture.color = _guiColor;
 		}
 	}
@@ -77,9 +74,8 @@ public class ResultsConsoleControls : MonoBehaviour
 			// DimGui runs before each highlight so exactly one button is left at 0.5. Skipping it
 			// would leave two buttons matching, and the first match in the if-chain would win.
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Next").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Next").guiTexture.color = guiColor;						
 		}
 		else if(GameObject.Find("Achievements").guiTexture.color.a == 0.5f)
@@ -87,25 +83,22 @@ public class ResultsConsoleControls : MonoBehaviour
 			if(GameObject.Find("LikeButton").guiTexture.enabled)
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("LikeButton").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("LikeButton").guiTexture.color = guiColor;
 			}
 			else if(GameObject.Find("Retry").guiTexture.enabled)
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("Retry").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("Retry").guiTexture.color = guiColor;
 			}
 			else
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("Next").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("Next").guiTexture.color = guiColor;				
 			}
 		}
@@ -118,33 +111,29 @@ public class ResultsConsoleControls : MonoBehaviour
 		if(GameObject.Find("Retry").guiTexture.color.a == 0.5f && Splash.IsGameServices)
 		{
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Achievements").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Achievements").guiTexture.color = guiColor;			
 		}
 		else if(GameObject.Find("Next").guiTexture.color.a == 0.5f && Splash.IsGameServices)
 		{
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Leaderboards").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Leaderboards").guiTexture.color = guiColor;	
 		}
 		else if(GameObject.Find("LikeButton").guiTexture.color.a == 0.5f && Splash.IsGameServices)
 		{
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Achievements").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Achievements").guiTexture.color = guiColor;	
 		}
 		else if(GameObject.Find("Achievements").guiTexture.color.a == 0.5f)
 		{
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Leaderboards").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Leaderboards").guiTexture.color = guiColor;	
 		}			
 	}
@@ -156,9 +145,8 @@ public class ResultsConsoleControls : MonoBehaviour
 			if(GameObject.Find("Retry").guiTexture.enabled)
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("Retry").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("Retry").guiTexture.color = guiColor;
 			}
 			else
@@ -166,17 +154,15 @@ public class ResultsConsoleControls : MonoBehaviour
 				if(GameObject.Find("LikeButton").guiTexture.enabled)
 				{
 					DimGui();
-					float guiAlpha = 0.5f;
 					Color guiColor = GameObject.Find("LikeButton").guiTexture.color;
-					guiColor.a = guiAlpha;
+					guiColor.a = 0.5f;
 					GameObject.Find("LikeButton").guiTexture.color = guiColor;	
 				}
 				else if(Splash.IsGameServices)
 				{
 					DimGui();
-					float guiAlpha = 0.5f;
 					Color guiColor = GameObject.Find("Achievements").guiTexture.color;
-					guiColor.a = guiAlpha;
+					guiColor.a = 0.5f;
 					GameObject.Find("Achievements").guiTexture.color = guiColor;	
 				}
 			}	
@@ -184,9 +170,8 @@ public class ResultsConsoleControls : MonoBehaviour
 		else if(GameObject.Find("Leaderboards").guiTexture.color.a == 0.5f)
 		{
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Achievements").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Achievements").guiTexture.color = guiColor;	
 		}
 		else if(GameObject.Find("Retry").guiTexture.color.a == 0.5f && Splash.IsFacebookAvailable)
@@ -194,17 +179,15 @@ public class ResultsConsoleControls : MonoBehaviour
 			if(GameObject.Find("LikeButton").guiTexture.enabled)
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("LikeButton").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("LikeButton").guiTexture.color = guiColor;
 			}
 			else
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("Achievements").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("Achievements").guiTexture.color = guiColor;
 			}
 		}		
@@ -217,34 +200,30 @@ public class ResultsConsoleControls : MonoBehaviour
 			if(GameObject.Find("Retry").guiTexture.enabled)
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("Retry").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("Retry").guiTexture.color = guiColor;
 			}
 			else
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("Next").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("Next").guiTexture.color = guiColor;
 			}	
 		}
 		else if(GameObject.Find("Retry").guiTexture.color.a == 0.5f)
 		{
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Next").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Next").guiTexture.color = guiColor;
 		}
 		else if(GameObject.Find("Achievements").guiTexture.color.a == 0.5f)
 		{
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Leaderboards").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Leaderboards").guiTexture.color = guiColor;	
 		}
 	}
