@@ -38,40 +38,34 @@ public class ResultsConsoleControls : MonoBehaviour
 	/// </summary>
 	public virtual void SetStartPosition()
 	{
-		int i = 0;
 		// FindGameObjectsWithTag returns only active objects, so inactive buttons keep their own
 		// alpha.
 		GameObject[] array_0 = GameObject.FindGameObjectsWithTag("UnselectedGui");
-		for(int _len0 = array_0.Length; i < _len0; i++)
+		for(int i = 0; i < array_0.Length; i++)
 		{
-			float _guiAlpha = 0.25f;
 			Color _guiColor = array_0[i].guiTexture.color;
-			_guiColor.a = _guiAlpha;
+			_guiColor.a = 0.25f;
 			array_0[i].guiTexture.color = _guiColor;
 		}
 		
-		float guiAlpha = 0.5f;
 		Color guiColor = GameObject.Find("Next").guiTexture.color;
-		guiColor.a = guiAlpha;
+		guiColor.a = 0.5f;
 		GameObject.Find("Next").guiTexture.color = guiColor;
 	}
 	
 	public virtual void DimGui()
 	{
-		int i = 0;
 		GameObject[] array_1 = GameObject.FindGameObjectsWithTag("UnselectedGui");
-		for(int _len1 = array_1.Length; i < _len1; i++)
+		for(int i = 0; i < array_1.Length; i++)
 		{
-			float _guiAlpha = 0.25f;
 			Color _guiColor = array_1[i].guiTexture.color;
-			_guiColor.a = _guiAlpha;
+			_guiColor.a = 0.25f;
 			array_1[i].guiTexture.color = _guiColor;
 		}
 	}
 	
 	public virtual void ScrollMenuDown()
 	{
-		bool tmpBool = true;
 		// The highlighted button is the one whose alpha is exactly 0.5; every other tagged button
 		// sits at 0.25. Any other alpha, even one close to 0.5, makes every branch miss, so the
 		// highlight stays put.
@@ -80,35 +74,31 @@ public class ResultsConsoleControls : MonoBehaviour
 			// DimGui runs before each highlight so exactly one button is left at 0.5. Skipping it
 			// would leave two buttons matching, and the first match in the if-chain would win.
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Next").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Next").guiTexture.color = guiColor;						
 		}
 		else if(GameObject.Find("Achievements").guiTexture.color.a == 0.5f)
 		{
-			if(GameObject.Find("LikeButton").guiTexture.enabled == tmpBool)
+			if(GameObject.Find("LikeButton").guiTexture.enabled)
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("LikeButton").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("LikeButton").guiTexture.color = guiColor;
 			}
-			else if(GameObject.Find("Retry").guiTexture.enabled == tmpBool)
+			else if(GameObject.Find("Retry").guiTexture.enabled)
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("Retry").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("Retry").guiTexture.color = guiColor;
 			}
 			else
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("Next").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("Next").guiTexture.color = guiColor;				
 			}
 		}
@@ -116,72 +106,63 @@ public class ResultsConsoleControls : MonoBehaviour
 	
 	public virtual void ScrollMenuUp()
 	{
-		bool tmpBool = true;
 		// Up only leaves the bottom row when game services are on, so without them the top buttons
 		// are never reached by moving up.
-		if(GameObject.Find("Retry").guiTexture.color.a == 0.5f && Splash.IsGameServices == tmpBool)
+		if(GameObject.Find("Retry").guiTexture.color.a == 0.5f && Splash.IsGameServices)
 		{
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Achievements").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Achievements").guiTexture.color = guiColor;			
 		}
-		else if(GameObject.Find("Next").guiTexture.color.a == 0.5f && Splash.IsGameServices == tmpBool)
+		else if(GameObject.Find("Next").guiTexture.color.a == 0.5f && Splash.IsGameServices)
 		{
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Leaderboards").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Leaderboards").guiTexture.color = guiColor;	
 		}
-		else if(GameObject.Find("LikeButton").guiTexture.color.a == 0.5f && Splash.IsGameServices == tmpBool)
+		else if(GameObject.Find("LikeButton").guiTexture.color.a == 0.5f && Splash.IsGameServices)
 		{
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Achievements").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Achievements").guiTexture.color = guiColor;	
 		}
 		else if(GameObject.Find("Achievements").guiTexture.color.a == 0.5f)
 		{
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Leaderboards").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Leaderboards").guiTexture.color = guiColor;	
 		}			
 	}
 	
 	public virtual void ScrollMenuLeft()
 	{
-		bool tmpBool = true;
 		if(GameObject.Find("Next").guiTexture.color.a == 0.5f)
 		{
-			if(GameObject.Find("Retry").guiTexture.enabled == tmpBool)
+			if(GameObject.Find("Retry").guiTexture.enabled)
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("Retry").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("Retry").guiTexture.color = guiColor;
 			}
 			else
 			{
-				if(GameObject.Find("LikeButton").guiTexture.enabled == tmpBool)
+				if(GameObject.Find("LikeButton").guiTexture.enabled)
 				{
 					DimGui();
-					float guiAlpha = 0.5f;
 					Color guiColor = GameObject.Find("LikeButton").guiTexture.color;
-					guiColor.a = guiAlpha;
+					guiColor.a = 0.5f;
 					GameObject.Find("LikeButton").guiTexture.color = guiColor;	
 				}
-				else if(Splash.IsGameServices == tmpBool)
+				else if(Splash.IsGameServices)
 				{
 					DimGui();
-					float guiAlpha = 0.5f;
 					Color guiColor = GameObject.Find("Achievements").guiTexture.color;
-					guiColor.a = guiAlpha;
+					guiColor.a = 0.5f;
 					GameObject.Find("Achievements").guiTexture.color = guiColor;	
 				}
 			}	
@@ -189,27 +170,24 @@ public class ResultsConsoleControls : MonoBehaviour
 		else if(GameObject.Find("Leaderboards").guiTexture.color.a == 0.5f)
 		{
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Achievements").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Achievements").guiTexture.color = guiColor;	
 		}
-		else if(GameObject.Find("Retry").guiTexture.color.a == 0.5f && Splash.IsFacebookAvailable == tmpBool)
+		else if(GameObject.Find("Retry").guiTexture.color.a == 0.5f && Splash.IsFacebookAvailable)
 		{
-			if(GameObject.Find("LikeButton").guiTexture.enabled == tmpBool)
+			if(GameObject.Find("LikeButton").guiTexture.enabled)
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("LikeButton").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("LikeButton").guiTexture.color = guiColor;
 			}
 			else
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("Achievements").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("Achievements").guiTexture.color = guiColor;
 			}
 		}		
@@ -217,40 +195,35 @@ public class ResultsConsoleControls : MonoBehaviour
 	
 	public virtual void ScrollMenuRight()
 	{
-		bool tmpBool = true;
 		if(GameObject.Find("LikeButton").guiTexture.color.a == 0.5f)
 		{
-			if(GameObject.Find("Retry").guiTexture.enabled == tmpBool)
+			if(GameObject.Find("Retry").guiTexture.enabled)
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("Retry").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("Retry").guiTexture.color = guiColor;
 			}
 			else
 			{
 				DimGui();
-				float guiAlpha = 0.5f;
 				Color guiColor = GameObject.Find("Next").guiTexture.color;
-				guiColor.a = guiAlpha;
+				guiColor.a = 0.5f;
 				GameObject.Find("Next").guiTexture.color = guiColor;
 			}	
 		}
 		else if(GameObject.Find("Retry").guiTexture.color.a == 0.5f)
 		{
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Next").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Next").guiTexture.color = guiColor;
 		}
 		else if(GameObject.Find("Achievements").guiTexture.color.a == 0.5f)
 		{
 			DimGui();
-			float guiAlpha = 0.5f;
 			Color guiColor = GameObject.Find("Leaderboards").guiTexture.color;
-			guiColor.a = guiAlpha;
+			guiColor.a = 0.5f;
 			GameObject.Find("Leaderboards").guiTexture.color = guiColor;	
 		}
 	}
@@ -280,10 +253,9 @@ public class ResultsConsoleControls : MonoBehaviour
 	
 	public virtual void BackButton()
 	{
-		bool tmpBool = true;
 		// Back goes on only while the Next button is shown, so Back and Escape do nothing while
 		// Next is hidden.
-		if(GameObject.Find("Next").guiTexture.enabled == tmpBool)
+		if(GameObject.Find("Next").guiTexture.enabled)
 		{
 			NextRef.Next();
 		}
@@ -291,8 +263,6 @@ public class ResultsConsoleControls : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool tmpBool = true;
-		
 		// Joystick button 7 goes on unconditionally, without checking whether Next is enabled.
 		if(Input.GetKeyDown(KeyCode.Joystick1Button7))
 		{
@@ -373,7 +343,7 @@ public class ResultsConsoleControls : MonoBehaviour
 		{
 			if(inputDevice.LeftStickX.Value >0.5f)
 			{
-				if(OnlyOnce == tmpBool)
+				if(OnlyOnce)
 				{
 					OnlyOnce = false;
 					ScrollMenuRight();
@@ -386,7 +356,7 @@ public class ResultsConsoleControls : MonoBehaviour
 		{
 			if(inputDevice.LeftStickX.Value <-0.5f)
 			{
-				if(OnlyOnce == tmpBool)
+				if(OnlyOnce)
 				{
 					OnlyOnce = false;
 					ScrollMenuLeft();
@@ -399,7 +369,7 @@ public class ResultsConsoleControls : MonoBehaviour
 		{
 			if(inputDevice.LeftStickY.Value >0.5f)
 			{
-				if(OnlyOnce == tmpBool)
+				if(OnlyOnce)
 				{
 					OnlyOnce = false;
 					ScrollMenuUp();
@@ -413,7 +383,7 @@ public class ResultsConsoleControls : MonoBehaviour
 		{
 			if(inputDevice.LeftStickY.Value <-0.5f)
 			{
-				if(OnlyOnce == tmpBool)
+				if(OnlyOnce)
 				{
 					OnlyOnce = false;
 					ScrollMenuDown();
