@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class PlaneController : UnityEngine.MonoBehaviour
@@ -114,7 +113,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
         else
         {
             MissileLevels();
-            UnityEngine.GameObject.Find("MissileLeft").guiText.text = RuntimeServices.op_Addition("X", MissileBuy.MaxCapacity.ToString());
+            UnityEngine.GameObject.Find("MissileLeft").guiText.text = "X" + MissileBuy.MaxCapacity.ToString();
         }
         TiltMultiplier = 2.5F;
         Intro = true;
@@ -795,7 +794,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
                 UnityEngine.Object.Instantiate(Missiles, LeftMissile.transform.position, LeftMissile.transform.rotation);
                 UnityEngine.Object.Instantiate(Missiles, RightMissile.transform.position, RightMissile.transform.rotation);
                 MissileBuy.MaxCapacity -= 1;
-                UnityEngine.GameObject.Find("MissileLeft").guiText.text = RuntimeServices.op_Addition("X", MissileBuy.MaxCapacity.ToString());
+                UnityEngine.GameObject.Find("MissileLeft").guiText.text = "X" + MissileBuy.MaxCapacity.ToString();
             }
         }
     }
