@@ -1,8 +1,9 @@
 using System;
 using System.Collections;
+using UnityEngine;
 
 [Serializable]
-public class PlaneController : UnityEngine.MonoBehaviour
+public class PlaneController : MonoBehaviour
 {
     [NonSerialized] public static bool WorldControls = default(System.Boolean);
     [NonSerialized] public static bool Intro = default(System.Boolean);
@@ -18,37 +19,37 @@ public class PlaneController : UnityEngine.MonoBehaviour
     [NonSerialized] public static float AccSensitivity = 4;
     [NonSerialized] public static float AccUpDownAngle = 0.5f;
     [NonSerialized] public static int FireRate = default(System.Int32);
-    private UnityEngine.GameObject ThePlayer = default(UnityEngine.GameObject);
-    private UnityEngine.GameObject AirPlane = default(UnityEngine.GameObject);
-    private UnityEngine.GameObject BarrelRoll = default(UnityEngine.GameObject);
+    private GameObject ThePlayer = default(GameObject);
+    private GameObject AirPlane = default(GameObject);
+    private GameObject BarrelRoll = default(GameObject);
     [NonSerialized] public static float TiltMultiplier = default(System.Single);
-    private UnityEngine.GameObject Tilt = default(UnityEngine.GameObject);
-    private UnityEngine.GameObject Right = default(UnityEngine.GameObject);
-    private UnityEngine.GameObject Left = default(UnityEngine.GameObject);
-    private UnityEngine.GameObject Down = default(UnityEngine.GameObject);
-    private UnityEngine.GameObject Up = default(UnityEngine.GameObject);
-    private UnityEngine.GameObject Steady = default(UnityEngine.GameObject);
-    private UnityEngine.GameObject VerticalRight = default(UnityEngine.GameObject);
-    private UnityEngine.GameObject VerticalLeft = default(UnityEngine.GameObject);
+    private GameObject Tilt = default(GameObject);
+    private GameObject Right = default(GameObject);
+    private GameObject Left = default(GameObject);
+    private GameObject Down = default(GameObject);
+    private GameObject Up = default(GameObject);
+    private GameObject Steady = default(GameObject);
+    private GameObject VerticalRight = default(GameObject);
+    private GameObject VerticalLeft = default(GameObject);
     [NonSerialized] public static bool IsStealth = default(System.Boolean);
     private PlaneTexture PlaneTextureRef = default(PlaneTexture);
-    public UnityEngine.Material[] StealthMat = default(UnityEngine.Material[]);
-    public UnityEngine.GameObject Missiles = default(UnityEngine.GameObject);
-    public UnityEngine.GameObject BulletImpact = default(UnityEngine.GameObject);
-    public UnityEngine.GameObject ImpactExplosion1 = default(UnityEngine.GameObject);
-    public UnityEngine.GameObject ImpactExplosion2 = default(UnityEngine.GameObject);
-    private UnityEngine.GameObject LeftMissile = default(UnityEngine.GameObject);
-    private UnityEngine.GameObject RightMissile = default(UnityEngine.GameObject);
-    private UnityEngine.GameObject MissileLaunch = default(UnityEngine.GameObject);
-    private UnityEngine.GameObject Bullets = default(UnityEngine.GameObject);
+    public Material[] StealthMat = default(Material[]);
+    public GameObject Missiles = default(GameObject);
+    public GameObject BulletImpact = default(GameObject);
+    public GameObject ImpactExplosion1 = default(GameObject);
+    public GameObject ImpactExplosion2 = default(GameObject);
+    private GameObject LeftMissile = default(GameObject);
+    private GameObject RightMissile = default(GameObject);
+    private GameObject MissileLaunch = default(GameObject);
+    private GameObject Bullets = default(GameObject);
     [NonSerialized] public static bool InfiniteAmmo = default(System.Boolean);
-    private UnityEngine.ParticleSystem LeftFire = default(UnityEngine.ParticleSystem);
-    private UnityEngine.ParticleSystem RightFire = default(UnityEngine.ParticleSystem);
-    private UnityEngine.GameObject GatlingShot = default(UnityEngine.GameObject);
+    private ParticleSystem LeftFire = default(ParticleSystem);
+    private ParticleSystem RightFire = default(ParticleSystem);
+    private GameObject GatlingShot = default(GameObject);
     private int LeftDoubleTap = default(System.Int32);
     private int RightDoubleTap = default(System.Int32);
-    private UnityEngine.GameObject IntroAnimation = default(UnityEngine.GameObject);
-    private UnityEngine.GameObject EndtroAnimation = default(UnityEngine.GameObject);
+    private GameObject IntroAnimation = default(GameObject);
+    private GameObject EndtroAnimation = default(GameObject);
     private bool VerticalWings = default(System.Boolean);
     private bool FirstTouch = default(System.Boolean);
     private int DoubleTap = default(System.Int32);
@@ -56,27 +57,27 @@ public class PlaneController : UnityEngine.MonoBehaviour
     
     public virtual void Awake()
     {
-        Tilt = UnityEngine.GameObject.FindWithTag("Tilt");
-        Right = UnityEngine.GameObject.Find("Right");
-        Left = UnityEngine.GameObject.Find("Left");
-        Down = UnityEngine.GameObject.Find("Down");
-        Up = UnityEngine.GameObject.Find("Up");
-        Steady = UnityEngine.GameObject.Find("Steady");
-        VerticalRight = UnityEngine.GameObject.Find("VerticalRight");
-        VerticalLeft = UnityEngine.GameObject.Find("VerticalLeft");
-        LeftMissile = UnityEngine.GameObject.Find("LeftMissile");
-        RightMissile = UnityEngine.GameObject.Find("RightMissile");
-        MissileLaunch = UnityEngine.GameObject.Find("MissileLaunch");
-        Bullets = UnityEngine.GameObject.Find("Bullets");
-        LeftFire = ((UnityEngine.ParticleSystem)(UnityEngine.GameObject.Find("LeftBullets").GetComponent(typeof(UnityEngine.ParticleSystem))));
-        RightFire = ((UnityEngine.ParticleSystem)(UnityEngine.GameObject.Find("RightBullets").GetComponent(typeof(UnityEngine.ParticleSystem))));
-        GatlingShot = UnityEngine.GameObject.Find("GatlingShot");
-        BarrelRoll = UnityEngine.GameObject.Find("BarrelRoll");
-        ThePlayer = UnityEngine.GameObject.FindWithTag("ThePlayer");
-        this.AirPlane = UnityEngine.GameObject.FindWithTag("AirPlane");
-        PlaneTextureRef = ((PlaneTexture)(UnityEngine.GameObject.FindWithTag("AirPlane").GetComponent(typeof(PlaneTexture))));
-        IntroAnimation = UnityEngine.GameObject.Find("IntroAnimation");
-        EndtroAnimation = UnityEngine.GameObject.Find("EndingAnimation");
+        Tilt = GameObject.FindWithTag("Tilt");
+        Right = GameObject.Find("Right");
+        Left = GameObject.Find("Left");
+        Down = GameObject.Find("Down");
+        Up = GameObject.Find("Up");
+        Steady = GameObject.Find("Steady");
+        VerticalRight = GameObject.Find("VerticalRight");
+        VerticalLeft = GameObject.Find("VerticalLeft");
+        LeftMissile = GameObject.Find("LeftMissile");
+        RightMissile = GameObject.Find("RightMissile");
+        MissileLaunch = GameObject.Find("MissileLaunch");
+        Bullets = GameObject.Find("Bullets");
+        LeftFire = ((ParticleSystem)(GameObject.Find("LeftBullets").GetComponent(typeof(ParticleSystem))));
+        RightFire = ((ParticleSystem)(GameObject.Find("RightBullets").GetComponent(typeof(ParticleSystem))));
+        GatlingShot = GameObject.Find("GatlingShot");
+        BarrelRoll = GameObject.Find("BarrelRoll");
+        ThePlayer = GameObject.FindWithTag("ThePlayer");
+        this.AirPlane = GameObject.FindWithTag("AirPlane");
+        PlaneTextureRef = ((PlaneTexture)(GameObject.FindWithTag("AirPlane").GetComponent(typeof(PlaneTexture))));
+        IntroAnimation = GameObject.Find("IntroAnimation");
+        EndtroAnimation = GameObject.Find("EndingAnimation");
     }
     
     public virtual IEnumerator Start()
@@ -84,7 +85,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
         bool isTrue = true;
         // Scene index 13 uses higher handling and a 1.35 pitch factor and turns on WorldControls,
         // which makes Move level out world roll. Every other scene uses 25 and 0.8.
-        if (UnityEngine.Application.loadedLevel == 13)
+        if (Application.loadedLevel == 13)
         {
             WorldControls = true;
             TopSpeed = 180 * TopSpeedBuy.TopSpeedUpgrade;
@@ -109,11 +110,11 @@ public class PlaneController : UnityEngine.MonoBehaviour
         // In infinite mode the counter text is blank. Otherwise capacity is refilled from the
         // purchased level before it is shown.
         if (InfiniteAmmo == isTrue)
-            UnityEngine.GameObject.Find("MissileLeft").guiText.text = string.Empty;
+            GameObject.Find("MissileLeft").guiText.text = string.Empty;
         else
         {
             MissileLevels();
-            UnityEngine.GameObject.Find("MissileLeft").guiText.text = "X" + MissileBuy.MaxCapacity.ToString();
+            GameObject.Find("MissileLeft").guiText.text = "X" + MissileBuy.MaxCapacity.ToString();
         }
         TiltMultiplier = 2.5F;
         Intro = true;
@@ -122,7 +123,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
         // Tilt steering stays enabled only on a build that is neither desktop nor console and
         // whose device reports an accelerometer. IsAccelerometer defaults to true and is only
         // cleared here.
-        bool IsAcceleroMeter = UnityEngine.SystemInfo.supportsAccelerometer;
+        bool IsAcceleroMeter = SystemInfo.supportsAccelerometer;
         if (Splash.IsDesktop == isTrue
             || Splash.IsConsole == isTrue)
             IsAccelerometer = false;
@@ -132,11 +133,11 @@ public class PlaneController : UnityEngine.MonoBehaviour
                 IsAccelerometer = false;
         }
         // The touch button renderers are hidden one frame later, after the end of the first frame.
-        yield return new UnityEngine.WaitForEndOfFrame();
+        yield return new WaitForEndOfFrame();
         if (!SkillPoints.UnlockEagleEye)
-            UnityEngine.GameObject.Find("EagleTouchButton/Button").renderer.enabled = false;
+            GameObject.Find("EagleTouchButton/Button").renderer.enabled = false;
         if (!SkillPoints.UnlockStealth)
-            UnityEngine.GameObject.Find("StealthTouchButton/Button").renderer.enabled = false;
+            GameObject.Find("StealthTouchButton/Button").renderer.enabled = false;
     }
     
     public virtual void Update()
@@ -192,22 +193,22 @@ public class PlaneController : UnityEngine.MonoBehaviour
         Accelerate();
         if (SkillPoints.UnlockStealth == isTrue)
         {
-            if (UnityEngine.GameObject.Find("StealthTouchButton/Button").renderer.enabled == isTrue
+            if (GameObject.Find("StealthTouchButton/Button").renderer.enabled == isTrue
             && device.DPadRight.WasPressed)
                 StartCoroutine_Auto(Stealth());
             if (IsStealth == isTrue)
             {
                 int i = 0;
-                UnityEngine.GameObject[] electrics = UnityEngine.GameObject.FindGameObjectsWithTag("StealthElectric");
+                GameObject[] electrics = GameObject.FindGameObjectsWithTag("StealthElectric");
                 for (int count = electrics.Length; i < count; ++i)
                 {
                     // While stealth is on, each StealthElectric texture scrolls 0.02 units in v
                     // every Controls frame, so the speed depends on the frame rate.
                     float offsetY = (electrics[i].renderer.material.mainTextureOffset.y + 0.02F);
-                    UnityEngine.Vector2 offset = electrics[i].renderer.material.mainTextureOffset;
+                    Vector2 offset = electrics[i].renderer.material.mainTextureOffset;
                     float newY;
                     offset.y = newY = offsetY;
-                    UnityEngine.Vector2 newOffset;
+                    Vector2 newOffset;
                     electrics[i].renderer.material.mainTextureOffset = newOffset = offset;
                 }
             }
@@ -216,30 +217,30 @@ public class PlaneController : UnityEngine.MonoBehaviour
         {
             // Eagle Eye sets timeScale to 0.4 directly. Any timeScale below 1 then starts another
             // EagleEye coroutine each frame until time is back at full speed.
-            if (UnityEngine.GameObject.Find("EagleTouchButton/Button").renderer.enabled == isTrue
+            if (GameObject.Find("EagleTouchButton/Button").renderer.enabled == isTrue
             && device.Action4.WasPressed)
-                UnityEngine.Time.timeScale = 0.4F;
-            if (UnityEngine.Time.timeScale < 1)
+                Time.timeScale = 0.4F;
+            if (Time.timeScale < 1)
                 StartCoroutine_Auto(EagleEye());
         }
         // Sounds drop to pitch 0.6 only while timeScale is exactly 0.4. Once it begins rising, the
         // next block eases them back toward 1 at 0.5 per second.
-        if (UnityEngine.Time.timeScale == 0.4F)
+        if (Time.timeScale == 0.4F)
         {
             int j = 0;
-            UnityEngine.GameObject[] sounds = UnityEngine.GameObject.FindGameObjectsWithTag("2DSoundFX");
+            GameObject[] sounds = GameObject.FindGameObjectsWithTag("2DSoundFX");
             for (int soundCount = sounds.Length; j < soundCount; ++j)
                 sounds[j].audio.pitch = 0.6F;
             ThePlayer.audio.pitch = 0.6F;
         }
-        if (UnityEngine.Time.timeScale > 0.4F
-        && UnityEngine.Time.timeScale < 1)
+        if (Time.timeScale > 0.4F
+        && Time.timeScale < 1)
         {
             int k = 0;
-            UnityEngine.GameObject[] fadingSounds = UnityEngine.GameObject.FindGameObjectsWithTag("2DSoundFX");
+            GameObject[] fadingSounds = GameObject.FindGameObjectsWithTag("2DSoundFX");
             for (int fadingCount = fadingSounds.Length; k < fadingCount; ++k)
-                fadingSounds[k].audio.pitch = UnityEngine.Mathf.MoveTowards(fadingSounds[k].audio.pitch, 1, UnityEngine.Time.deltaTime * 0.5F);
-            ThePlayer.audio.pitch = UnityEngine.Mathf.MoveTowards(ThePlayer.audio.pitch, 1, UnityEngine.Time.deltaTime * 0.5F);
+                fadingSounds[k].audio.pitch = Mathf.MoveTowards(fadingSounds[k].audio.pitch, 1, Time.deltaTime * 0.5F);
+            ThePlayer.audio.pitch = Mathf.MoveTowards(ThePlayer.audio.pitch, 1, Time.deltaTime * 0.5F);
         }
         // Missiles fire once per press, while the gun runs every frame the button is held.
         // Releasing the button stops the gun effects.
@@ -255,46 +256,46 @@ public class PlaneController : UnityEngine.MonoBehaviour
     {
         bool isTrue = true;
         InControl.InputDevice device = InControl.InputManager.ActiveDevice;
-        ThePlayer.transform.Translate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * RegularSpeed);
+        ThePlayer.transform.Translate(Vector3.forward * Time.deltaTime * RegularSpeed);
         if (!IsAccelerometer)
         {
             float stickX = default(float);
-            stickX = UnityEngine.Mathf.Abs(device.LeftStickX.Value);
+            stickX = Mathf.Abs(device.LeftStickX.Value);
             if (device.LeftStickX.Value > 0)
             {
                 // Yaw rate is Handling times RollingSpeed times stick deflection, so a roll in
                 // progress (RollingSpeed above 1) also turns the plane faster.
-                ThePlayer.transform.Rotate(UnityEngine.Vector3.up * UnityEngine.Time.deltaTime * Handling * RollingSpeed * stickX);
+                ThePlayer.transform.Rotate(Vector3.up * Time.deltaTime * Handling * RollingSpeed * stickX);
                 if (SkillPoints.UnlockHalfFlip == isTrue)
                 {
                     // With half flip unlocked, a held bumper takes over the bank so that
                     // HalfFlip's vertical pose is not pulled back toward Right.
                     if (!(bool)device.RightBumper)
-                        transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Right.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * stickX);
+                        transform.rotation = Quaternion.Slerp(transform.rotation, Right.transform.rotation, Time.deltaTime * TiltMultiplier * stickX);
                 }
                 else
-                    transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Right.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * stickX);
+                    transform.rotation = Quaternion.Slerp(transform.rotation, Right.transform.rotation, Time.deltaTime * TiltMultiplier * stickX);
             }
             if (device.LeftStickX.Value < 0)
             {
-                ThePlayer.transform.Rotate(-UnityEngine.Vector3.up * UnityEngine.Time.deltaTime * Handling * RollingSpeed * stickX);
+                ThePlayer.transform.Rotate(-Vector3.up * Time.deltaTime * Handling * RollingSpeed * stickX);
                 if (SkillPoints.UnlockHalfFlip == isTrue)
                 {
                     if (!(bool)device.LeftBumper)
-                        transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Left.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * stickX);
+                        transform.rotation = Quaternion.Slerp(transform.rotation, Left.transform.rotation, Time.deltaTime * TiltMultiplier * stickX);
                 }
                 else
-                    transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Left.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * stickX);
+                    transform.rotation = Quaternion.Slerp(transform.rotation, Left.transform.rotation, Time.deltaTime * TiltMultiplier * stickX);
             }
             float stickY = default(float);
-            stickY = UnityEngine.Mathf.Abs(device.LeftStickY.Value);
+            stickY = Mathf.Abs(device.LeftStickY.Value);
             if (!InvertY)
             {
                 if (device.LeftStickY.Value > 0)
                 {
                     SmoothFollow.height = 3;
-                    ThePlayer.transform.Rotate(-UnityEngine.Vector3.left * UnityEngine.Time.deltaTime * UpDownSpeed * stickY);
-                    transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Down.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * stickY);
+                    ThePlayer.transform.Rotate(-Vector3.left * Time.deltaTime * UpDownSpeed * stickY);
+                    transform.rotation = Quaternion.Slerp(transform.rotation, Down.transform.rotation, Time.deltaTime * TiltMultiplier * stickY);
                 }
                 if (device.LeftStickY.Value < 0)
                 {
@@ -303,8 +304,8 @@ public class PlaneController : UnityEngine.MonoBehaviour
                     // 1.
                     if (!TopHeight.PlayerInTopZone)
                     {
-                        ThePlayer.transform.Rotate(UnityEngine.Vector3.left * UnityEngine.Time.deltaTime * UpDownSpeed * stickY);
-                        transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Up.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * stickY);
+                        ThePlayer.transform.Rotate(Vector3.left * Time.deltaTime * UpDownSpeed * stickY);
+                        transform.rotation = Quaternion.Slerp(transform.rotation, Up.transform.rotation, Time.deltaTime * TiltMultiplier * stickY);
                     }
                 }
             }
@@ -313,16 +314,16 @@ public class PlaneController : UnityEngine.MonoBehaviour
                 if (device.LeftStickY.Value < 0)
                 {
                     SmoothFollow.height = 3;
-                    ThePlayer.transform.Rotate(-UnityEngine.Vector3.left * UnityEngine.Time.deltaTime * UpDownSpeed * stickY);
-                    transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Down.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * stickY);
+                    ThePlayer.transform.Rotate(-Vector3.left * Time.deltaTime * UpDownSpeed * stickY);
+                    transform.rotation = Quaternion.Slerp(transform.rotation, Down.transform.rotation, Time.deltaTime * TiltMultiplier * stickY);
                 }
                 if (device.LeftStickY.Value > 0)
                 {
                     SmoothFollow.height = 1;
                     if (!TopHeight.PlayerInTopZone)
                     {
-                        ThePlayer.transform.Rotate(UnityEngine.Vector3.left * UnityEngine.Time.deltaTime * UpDownSpeed * stickY);
-                        transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Up.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * stickY);
+                        ThePlayer.transform.Rotate(Vector3.left * Time.deltaTime * UpDownSpeed * stickY);
+                        transform.rotation = Quaternion.Slerp(transform.rotation, Up.transform.rotation, Time.deltaTime * TiltMultiplier * stickY);
                     }
                 }
             }
@@ -336,17 +337,17 @@ public class PlaneController : UnityEngine.MonoBehaviour
                     && !(bool)device.LeftStickY
                     && !(bool)device.RightStickX)
                 {
-                    transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Steady.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier);
+                    transform.rotation = Quaternion.Slerp(transform.rotation, Steady.transform.rotation, Time.deltaTime * TiltMultiplier);
                     SmoothFollow.height = 2;
                     if (WorldControls == isTrue)
                     {
                         // With WorldControls on, roll about z eases back to 0 at 400 degrees per
                         // second. MoveTowardsAngle takes the short way around 360.
-                        float angleZ = UnityEngine.Mathf.MoveTowardsAngle(ThePlayer.transform.localEulerAngles.z, 0F, UnityEngine.Time.deltaTime * 400);
-                        UnityEngine.Vector3 euler = ThePlayer.transform.localEulerAngles;
+                        float angleZ = Mathf.MoveTowardsAngle(ThePlayer.transform.localEulerAngles.z, 0F, Time.deltaTime * 400);
+                        Vector3 euler = ThePlayer.transform.localEulerAngles;
                         float newZ;
                         euler.z = newZ = angleZ;
-                        UnityEngine.Vector3 newEuler;
+                        Vector3 newEuler;
                         ThePlayer.transform.localEulerAngles = newEuler = euler;
                     }
                 }
@@ -357,15 +358,15 @@ public class PlaneController : UnityEngine.MonoBehaviour
                     && !(bool)device.LeftStickY
                     && !(bool)device.RightStickX)
                 {
-                    transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Steady.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier);
+                    transform.rotation = Quaternion.Slerp(transform.rotation, Steady.transform.rotation, Time.deltaTime * TiltMultiplier);
                     SmoothFollow.height = 2;
                     if (WorldControls == isTrue)
                     {
-                        float angleZ = UnityEngine.Mathf.MoveTowardsAngle(ThePlayer.transform.localEulerAngles.z, 0F, UnityEngine.Time.deltaTime * 400);
-                        UnityEngine.Vector3 euler = ThePlayer.transform.localEulerAngles;
+                        float angleZ = Mathf.MoveTowardsAngle(ThePlayer.transform.localEulerAngles.z, 0F, Time.deltaTime * 400);
+                        Vector3 euler = ThePlayer.transform.localEulerAngles;
                         float newZ;
                         euler.z = newZ = angleZ;
-                        UnityEngine.Vector3 newEuler;
+                        Vector3 newEuler;
                         ThePlayer.transform.localEulerAngles = newEuler = euler;
                     }
                 }
@@ -377,94 +378,94 @@ public class PlaneController : UnityEngine.MonoBehaviour
             // The bank amount is the tilt magnitude times AccSensitivity, capped at 1. Example: x
             // = 0.1 with sensitivity 4 gives 0.4, and x = 0.3 gives 1.2, which is capped to 1. The
             // sign of x alone picks the direction.
-            accX = UnityEngine.Mathf.Abs(UnityEngine.Input.acceleration.x);
+            accX = Mathf.Abs(Input.acceleration.x);
             float scaledX = default(float);
             scaledX = accX * AccSensitivity;
             float tiltX = default(float);
-            tiltX = UnityEngine.Mathf.Min(scaledX, 1F);
-            if (UnityEngine.Input.acceleration.x > 0)
+            tiltX = Mathf.Min(scaledX, 1F);
+            if (Input.acceleration.x > 0)
             {
-                ThePlayer.transform.Rotate(UnityEngine.Vector3.up * UnityEngine.Time.deltaTime * Handling * RollingSpeed * tiltX * AccSensitivity * 0.25F);
+                ThePlayer.transform.Rotate(Vector3.up * Time.deltaTime * Handling * RollingSpeed * tiltX * AccSensitivity * 0.25F);
                 if (SkillPoints.UnlockHalfFlip == isTrue)
                 {
                     if (!VerticalWings)
-                        transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Right.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * tiltX * 2);
+                        transform.rotation = Quaternion.Slerp(transform.rotation, Right.transform.rotation, Time.deltaTime * TiltMultiplier * tiltX * 2);
                 }
                 else
-                    transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Right.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * tiltX * 2);
+                    transform.rotation = Quaternion.Slerp(transform.rotation, Right.transform.rotation, Time.deltaTime * TiltMultiplier * tiltX * 2);
             }
-            if (UnityEngine.Input.acceleration.x < 0)
+            if (Input.acceleration.x < 0)
             {
-                ThePlayer.transform.Rotate(-UnityEngine.Vector3.up * UnityEngine.Time.deltaTime * Handling * RollingSpeed * tiltX * AccSensitivity * 0.25F);
+                ThePlayer.transform.Rotate(-Vector3.up * Time.deltaTime * Handling * RollingSpeed * tiltX * AccSensitivity * 0.25F);
                 if (SkillPoints.UnlockHalfFlip == isTrue)
                 {
                     if (!VerticalWings)
-                        transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Left.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * tiltX * 2);
+                        transform.rotation = Quaternion.Slerp(transform.rotation, Left.transform.rotation, Time.deltaTime * TiltMultiplier * tiltX * 2);
                 }
                 else
-                    transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Left.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * tiltX * 2);
+                    transform.rotation = Quaternion.Slerp(transform.rotation, Left.transform.rotation, Time.deltaTime * TiltMultiplier * tiltX * 2);
             }
             float accY = default(float);
             // Pitch is measured from a rest angle rather than from flat. With AccUpDownAngle 0.5,
             // a reading of y = -0.5 is neutral, y = 0 gives tiltY 0.5, and tiltY is capped at 1.
-            accY = UnityEngine.Input.acceleration.y + AccUpDownAngle;
+            accY = Input.acceleration.y + AccUpDownAngle;
             float tiltY = default(float);
-            tiltY = UnityEngine.Mathf.Min(accY, 1F);
+            tiltY = Mathf.Min(accY, 1F);
             if (!InvertY)
             {
-                if (UnityEngine.Input.acceleration.y > -AccUpDownAngle)
+                if (Input.acceleration.y > -AccUpDownAngle)
                 {
                     SmoothFollow.height = 3;
                     // In this branch tiltY is positive, so the negated term pitches the nose down.
                     // Below the rest angle tiltY turns negative, and the same expression pitches
                     // the nose up.
-                    ThePlayer.transform.Rotate(UnityEngine.Vector3.left * UnityEngine.Time.deltaTime * UpDownSpeed * -tiltY * AccSensitivity * 0.5F);
-                    transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Down.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * tiltY * 2);
+                    ThePlayer.transform.Rotate(Vector3.left * Time.deltaTime * UpDownSpeed * -tiltY * AccSensitivity * 0.5F);
+                    transform.rotation = Quaternion.Slerp(transform.rotation, Down.transform.rotation, Time.deltaTime * TiltMultiplier * tiltY * 2);
                 }
-                if (UnityEngine.Input.acceleration.y < -AccUpDownAngle)
+                if (Input.acceleration.y < -AccUpDownAngle)
                 {
                     SmoothFollow.height = 1;
                     if (!TopHeight.PlayerInTopZone)
                     {
-                        ThePlayer.transform.Rotate(UnityEngine.Vector3.left * UnityEngine.Time.deltaTime * UpDownSpeed * -tiltY * AccSensitivity * 0.5F);
-                        transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Up.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * tiltY * 2);
+                        ThePlayer.transform.Rotate(Vector3.left * Time.deltaTime * UpDownSpeed * -tiltY * AccSensitivity * 0.5F);
+                        transform.rotation = Quaternion.Slerp(transform.rotation, Up.transform.rotation, Time.deltaTime * TiltMultiplier * tiltY * 2);
                     }
                 }
             }
             else
             {
-                if (UnityEngine.Input.acceleration.y < -AccUpDownAngle)
+                if (Input.acceleration.y < -AccUpDownAngle)
                 {
                     SmoothFollow.height = 3;
                     // In the inverted branch the sign of tiltY alone decides the direction, so no
                     // extra negation is applied here.
-                    ThePlayer.transform.Rotate(UnityEngine.Vector3.left * UnityEngine.Time.deltaTime * UpDownSpeed * tiltY * AccSensitivity * 0.5F);
-                    transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Down.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * tiltY * 2);
+                    ThePlayer.transform.Rotate(Vector3.left * Time.deltaTime * UpDownSpeed * tiltY * AccSensitivity * 0.5F);
+                    transform.rotation = Quaternion.Slerp(transform.rotation, Down.transform.rotation, Time.deltaTime * TiltMultiplier * tiltY * 2);
                 }
-                if (UnityEngine.Input.acceleration.y > -AccUpDownAngle)
+                if (Input.acceleration.y > -AccUpDownAngle)
                 {
                     SmoothFollow.height = 1;
                     if (!TopHeight.PlayerInTopZone)
                     {
-                        ThePlayer.transform.Rotate(UnityEngine.Vector3.left * UnityEngine.Time.deltaTime * UpDownSpeed * tiltY * AccSensitivity * 0.5F);
-                        transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Up.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier * tiltY * 2);
+                        ThePlayer.transform.Rotate(Vector3.left * Time.deltaTime * UpDownSpeed * tiltY * AccSensitivity * 0.5F);
+                        transform.rotation = Quaternion.Slerp(transform.rotation, Up.transform.rotation, Time.deltaTime * TiltMultiplier * tiltY * 2);
                     }
                 }
             }
             if (!AirPlane.animation.isPlaying
                 && !VerticalWings)
-                if (UnityEngine.Input.acceleration.x > -0.2F
-                    && UnityEngine.Input.acceleration.x < 0.2F)
+                if (Input.acceleration.x > -0.2F
+                    && Input.acceleration.x < 0.2F)
                 {
-                    transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, Steady.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier);
+                    transform.rotation = Quaternion.Slerp(transform.rotation, Steady.transform.rotation, Time.deltaTime * TiltMultiplier);
                     SmoothFollow.height = 2;
                     if (WorldControls == isTrue)
                     {
-                        float angleZ = UnityEngine.Mathf.MoveTowardsAngle(ThePlayer.transform.localEulerAngles.z, 0F, UnityEngine.Time.deltaTime * 400);
-                        UnityEngine.Vector3 euler = ThePlayer.transform.localEulerAngles;
+                        float angleZ = Mathf.MoveTowardsAngle(ThePlayer.transform.localEulerAngles.z, 0F, Time.deltaTime * 400);
+                        Vector3 euler = ThePlayer.transform.localEulerAngles;
                         float newZ;
                         euler.z = newZ = angleZ;
-                        UnityEngine.Vector3 newEuler;
+                        Vector3 newEuler;
                         ThePlayer.transform.localEulerAngles = newEuler = euler;
                     }
                 }
@@ -484,23 +485,23 @@ public class PlaneController : UnityEngine.MonoBehaviour
             || device.RightStickX.Value > 0.5F)
                 if (SkillPoints.UnlockHalfFlip == isTrue
                 && !AirPlane.animation["LeftRoll"].enabled)
-                    transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, VerticalRight.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier);
+                    transform.rotation = Quaternion.Slerp(transform.rotation, VerticalRight.transform.rotation, Time.deltaTime * TiltMultiplier);
             if ((bool)device.LeftBumper
             || device.RightStickX.Value < -0.5F)
                 if (SkillPoints.UnlockHalfFlip == isTrue
                 && !AirPlane.animation["RightRoll"].enabled)
-                    transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, VerticalLeft.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier);
+                    transform.rotation = Quaternion.Slerp(transform.rotation, VerticalLeft.transform.rotation, Time.deltaTime * TiltMultiplier);
         }
         else
         {
             int i = 0;
-            UnityEngine.Touch[] touches = UnityEngine.Input.touches;
+            Touch[] touches = Input.touches;
             for (int count = touches.Length; i < count; ++i)
             {
                 // FirstTouch is only ever set to true here and never cleared in this class, so
                 // after the first touch any touch in the upper three quarters of the screen holds
                 // the wings vertical.
-                if (touches[i].phase == UnityEngine.TouchPhase.Began)
+                if (touches[i].phase == TouchPhase.Began)
                     FirstTouch = true;
                 if (SkillPoints.UnlockHalfFlip == isTrue
                 && FirstTouch == isTrue)
@@ -509,26 +510,26 @@ public class PlaneController : UnityEngine.MonoBehaviour
                     // one on the left half tilts left. Touches in the bottom quarter, at or below
                     // height / 4, are ignored, since integer division sets that edge.
                     if (touches[i].position.x
-                    > (UnityEngine.Screen.width / 2))
+                    > (Screen.width / 2))
                         if (touches[i].position.y
-                        > (UnityEngine.Screen.height / 4))
+                        > (Screen.height / 4))
                         {
-                            transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, VerticalRight.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier);
+                            transform.rotation = Quaternion.Slerp(transform.rotation, VerticalRight.transform.rotation, Time.deltaTime * TiltMultiplier);
                             VerticalWings = true;
                         }
                     if (touches[i].position.x
-                    < (UnityEngine.Screen.width / 2))
+                    < (Screen.width / 2))
                         if (touches[i].position.y
-                        > (UnityEngine.Screen.height / 4))
+                        > (Screen.height / 4))
                         {
-                            transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, VerticalLeft.transform.rotation, UnityEngine.Time.deltaTime * TiltMultiplier);
+                            transform.rotation = Quaternion.Slerp(transform.rotation, VerticalLeft.transform.rotation, Time.deltaTime * TiltMultiplier);
                             VerticalWings = true;
                         }
                     // VerticalWings also gates the accelerometer bank and the return to Steady in
                     // Move, so tilting stops while a half flip is held and resumes only when the
                     // touch ends or is canceled.
-                    if (touches[i].phase == UnityEngine.TouchPhase.Ended
-                    || touches[i].phase == UnityEngine.TouchPhase.Canceled)
+                    if (touches[i].phase == TouchPhase.Ended
+                    || touches[i].phase == TouchPhase.Canceled)
                         VerticalWings = false;
                 }
             }
@@ -560,7 +561,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
                     // The coroutine waits 0.3 s and then clears the counter, so two RightBumper
                     // presses must land within that window to play a roll. Rolling is started
                     // again every frame from Controls, so each press gets its own waiting copy.
-                    yield return new UnityEngine.WaitForSeconds(0.3F);
+                    yield return new WaitForSeconds(0.3F);
                     RightDoubleTap = 0;
                 }
                 // A press on one side clears the other side's counter, so alternating left and
@@ -581,7 +582,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
                 }
                 if (LeftDoubleTap >= 1)
                 {
-                    yield return new UnityEngine.WaitForSeconds(0.3F);
+                    yield return new WaitForSeconds(0.3F);
                     LeftDoubleTap = 0;
                 }
                 RightDoubleTap = 0;
@@ -599,14 +600,14 @@ public class PlaneController : UnityEngine.MonoBehaviour
                 BarrelRoll.audio.Play();
             }
             int i = 0;
-            UnityEngine.Touch[] touches = UnityEngine.Input.touches;
+            Touch[] touches = Input.touches;
             for (int count = touches.Length; i < count; ++i)
-                if (touches[i].phase == UnityEngine.TouchPhase.Moved)
+                if (touches[i].phase == TouchPhase.Moved)
                 {
-                    UnityEngine.Vector2 touchStart = new UnityEngine.Vector2(0F, 0F);
+                    Vector2 touchStart = new Vector2(0F, 0F);
                     // deltaPosition is the movement since the previous frame, so a roll needs a
                     // swipe faster than 30 pixels in one frame, not 30 pixels in total.
-                    UnityEngine.Vector2 amountToMove = touchStart + touches[i].deltaPosition;
+                    Vector2 amountToMove = touchStart + touches[i].deltaPosition;
                     if (AirPlane.animation.isPlaying == false)
                     {
                         if (amountToMove.x
@@ -642,7 +643,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
             // Throttle runs by either Action3 or the right stick pushed up, easing speed toward
             // TopSpeed at Acceleration units per second. Example: 20 per second takes 3 seconds to
             // go from 120 to 180.
-            RegularSpeed = UnityEngine.Mathf.MoveTowards(RegularSpeed, TopSpeed, UnityEngine.Time.deltaTime * Acceleration);
+            RegularSpeed = Mathf.MoveTowards(RegularSpeed, TopSpeed, Time.deltaTime * Acceleration);
             // Each group of plane indices uses its own boosted engine pitch and rate, and every
             // group returns to 1 when the throttle is off. A SelectedPlane outside all groups
             // keeps its pitch unchanged.
@@ -651,11 +652,11 @@ public class PlaneController : UnityEngine.MonoBehaviour
             || InstPlayer.SelectedPlane == 11
             || InstPlayer.SelectedPlane == 12
             || InstPlayer.SelectedPlane == 14)
-                ThePlayer.audio.pitch = UnityEngine.Mathf.MoveTowards(ThePlayer.audio.pitch, 1.25F, UnityEngine.Time.deltaTime * 0.1F);
+                ThePlayer.audio.pitch = Mathf.MoveTowards(ThePlayer.audio.pitch, 1.25F, Time.deltaTime * 0.1F);
             if (InstPlayer.SelectedPlane == 5
             || InstPlayer.SelectedPlane == 7
             || InstPlayer.SelectedPlane == 13)
-                ThePlayer.audio.pitch = UnityEngine.Mathf.MoveTowards(ThePlayer.audio.pitch, 3, UnityEngine.Time.deltaTime * 0.6F);
+                ThePlayer.audio.pitch = Mathf.MoveTowards(ThePlayer.audio.pitch, 3, Time.deltaTime * 0.6F);
             if (InstPlayer.SelectedPlane == 2
             || InstPlayer.SelectedPlane == 3
             || InstPlayer.SelectedPlane == 4
@@ -664,18 +665,18 @@ public class PlaneController : UnityEngine.MonoBehaviour
             || InstPlayer.SelectedPlane == 9
             || InstPlayer.SelectedPlane == 10
             || InstPlayer.SelectedPlane == 15)
-                ThePlayer.audio.pitch = UnityEngine.Mathf.MoveTowards(ThePlayer.audio.pitch, 1.4F, UnityEngine.Time.deltaTime * 0.1F);
+                ThePlayer.audio.pitch = Mathf.MoveTowards(ThePlayer.audio.pitch, 1.4F, Time.deltaTime * 0.1F);
             int i = 0;
-            UnityEngine.GameObject[] reactors = UnityEngine.GameObject.FindGameObjectsWithTag("Reactor");
+            GameObject[] reactors = GameObject.FindGameObjectsWithTag("Reactor");
             for (int count = reactors.Length; i < count; ++i)
             {
                 // Reactor particles run at z -1.1 while boosting and -1 at idle. Only z is
                 // replaced, and x and y keep their existing values.
                 float velocityZ = -1.1F;
-                UnityEngine.Vector3 velocity = reactors[i].particleEmitter.localVelocity;
+                Vector3 velocity = reactors[i].particleEmitter.localVelocity;
                 float newZ;
                 velocity.z = newZ = velocityZ;
-                UnityEngine.Vector3 newVelocity;
+                Vector3 newVelocity;
                 reactors[i].particleEmitter.localVelocity = newVelocity = velocity;
             }
         }
@@ -683,17 +684,17 @@ public class PlaneController : UnityEngine.MonoBehaviour
             if (!(bool)device.Action3
             || device.RightStickY.Value < 0)
         {
-            RegularSpeed = UnityEngine.Mathf.MoveTowards(RegularSpeed, MinSpeed, UnityEngine.Time.deltaTime * Acceleration);
+            RegularSpeed = Mathf.MoveTowards(RegularSpeed, MinSpeed, Time.deltaTime * Acceleration);
             if (InstPlayer.SelectedPlane == 0
             || InstPlayer.SelectedPlane == 1
             || InstPlayer.SelectedPlane == 11
             || InstPlayer.SelectedPlane == 12
             || InstPlayer.SelectedPlane == 14)
-                ThePlayer.audio.pitch = UnityEngine.Mathf.MoveTowards(ThePlayer.audio.pitch, 1, UnityEngine.Time.deltaTime * 0.1F);
+                ThePlayer.audio.pitch = Mathf.MoveTowards(ThePlayer.audio.pitch, 1, Time.deltaTime * 0.1F);
             if (InstPlayer.SelectedPlane == 5
             || InstPlayer.SelectedPlane == 7
             || InstPlayer.SelectedPlane == 13)
-                ThePlayer.audio.pitch = UnityEngine.Mathf.MoveTowards(ThePlayer.audio.pitch, 1, UnityEngine.Time.deltaTime * 0.6F);
+                ThePlayer.audio.pitch = Mathf.MoveTowards(ThePlayer.audio.pitch, 1, Time.deltaTime * 0.6F);
             if (InstPlayer.SelectedPlane == 2
             || InstPlayer.SelectedPlane == 3
             || InstPlayer.SelectedPlane == 4
@@ -702,16 +703,16 @@ public class PlaneController : UnityEngine.MonoBehaviour
             || InstPlayer.SelectedPlane == 9
             || InstPlayer.SelectedPlane == 10
             || InstPlayer.SelectedPlane == 15)
-                ThePlayer.audio.pitch = UnityEngine.Mathf.MoveTowards(ThePlayer.audio.pitch, 1, UnityEngine.Time.deltaTime * 0.1F);
+                ThePlayer.audio.pitch = Mathf.MoveTowards(ThePlayer.audio.pitch, 1, Time.deltaTime * 0.1F);
             int j = 0;
-            UnityEngine.GameObject[] idleReactors = UnityEngine.GameObject.FindGameObjectsWithTag("Reactor");
+            GameObject[] idleReactors = GameObject.FindGameObjectsWithTag("Reactor");
             for (int idleCount = idleReactors.Length; j < idleCount; ++j)
             {
                 int velocityZ = -1;
-                UnityEngine.Vector3 velocity = idleReactors[j].particleEmitter.localVelocity;
+                Vector3 velocity = idleReactors[j].particleEmitter.localVelocity;
                 float newZ;
                 velocity.z = newZ = velocityZ;
-                UnityEngine.Vector3 newVelocity;
+                Vector3 newVelocity;
                 idleReactors[j].particleEmitter.localVelocity = newVelocity = velocity;
             }
         }
@@ -720,20 +721,20 @@ public class PlaneController : UnityEngine.MonoBehaviour
     public virtual void AlignToNormals()
     {
         int layerMask = 256;
-        UnityEngine.RaycastHit hit = default(UnityEngine.RaycastHit);
+        RaycastHit hit = default(RaycastHit);
         // The ray is cast along the player's local right axis against layer 8 only (256 = 1 << 8),
         // up to 180 units away. The player is rotated only when something is hit, so open sky
         // leaves the heading unchanged.
-        if (UnityEngine.Physics.Raycast(ThePlayer.transform.position, ThePlayer.transform.TransformDirection(UnityEngine.Vector3.right), out hit, 180F, layerMask))
+        if (Physics.Raycast(ThePlayer.transform.position, ThePlayer.transform.TransformDirection(Vector3.right), out hit, 180F, layerMask))
         {
             // FromToRotation maps world left onto the surface normal, which turns the player's
             // side toward the surface that was hit.
-            UnityEngine.Quaternion targetRotation = UnityEngine.Quaternion.FromToRotation(UnityEngine.Vector3.left, hit.normal);
+            Quaternion targetRotation = Quaternion.FromToRotation(Vector3.left, hit.normal);
             float alignSpeed = default(float);
             // The alignment rate grows with speed. Example: at RegularSpeed 120 the rate is 3, so
             // each frame moves 3 * deltaTime of the remaining angle toward the target.
             alignSpeed = RegularSpeed * 0.025F;
-            ThePlayer.transform.rotation = UnityEngine.Quaternion.Slerp(ThePlayer.transform.rotation, targetRotation, UnityEngine.Time.deltaTime * alignSpeed);
+            ThePlayer.transform.rotation = Quaternion.Slerp(ThePlayer.transform.rotation, targetRotation, Time.deltaTime * alignSpeed);
         }
     }
     
@@ -741,22 +742,22 @@ public class PlaneController : UnityEngine.MonoBehaviour
     {
         // The button is hidden while stealth runs. Controls also checks that it is visible before
         // starting stealth, so stealth cannot be stacked.
-        UnityEngine.GameObject.Find("StealthTouchButton/Button").renderer.enabled = false;
+        GameObject.Find("StealthTouchButton/Button").renderer.enabled = false;
         IsStealth = true;
         int i = 0;
-        UnityEngine.GameObject[] electrics = UnityEngine.GameObject.FindGameObjectsWithTag("StealthElectric");
+        GameObject[] electrics = GameObject.FindGameObjectsWithTag("StealthElectric");
         for (int count = electrics.Length; i < count; ++i)
             electrics[i].renderer.enabled = true;
         // The electric effect shows for 0.2 s before the plane takes the stealth material in slot
         // 1. Slot 0 is restored at the end, so StealthMat needs at least two entries.
-        yield return new UnityEngine.WaitForSeconds(0.2F);
+        yield return new WaitForSeconds(0.2F);
         AirPlane.renderer.material = StealthMat[1];
         PlaneTextureRef.PlaneColor();
         // Duration is 5 seconds per StealthTime point, and it is measured in scaled time, so Eagle
         // Eye slow motion makes it longer in real time.
-        yield return new UnityEngine.WaitForSeconds((5 * SkillPoints.StealthTime));
+        yield return new WaitForSeconds((5 * SkillPoints.StealthTime));
         int j = 0;
-        UnityEngine.GameObject[] electricsOff = UnityEngine.GameObject.FindGameObjectsWithTag("StealthElectric");
+        GameObject[] electricsOff = GameObject.FindGameObjectsWithTag("StealthElectric");
         for (int offCount = electricsOff.Length; j < offCount; ++j)
             electricsOff[j].renderer.enabled = false;
         AirPlane.renderer.material = StealthMat[0];
@@ -766,11 +767,11 @@ public class PlaneController : UnityEngine.MonoBehaviour
     
     public virtual IEnumerator EagleEye()
     {
-        UnityEngine.GameObject.Find("EagleTouchButton/Button").renderer.enabled = false;
+        GameObject.Find("EagleTouchButton/Button").renderer.enabled = false;
         // Waits 2 seconds per EagleEyeTime point in scaled time, then raises timeScale by one
         // small step. Controls then restarts this coroutine each frame until timeScale reaches 1.
-        yield return new UnityEngine.WaitForSeconds((2 * SkillPoints.EagleEyeTime));
-        UnityEngine.Time.timeScale = UnityEngine.Mathf.MoveTowards(UnityEngine.Time.timeScale, 1F, UnityEngine.Time.deltaTime * 0.5F);
+        yield return new WaitForSeconds((2 * SkillPoints.EagleEyeTime));
+        Time.timeScale = Mathf.MoveTowards(Time.timeScale, 1F, Time.deltaTime * 0.5F);
     }
     
     public virtual void ShootMissiles()
@@ -781,7 +782,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
             MissileLaunch.audio.Play();
             UnityEngine.Object.Instantiate(Missiles, LeftMissile.transform.position, LeftMissile.transform.rotation);
             UnityEngine.Object.Instantiate(Missiles, RightMissile.transform.position, RightMissile.transform.rotation);
-            UnityEngine.GameObject.Find("MissileLeft").guiText.text = string.Empty;
+            GameObject.Find("MissileLeft").guiText.text = string.Empty;
         }
         else
         {
@@ -794,24 +795,24 @@ public class PlaneController : UnityEngine.MonoBehaviour
                 UnityEngine.Object.Instantiate(Missiles, LeftMissile.transform.position, LeftMissile.transform.rotation);
                 UnityEngine.Object.Instantiate(Missiles, RightMissile.transform.position, RightMissile.transform.rotation);
                 MissileBuy.MaxCapacity -= 1;
-                UnityEngine.GameObject.Find("MissileLeft").guiText.text = "X" + MissileBuy.MaxCapacity.ToString();
+                GameObject.Find("MissileLeft").guiText.text = "X" + MissileBuy.MaxCapacity.ToString();
             }
         }
     }
     
     public virtual IEnumerator ShootBullets()
     {
-        UnityEngine.RaycastHit hit = default(UnityEngine.RaycastHit);
+        RaycastHit hit = default(RaycastHit);
         int layerMask9 = 512;
         int layerMask11 = 2048;
         int layerMask13 = 8192;
         // The three masks select physics layers 9, 11 and 13 (1 << 9 = 512, 1 << 11 = 2048, 1 <<
         // 13 = 8192), so the combined mask is 10752 and the ray ignores every other layer.
         int CombinedMask = layerMask9 | layerMask11 | layerMask13;
-        if (UnityEngine.Physics.Raycast(Bullets.transform.position, Bullets.transform.TransformDirection(UnityEngine.Vector3.forward), out hit, 1200F, CombinedMask))
+        if (Physics.Raycast(Bullets.transform.position, Bullets.transform.TransformDirection(Vector3.forward), out hit, 1200F, CombinedMask))
         {
-            UnityEngine.Vector3 ImpactPosition = hit.point;
-            UnityEngine.Quaternion ImpactRotation = UnityEngine.Quaternion.FromToRotation(UnityEngine.Vector3.up, hit.normal);
+            Vector3 ImpactPosition = hit.point;
+            Quaternion ImpactRotation = Quaternion.FromToRotation(Vector3.up, hit.normal);
             // FireRate is a frame counter raised once per LateUpdate and reset here, so impacts
             // spawn at most once every GatlingGunBuy.FireRate frames while the trigger is held.
             // Example: a threshold of 4 gives one impact per 4 rendered frames, whatever the frame
@@ -828,7 +829,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
                 {
                     if (hit.transform.gameObject.name == "Van(Clone)")
                     {
-                        UnityEngine.ParticleSystem VanOnFire = ((UnityEngine.ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(UnityEngine.ParticleSystem))));
+                        ParticleSystem VanOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
                         // The explosions and Radar removal run only on the first hit, while Fire
                         // is not yet playing. Later hits only call Play again, so a burning
                         // vehicle is not exploded twice and Radar is not destroyed a second time.
@@ -842,7 +843,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
                     }
                     if (hit.transform.gameObject.name == "WreckCar(Clone)")
                     {
-                        UnityEngine.ParticleSystem WreckCarOnFire = ((UnityEngine.ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(UnityEngine.ParticleSystem))));
+                        ParticleSystem WreckCarOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
                         if (!WreckCarOnFire.isPlaying)
                         {
                             UnityEngine.Object.Destroy(hit.transform.Find("Radar").gameObject);
@@ -853,7 +854,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
                     }
                     if (hit.transform.gameObject.name == "Transporter(Clone)")
                     {
-                        UnityEngine.ParticleSystem TransporterOnFire = ((UnityEngine.ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(UnityEngine.ParticleSystem))));
+                        ParticleSystem TransporterOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
                         if (!TransporterOnFire.isPlaying)
                         {
                             UnityEngine.Object.Destroy(hit.transform.Find("Radar").gameObject);
@@ -864,7 +865,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
                     }
                     if (hit.transform.gameObject.name == "GasTruck(Clone)")
                     {
-                        UnityEngine.ParticleSystem GasTruckOnFire = ((UnityEngine.ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(UnityEngine.ParticleSystem))));
+                        ParticleSystem GasTruckOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
                         if (!GasTruckOnFire.isPlaying)
                         {
                             UnityEngine.Object.Destroy(hit.transform.Find("Radar").gameObject);
@@ -875,7 +876,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
                     }
                     if (hit.transform.gameObject.name == "ArmyTruck(Clone)")
                     {
-                        UnityEngine.ParticleSystem ArmyTruckOnFire = ((UnityEngine.ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(UnityEngine.ParticleSystem))));
+                        ParticleSystem ArmyTruckOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
                         if (!ArmyTruckOnFire.isPlaying)
                         {
                             UnityEngine.Object.Instantiate(ImpactExplosion1, ImpactPosition, ImpactRotation);
@@ -888,12 +889,12 @@ public class PlaneController : UnityEngine.MonoBehaviour
                     // The Laser Renderer acts as the tank's "still alive" flag. It is destroyed
                     // below, so later hits fail this check and the tank is not exploded again.
                     if (hit.transform.gameObject.name == "Tank(Clone)"
-                    && (bool)(UnityEngine.Object)hit.transform.Find("Canon/Laser").GetComponent(typeof(UnityEngine.Renderer)))
+                    && (bool)(UnityEngine.Object)hit.transform.Find("Canon/Laser").GetComponent(typeof(Renderer)))
                     {
-                        UnityEngine.Object.Destroy((UnityEngine.Renderer)hit.transform.Find("Canon/Laser").GetComponent(typeof(UnityEngine.Renderer)));
-                        UnityEngine.Object.Destroy((UnityEngine.Collider)hit.transform.Find("Canon/Laser").GetComponent(typeof(UnityEngine.Collider)));
-                        UnityEngine.ParticleSystem TankOnFire = null;
-                        TankOnFire = ((UnityEngine.ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(UnityEngine.ParticleSystem))));
+                        UnityEngine.Object.Destroy((Renderer)hit.transform.Find("Canon/Laser").GetComponent(typeof(Renderer)));
+                        UnityEngine.Object.Destroy((Collider)hit.transform.Find("Canon/Laser").GetComponent(typeof(Collider)));
+                        ParticleSystem TankOnFire = null;
+                        TankOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
                         TankOnFire.Play();
                         UnityEngine.Object.Instantiate(ImpactExplosion1, ImpactPosition, ImpactRotation);
                         UnityEngine.Object.Instantiate(ImpactExplosion2, ImpactPosition, ImpactRotation);
@@ -903,7 +904,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
                     {
                         hit.transform.Find("PropellerBack").renderer.enabled = false;
                         hit.transform.Find("PropellerFront").renderer.enabled = false;
-                        UnityEngine.ParticleSystem TransportCopterOnFire = ((UnityEngine.ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(UnityEngine.ParticleSystem))));
+                        ParticleSystem TransportCopterOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
                         if (!TransportCopterOnFire.isPlaying)
                         {
                             UnityEngine.Object.Instantiate(ImpactExplosion1, ImpactPosition, ImpactRotation);
@@ -915,7 +916,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
                         // fire starts. This frame is the only yield in ShootBullets, so everything
                         // after it runs on the next frame, after the impact effects have already
                         // spawned.
-                        yield return new UnityEngine.WaitForEndOfFrame();
+                        yield return new WaitForEndOfFrame();
                         hit.transform.Find("Collider1").collider.isTrigger = false;
                         hit.transform.Find("Collider2").collider.isTrigger = false;
                         hit.transform.rigidbody.isKinematic = false;
@@ -931,9 +932,9 @@ public class PlaneController : UnityEngine.MonoBehaviour
                     {
                         hit.transform.animation.Stop();
                         UnityEngine.Object.Destroy(hit.transform.Find("Turret").gameObject);
-                        UnityEngine.ParticleSystem TruckDust = ((UnityEngine.ParticleSystem)(hit.transform.Find("TireDust").GetComponent(typeof(UnityEngine.ParticleSystem))));
+                        ParticleSystem TruckDust = ((ParticleSystem)(hit.transform.Find("TireDust").GetComponent(typeof(ParticleSystem))));
                         TruckDust.Stop();
-                        UnityEngine.ParticleSystem TruckOnFire = ((UnityEngine.ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(UnityEngine.ParticleSystem))));
+                        ParticleSystem TruckOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
                         TruckOnFire.Play();
                         UnityEngine.Object.Instantiate(ImpactExplosion1, ImpactPosition, ImpactRotation);
                         UnityEngine.Object.Instantiate(ImpactExplosion2, ImpactPosition, ImpactRotation);
@@ -946,7 +947,7 @@ public class PlaneController : UnityEngine.MonoBehaviour
                     && hit.transform.parent.Find("Turret") != null)
                     {
                         UnityEngine.Object.Destroy(hit.transform.parent.Find("Turret").gameObject);
-                        UnityEngine.ParticleSystem Armored_VehiculeOnFire = ((UnityEngine.ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(UnityEngine.ParticleSystem))));
+                        ParticleSystem Armored_VehiculeOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
                         Armored_VehiculeOnFire.Play();
                         UnityEngine.Object.Instantiate(ImpactExplosion1, ImpactPosition, ImpactRotation);
                         UnityEngine.Object.Instantiate(ImpactExplosion2, ImpactPosition, ImpactRotation);
