@@ -189,13 +189,13 @@ public class PlaneController : MonoBehaviour
         HalfFlip();
         // A new Rolling coroutine is started every frame, because its double-tap timing relies on
         // copies that stay alive across frames.
-        StartCoroutine_Auto(Rolling());
+        StartCoroutine(Rolling());
         Accelerate();
         if (SkillPoints.UnlockStealth == isTrue)
         {
             if (GameObject.Find("StealthTouchButton/Button").renderer.enabled == isTrue
             && device.DPadRight.WasPressed)
-                StartCoroutine_Auto(Stealth());
+                StartCoroutine(Stealth());
             if (IsStealth == isTrue)
             {
                 int i = 0;
@@ -221,7 +221,7 @@ public class PlaneController : MonoBehaviour
             && device.Action4.WasPressed)
                 Time.timeScale = 0.4F;
             if (Time.timeScale < 1)
-                StartCoroutine_Auto(EagleEye());
+                StartCoroutine(EagleEye());
         }
         // Sounds drop to pitch 0.6 only while timeScale is exactly 0.4. Once it begins rising, the
         // next block eases them back toward 1 at 0.5 per second.
@@ -247,7 +247,7 @@ public class PlaneController : MonoBehaviour
         if (device.Action2.WasPressed)
             ShootMissiles();
         if (device.Action1 == true)
-            StartCoroutine_Auto(ShootBullets());
+            StartCoroutine(ShootBullets());
         if (device.Action1.WasReleased)
             StopShooting();
     }
