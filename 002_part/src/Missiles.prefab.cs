@@ -69,13 +69,13 @@ public class PlaneController : MonoBehaviour
         RightMissile = GameObject.Find("RightMissile");
         MissileLaunch = GameObject.Find("MissileLaunch");
         Bullets = GameObject.Find("Bullets");
-        LeftFire = ((ParticleSystem)(GameObject.Find("LeftBullets").GetComponent(typeof(ParticleSystem))));
-        RightFire = ((ParticleSystem)(GameObject.Find("RightBullets").GetComponent(typeof(ParticleSystem))));
+        LeftFire = (ParticleSystem)GameObject.Find("LeftBullets").GetComponent(typeof(ParticleSystem));
+        RightFire = (ParticleSystem)GameObject.Find("RightBullets").GetComponent(typeof(ParticleSystem));
         GatlingShot = GameObject.Find("GatlingShot");
         BarrelRoll = GameObject.Find("BarrelRoll");
         ThePlayer = GameObject.FindWithTag("ThePlayer");
         this.AirPlane = GameObject.FindWithTag("AirPlane");
-        PlaneTextureRef = ((PlaneTexture)(GameObject.FindWithTag("AirPlane").GetComponent(typeof(PlaneTexture))));
+        PlaneTextureRef = (PlaneTexture)GameObject.FindWithTag("AirPlane").GetComponent(typeof(PlaneTexture));
         IntroAnimation = GameObject.Find("IntroAnimation");
         EndtroAnimation = GameObject.Find("EndingAnimation");
     }
@@ -270,7 +270,7 @@ public class PlaneController : MonoBehaviour
                 {
                     // With half flip unlocked, a held bumper takes over the bank so that
                     // HalfFlip's vertical pose is not pulled back toward Right.
-                    if (!(bool)device.RightBumper)
+                    if (!device.RightBumper)
                         transform.rotation = Quaternion.Slerp(transform.rotation, Right.transform.rotation, Time.deltaTime * TiltMultiplier * stickX);
                 }
                 else
@@ -281,7 +281,7 @@ public class PlaneController : MonoBehaviour
                 ThePlayer.transform.Rotate(-Vector3.up * Time.deltaTime * Handling * RollingSpeed * stickX);
                 if (SkillPoints.UnlockHalfFlip == isTrue)
                 {
-                    if (!(bool)device.LeftBumper)
+                    if (!device.LeftBumper)
                         transform.rotation = Quaternion.Slerp(transform.rotation, Left.transform.rotation, Time.deltaTime * TiltMultiplier * stickX);
                 }
                 else
@@ -332,10 +332,10 @@ public class PlaneController : MonoBehaviour
                 // Wings level out only when no animation plays and every steering input is idle.
                 // Any active stick or bumper keeps the current bank.
                 if (!AirPlane.animation.isPlaying
-                    && !(bool)device.LeftBumper
-                    && !(bool)device.RightBumper
-                    && !(bool)device.LeftStickY
-                    && !(bool)device.RightStickX)
+                    && !device.LeftBumper
+                    && !device.RightBumper
+                    && !device.LeftStickY
+                    && !device.RightStickX)
                 {
                     transform.rotation = Quaternion.Slerp(transform.rotation, Steady.transform.rotation, Time.deltaTime * TiltMultiplier);
                     SmoothFollow.height = 2;
@@ -355,8 +355,8 @@ public class PlaneController : MonoBehaviour
             else
             {
                 if (!AirPlane.animation.isPlaying
-                    && !(bool)device.LeftStickY
-                    && !(bool)device.RightStickX)
+                    && !device.LeftStickY
+                    && !device.RightStickX)
                 {
                     transform.rotation = Quaternion.Slerp(transform.rotation, Steady.transform.rotation, Time.deltaTime * TiltMultiplier);
                     SmoothFollow.height = 2;
@@ -481,12 +481,12 @@ public class PlaneController : MonoBehaviour
             // On a gamepad, the half flip is held by the bumper or by pushing the right stick more
             // than halfway. It is skipped while the opposite roll animation is enabled, so the two
             // do not fight over the rotation.
-            if ((bool)device.RightBumper
+            if (device.RightBumper
             || device.RightStickX.Value > 0.5F)
                 if (SkillPoints.UnlockHalfFlip == isTrue
                 && !AirPlane.animation["LeftRoll"].enabled)
                     transform.rotation = Quaternion.Slerp(transform.rotation, VerticalRight.transform.rotation, Time.deltaTime * TiltMultiplier);
-            if ((bool)device.LeftBumper
+            if (device.LeftBumper
             || device.RightStickX.Value < -0.5F)
                 if (SkillPoints.UnlockHalfFlip == isTrue
                 && !AirPlane.animation["RightRoll"].enabled)
@@ -637,7 +637,7 @@ public class PlaneController : MonoBehaviour
     public virtual void Accelerate()
     {
         InControl.InputDevice device = InControl.InputManager.ActiveDevice;
-        if ((bool)device.Action3
+        if (device.Action3
         || device.RightStickY.Value > 0)
         {
             // Throttle runs by either Action3 or the right stick pushed up, easing speed toward
@@ -681,7 +681,7 @@ public class PlaneController : MonoBehaviour
             }
         }
         else
-            if (!(bool)device.Action3
+            if (!device.Action3
             || device.RightStickY.Value < 0)
         {
             RegularSpeed = Mathf.MoveTowards(RegularSpeed, MinSpeed, Time.deltaTime * Acceleration);
@@ -829,7 +829,7 @@ public class PlaneController : MonoBehaviour
                 {
                     if (hit.transform.gameObject.name == "Van(Clone)")
                     {
-                        ParticleSystem VanOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
+                        ParticleSystem VanOnFire = (ParticleSystem)hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem));
                         // The explosions and Radar removal run only on the first hit, while Fire
                         // is not yet playing. Later hits only call Play again, so a burning
                         // vehicle is not exploded twice and Radar is not destroyed a second time.
@@ -843,7 +843,7 @@ public class PlaneController : MonoBehaviour
                     }
                     if (hit.transform.gameObject.name == "WreckCar(Clone)")
                     {
-                        ParticleSystem WreckCarOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
+                        ParticleSystem WreckCarOnFire = (ParticleSystem)hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem));
                         if (!WreckCarOnFire.isPlaying)
                         {
                             UnityEngine.Object.Destroy(hit.transform.Find("Radar").gameObject);
@@ -854,7 +854,7 @@ public class PlaneController : MonoBehaviour
                     }
                     if (hit.transform.gameObject.name == "Transporter(Clone)")
                     {
-                        ParticleSystem TransporterOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
+                        ParticleSystem TransporterOnFire = (ParticleSystem)hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem));
                         if (!TransporterOnFire.isPlaying)
                         {
                             UnityEngine.Object.Destroy(hit.transform.Find("Radar").gameObject);
@@ -865,7 +865,7 @@ public class PlaneController : MonoBehaviour
                     }
                     if (hit.transform.gameObject.name == "GasTruck(Clone)")
                     {
-                        ParticleSystem GasTruckOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
+                        ParticleSystem GasTruckOnFire = (ParticleSystem)hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem));
                         if (!GasTruckOnFire.isPlaying)
                         {
                             UnityEngine.Object.Destroy(hit.transform.Find("Radar").gameObject);
@@ -876,7 +876,7 @@ public class PlaneController : MonoBehaviour
                     }
                     if (hit.transform.gameObject.name == "ArmyTruck(Clone)")
                     {
-                        ParticleSystem ArmyTruckOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
+                        ParticleSystem ArmyTruckOnFire = (ParticleSystem)hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem));
                         if (!ArmyTruckOnFire.isPlaying)
                         {
                             UnityEngine.Object.Instantiate(ImpactExplosion1, ImpactPosition, ImpactRotation);
@@ -889,12 +889,12 @@ public class PlaneController : MonoBehaviour
                     // The Laser Renderer acts as the tank's "still alive" flag. It is destroyed
                     // below, so later hits fail this check and the tank is not exploded again.
                     if (hit.transform.gameObject.name == "Tank(Clone)"
-                    && (bool)(UnityEngine.Object)hit.transform.Find("Canon/Laser").GetComponent(typeof(Renderer)))
+                    && hit.transform.Find("Canon/Laser").GetComponent(typeof(Renderer)))
                     {
                         UnityEngine.Object.Destroy((Renderer)hit.transform.Find("Canon/Laser").GetComponent(typeof(Renderer)));
                         UnityEngine.Object.Destroy((Collider)hit.transform.Find("Canon/Laser").GetComponent(typeof(Collider)));
                         ParticleSystem TankOnFire = null;
-                        TankOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
+                        TankOnFire = (ParticleSystem)hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem));
                         TankOnFire.Play();
                         UnityEngine.Object.Instantiate(ImpactExplosion1, ImpactPosition, ImpactRotation);
                         UnityEngine.Object.Instantiate(ImpactExplosion2, ImpactPosition, ImpactRotation);
@@ -904,7 +904,7 @@ public class PlaneController : MonoBehaviour
                     {
                         hit.transform.Find("PropellerBack").renderer.enabled = false;
                         hit.transform.Find("PropellerFront").renderer.enabled = false;
-                        ParticleSystem TransportCopterOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
+                        ParticleSystem TransportCopterOnFire = (ParticleSystem)hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem));
                         if (!TransportCopterOnFire.isPlaying)
                         {
                             UnityEngine.Object.Instantiate(ImpactExplosion1, ImpactPosition, ImpactRotation);
@@ -932,9 +932,9 @@ public class PlaneController : MonoBehaviour
                     {
                         hit.transform.animation.Stop();
                         UnityEngine.Object.Destroy(hit.transform.Find("Turret").gameObject);
-                        ParticleSystem TruckDust = ((ParticleSystem)(hit.transform.Find("TireDust").GetComponent(typeof(ParticleSystem))));
+                        ParticleSystem TruckDust = (ParticleSystem)hit.transform.Find("TireDust").GetComponent(typeof(ParticleSystem));
                         TruckDust.Stop();
-                        ParticleSystem TruckOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
+                        ParticleSystem TruckOnFire = (ParticleSystem)hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem));
                         TruckOnFire.Play();
                         UnityEngine.Object.Instantiate(ImpactExplosion1, ImpactPosition, ImpactRotation);
                         UnityEngine.Object.Instantiate(ImpactExplosion2, ImpactPosition, ImpactRotation);
@@ -947,7 +947,7 @@ public class PlaneController : MonoBehaviour
                     && hit.transform.parent.Find("Turret") != null)
                     {
                         UnityEngine.Object.Destroy(hit.transform.parent.Find("Turret").gameObject);
-                        ParticleSystem Armored_VehiculeOnFire = ((ParticleSystem)(hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem))));
+                        ParticleSystem Armored_VehiculeOnFire = (ParticleSystem)hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem));
                         Armored_VehiculeOnFire.Play();
                         UnityEngine.Object.Instantiate(ImpactExplosion1, ImpactPosition, ImpactRotation);
                         UnityEngine.Object.Instantiate(ImpactExplosion2, ImpactPosition, ImpactRotation);
