@@ -198,9 +198,8 @@ public class PlaneController : MonoBehaviour
                 StartCoroutine(Stealth());
             if (IsStealth == isTrue)
             {
-                int i = 0;
                 GameObject[] electrics = GameObject.FindGameObjectsWithTag("StealthElectric");
-                for (int count = electrics.Length; i < count; ++i)
+                for (int i = 0; i < electrics.Length; ++i)
                 {
                     // While stealth is on, each StealthElectric texture scrolls 0.02 units in v
                     // every Controls frame, so the speed depends on the frame rate.
@@ -227,18 +226,16 @@ public class PlaneController : MonoBehaviour
         // next block eases them back toward 1 at 0.5 per second.
         if (Time.timeScale == 0.4F)
         {
-            int j = 0;
             GameObject[] sounds = GameObject.FindGameObjectsWithTag("2DSoundFX");
-            for (int soundCount = sounds.Length; j < soundCount; ++j)
+            for (int j = 0; j < sounds.Length; ++j)
                 sounds[j].audio.pitch = 0.6F;
             ThePlayer.audio.pitch = 0.6F;
         }
         if (Time.timeScale > 0.4F
         && Time.timeScale < 1)
         {
-            int k = 0;
             GameObject[] fadingSounds = GameObject.FindGameObjectsWithTag("2DSoundFX");
-            for (int fadingCount = fadingSounds.Length; k < fadingCount; ++k)
+            for (int k = 0; k < fadingSounds.Length; ++k)
                 fadingSounds[k].audio.pitch = Mathf.MoveTowards(fadingSounds[k].audio.pitch, 1, Time.deltaTime * 0.5F);
             ThePlayer.audio.pitch = Mathf.MoveTowards(ThePlayer.audio.pitch, 1, Time.deltaTime * 0.5F);
         }
@@ -494,9 +491,8 @@ public class PlaneController : MonoBehaviour
         }
         else
         {
-            int i = 0;
             Touch[] touches = Input.touches;
-            for (int count = touches.Length; i < count; ++i)
+            for (int i = 0; i < touches.Length; ++i)
             {
                 // FirstTouch is only ever set to true here and never cleared in this class, so
                 // after the first touch any touch in the upper three quarters of the screen holds
@@ -599,9 +595,8 @@ public class PlaneController : MonoBehaviour
                 AirPlane.animation.Play("LeftRoll");
                 BarrelRoll.audio.Play();
             }
-            int i = 0;
             Touch[] touches = Input.touches;
-            for (int count = touches.Length; i < count; ++i)
+            for (int i = 0; i < touches.Length; ++i)
                 if (touches[i].phase == TouchPhase.Moved)
                 {
                     Vector2 touchStart = new Vector2(0F, 0F);
@@ -666,9 +661,8 @@ public class PlaneController : MonoBehaviour
             || InstPlayer.SelectedPlane == 10
             || InstPlayer.SelectedPlane == 15)
                 ThePlayer.audio.pitch = Mathf.MoveTowards(ThePlayer.audio.pitch, 1.4F, Time.deltaTime * 0.1F);
-            int i = 0;
             GameObject[] reactors = GameObject.FindGameObjectsWithTag("Reactor");
-            for (int count = reactors.Length; i < count; ++i)
+            for (int i = 0; i < reactors.Length; ++i)
             {
                 // Reactor particles run at z -1.1 while boosting and -1 at idle. Only z is
                 // replaced, and x and y keep their existing values.
@@ -704,9 +698,8 @@ public class PlaneController : MonoBehaviour
             || InstPlayer.SelectedPlane == 10
             || InstPlayer.SelectedPlane == 15)
                 ThePlayer.audio.pitch = Mathf.MoveTowards(ThePlayer.audio.pitch, 1, Time.deltaTime * 0.1F);
-            int j = 0;
             GameObject[] idleReactors = GameObject.FindGameObjectsWithTag("Reactor");
-            for (int idleCount = idleReactors.Length; j < idleCount; ++j)
+            for (int j = 0; j < idleReactors.Length; ++j)
             {
                 int velocityZ = -1;
                 Vector3 velocity = idleReactors[j].particleEmitter.localVelocity;
@@ -744,9 +737,8 @@ public class PlaneController : MonoBehaviour
         // starting stealth, so stealth cannot be stacked.
         GameObject.Find("StealthTouchButton/Button").renderer.enabled = false;
         IsStealth = true;
-        int i = 0;
         GameObject[] electrics = GameObject.FindGameObjectsWithTag("StealthElectric");
-        for (int count = electrics.Length; i < count; ++i)
+        for (int i = 0; i < electrics.Length; ++i)
             electrics[i].renderer.enabled = true;
         // The electric effect shows for 0.2 s before the plane takes the stealth material in slot
         // 1. Slot 0 is restored at the end, so StealthMat needs at least two entries.
@@ -756,9 +748,8 @@ public class PlaneController : MonoBehaviour
         // Duration is 5 seconds per StealthTime point, and it is measured in scaled time, so Eagle
         // Eye slow motion makes it longer in real time.
         yield return new WaitForSeconds((5 * SkillPoints.StealthTime));
-        int j = 0;
         GameObject[] electricsOff = GameObject.FindGameObjectsWithTag("StealthElectric");
-        for (int offCount = electricsOff.Length; j < offCount; ++j)
+        for (int j = 0; j < electricsOff.Length; ++j)
             electricsOff[j].renderer.enabled = false;
         AirPlane.renderer.material = StealthMat[0];
         PlaneTextureRef.PlaneColor();
