@@ -124,8 +124,8 @@ public class PlaneController : MonoBehaviour
         // whose device reports an accelerometer. IsAccelerometer defaults to true and is only
         // cleared here.
         bool IsAcceleroMeter = SystemInfo.supportsAccelerometer;
-        if (Splash.IsDesktop == isTrue
-            || Splash.IsConsole == isTrue)
+        if (Splash.IsDesktop
+            || Splash.IsConsole)
             IsAccelerometer = false;
         else
         {
@@ -142,15 +142,14 @@ public class PlaneController : MonoBehaviour
     
     public virtual void Update()
     {
-        bool isTrue = true;
         if (!Intro
             && !Ending)
         {
             // Controls run only while the player's rigidbody is kinematic and no pause menu is
             // open. In every other case the guns are stopped, so firing never stays on while the
             // player is not in control.
-            if (ThePlayer.rigidbody.isKinematic == isTrue
-                && PauseMenuController.IsPauseMenu != isTrue)
+            if (ThePlayer.rigidbody.isKinematic
+                && !PauseMenuController.IsPauseMenu)
             {
                 this.Controls();
                 AlignToNormals();
@@ -160,12 +159,12 @@ public class PlaneController : MonoBehaviour
         }
         // During the intro and the ending, the player is snapped to the animated marker every
         // frame, which overrides any movement made earlier in this Update.
-        if (Intro == isTrue)
+        if (Intro)
         {
             ThePlayer.transform.position = IntroAnimation.transform.position;
             ThePlayer.transform.rotation = IntroAnimation.transform.rotation;
         }
-        if (Ending == isTrue)
+        if (Ending)
         {
             ThePlayer.transform.position = EndtroAnimation.transform.position;
             ThePlayer.transform.rotation = EndtroAnimation.transform.rotation;
@@ -193,10 +192,10 @@ public class PlaneController : MonoBehaviour
         Accelerate();
         if (SkillPoints.UnlockStealth == isTrue)
         {
-            if (GameObject.Find("StealthTouchButton/Button").renderer.enabled == isTrue
+            if (GameObject.Find("StealthTouchButton/Button").renderer.enabled
             && device.DPadRight.WasPressed)
                 StartCoroutine(Stealth());
-            if (IsStealth == isTrue)
+            if (IsStealth)
             {
                 GameObject[] electrics = GameObject.FindGameObjectsWithTag("StealthElectric");
                 for (int i = 0; i < electrics.Length; ++i)
@@ -216,7 +215,7 @@ public class PlaneController : MonoBehaviour
         {
             // Eagle Eye sets timeScale to 0.4 directly. Any timeScale below 1 then starts another
             // EagleEye coroutine each frame until time is back at full speed.
-            if (GameObject.Find("EagleTouchButton/Button").renderer.enabled == isTrue
+            if (GameObject.Find("EagleTouchButton/Button").renderer.enabled
             && device.Action4.WasPressed)
                 Time.timeScale = 0.4F;
             if (Time.timeScale < 1)
@@ -336,7 +335,7 @@ public class PlaneController : MonoBehaviour
                 {
                     transform.rotation = Quaternion.Slerp(transform.rotation, Steady.transform.rotation, Time.deltaTime * TiltMultiplier);
                     SmoothFollow.height = 2;
-                    if (WorldControls == isTrue)
+                    if (WorldControls)
                     {
                         // With WorldControls on, roll about z eases back to 0 at 400 degrees per
                         // second. MoveTowardsAngle takes the short way around 360.
@@ -357,7 +356,7 @@ public class PlaneController : MonoBehaviour
                 {
                     transform.rotation = Quaternion.Slerp(transform.rotation, Steady.transform.rotation, Time.deltaTime * TiltMultiplier);
                     SmoothFollow.height = 2;
-                    if (WorldControls == isTrue)
+                    if (WorldControls)
                     {
                         float angleZ = Mathf.MoveTowardsAngle(ThePlayer.transform.localEulerAngles.z, 0F, Time.deltaTime * 400);
                         Vector3 euler = ThePlayer.transform.localEulerAngles;
@@ -456,7 +455,7 @@ public class PlaneController : MonoBehaviour
                 {
                     transform.rotation = Quaternion.Slerp(transform.rotation, Steady.transform.rotation, Time.deltaTime * TiltMultiplier);
                     SmoothFollow.height = 2;
-                    if (WorldControls == isTrue)
+                    if (WorldControls)
                     {
                         float angleZ = Mathf.MoveTowardsAngle(ThePlayer.transform.localEulerAngles.z, 0F, Time.deltaTime * 400);
                         Vector3 euler = ThePlayer.transform.localEulerAngles;
