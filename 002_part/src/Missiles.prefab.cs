@@ -202,12 +202,9 @@ public class PlaneController : MonoBehaviour
                 {
                     // While stealth is on, each StealthElectric texture scrolls 0.02 units in v
                     // every Controls frame, so the speed depends on the frame rate.
-                    float offsetY = (electrics[i].renderer.material.mainTextureOffset.y + 0.02F);
                     Vector2 offset = electrics[i].renderer.material.mainTextureOffset;
-                    float newY;
-                    offset.y = newY = offsetY;
-                    Vector2 newOffset;
-                    electrics[i].renderer.material.mainTextureOffset = newOffset = offset;
+                    offset.y += 0.02F;
+                    electrics[i].renderer.material.mainTextureOffset = offset;
                 }
             }
         }
@@ -341,10 +338,8 @@ public class PlaneController : MonoBehaviour
                         // second. MoveTowardsAngle takes the short way around 360.
                         float angleZ = Mathf.MoveTowardsAngle(ThePlayer.transform.localEulerAngles.z, 0F, Time.deltaTime * 400);
                         Vector3 euler = ThePlayer.transform.localEulerAngles;
-                        float newZ;
-                        euler.z = newZ = angleZ;
-                        Vector3 newEuler;
-                        ThePlayer.transform.localEulerAngles = newEuler = euler;
+                        euler.z = angleZ;
+                        ThePlayer.transform.localEulerAngles = euler;
                     }
                 }
             }
@@ -360,10 +355,8 @@ public class PlaneController : MonoBehaviour
                     {
                         float angleZ = Mathf.MoveTowardsAngle(ThePlayer.transform.localEulerAngles.z, 0F, Time.deltaTime * 400);
                         Vector3 euler = ThePlayer.transform.localEulerAngles;
-                        float newZ;
-                        euler.z = newZ = angleZ;
-                        Vector3 newEuler;
-                        ThePlayer.transform.localEulerAngles = newEuler = euler;
+                        euler.z = angleZ;
+                        ThePlayer.transform.localEulerAngles = euler;
                     }
                 }
             }
@@ -459,10 +452,8 @@ public class PlaneController : MonoBehaviour
                     {
                         float angleZ = Mathf.MoveTowardsAngle(ThePlayer.transform.localEulerAngles.z, 0F, Time.deltaTime * 400);
                         Vector3 euler = ThePlayer.transform.localEulerAngles;
-                        float newZ;
-                        euler.z = newZ = angleZ;
-                        Vector3 newEuler;
-                        ThePlayer.transform.localEulerAngles = newEuler = euler;
+                        euler.z = angleZ;
+                        ThePlayer.transform.localEulerAngles = euler;
                     }
                 }
         }
@@ -665,12 +656,9 @@ public class PlaneController : MonoBehaviour
             {
                 // Reactor particles run at z -1.1 while boosting and -1 at idle. Only z is
                 // replaced, and x and y keep their existing values.
-                float velocityZ = -1.1F;
                 Vector3 velocity = reactors[i].particleEmitter.localVelocity;
-                float newZ;
-                velocity.z = newZ = velocityZ;
-                Vector3 newVelocity;
-                reactors[i].particleEmitter.localVelocity = newVelocity = velocity;
+                velocity.z = -1.1F;
+                reactors[i].particleEmitter.localVelocity = velocity;
             }
         }
         else
@@ -700,12 +688,9 @@ public class PlaneController : MonoBehaviour
             GameObject[] idleReactors = GameObject.FindGameObjectsWithTag("Reactor");
             for (int j = 0; j < idleReactors.Length; ++j)
             {
-                int velocityZ = -1;
                 Vector3 velocity = idleReactors[j].particleEmitter.localVelocity;
-                float newZ;
-                velocity.z = newZ = velocityZ;
-                Vector3 newVelocity;
-                idleReactors[j].particleEmitter.localVelocity = newVelocity = velocity;
+                velocity.z = -1;
+                idleReactors[j].particleEmitter.localVelocity = velocity;
             }
         }
     }
