@@ -252,8 +252,7 @@ public class PlaneController : MonoBehaviour
         ThePlayer.transform.Translate(Vector3.forward * Time.deltaTime * RegularSpeed);
         if (!IsAccelerometer)
         {
-            float stickX = default(float);
-            stickX = Mathf.Abs(device.LeftStickX.Value);
+            float stickX = Mathf.Abs(device.LeftStickX.Value);
             if (device.LeftStickX.Value > 0)
             {
                 // Yaw rate is Handling times RollingSpeed times stick deflection, so a roll in
@@ -280,8 +279,7 @@ public class PlaneController : MonoBehaviour
                 else
                     transform.rotation = Quaternion.Slerp(transform.rotation, Left.transform.rotation, Time.deltaTime * TiltMultiplier * stickX);
             }
-            float stickY = default(float);
-            stickY = Mathf.Abs(device.LeftStickY.Value);
+            float stickY = Mathf.Abs(device.LeftStickY.Value);
             if (!InvertY)
             {
                 if (device.LeftStickY.Value > 0)
@@ -363,15 +361,11 @@ public class PlaneController : MonoBehaviour
         }
         else
         {
-            float accX = default(float);
             // The bank amount is the tilt magnitude times AccSensitivity, capped at 1. Example: x
             // = 0.1 with sensitivity 4 gives 0.4, and x = 0.3 gives 1.2, which is capped to 1. The
             // sign of x alone picks the direction.
-            accX = Mathf.Abs(Input.acceleration.x);
-            float scaledX = default(float);
-            scaledX = accX * AccSensitivity;
-            float tiltX = default(float);
-            tiltX = Mathf.Min(scaledX, 1F);
+            float accX = Mathf.Abs(Input.acceleration.x);
+            float tiltX = Mathf.Min(accX * AccSensitivity, 1F);
             if (Input.acceleration.x > 0)
             {
                 ThePlayer.transform.Rotate(Vector3.up * Time.deltaTime * Handling * RollingSpeed * tiltX * AccSensitivity * 0.25F);
@@ -394,12 +388,10 @@ public class PlaneController : MonoBehaviour
                 else
                     transform.rotation = Quaternion.Slerp(transform.rotation, Left.transform.rotation, Time.deltaTime * TiltMultiplier * tiltX * 2);
             }
-            float accY = default(float);
             // Pitch is measured from a rest angle rather than from flat. With AccUpDownAngle 0.5,
             // a reading of y = -0.5 is neutral, y = 0 gives tiltY 0.5, and tiltY is capped at 1.
-            accY = Input.acceleration.y + AccUpDownAngle;
-            float tiltY = default(float);
-            tiltY = Mathf.Min(accY, 1F);
+            float accY = Input.acceleration.y + AccUpDownAngle;
+            float tiltY = Mathf.Min(accY, 1F);
             if (!InvertY)
             {
                 if (Input.acceleration.y > -AccUpDownAngle)
@@ -589,10 +581,9 @@ public class PlaneController : MonoBehaviour
             for (int i = 0; i < touches.Length; ++i)
                 if (touches[i].phase == TouchPhase.Moved)
                 {
-                    Vector2 touchStart = new Vector2(0F, 0F);
                     // deltaPosition is the movement since the previous frame, so a roll needs a
                     // swipe faster than 30 pixels in one frame, not 30 pixels in total.
-                    Vector2 amountToMove = touchStart + touches[i].deltaPosition;
+                    Vector2 amountToMove = touches[i].deltaPosition;
                     if (AirPlane.animation.isPlaying == false)
                     {
                         if (amountToMove.x
@@ -698,7 +689,7 @@ public class PlaneController : MonoBehaviour
     public virtual void AlignToNormals()
     {
         int layerMask = 256;
-        RaycastHit hit = default(RaycastHit);
+        RaycastHit hit;
         // The ray is cast along the player's local right axis against layer 8 only (256 = 1 << 8),
         // up to 180 units away. The player is rotated only when something is hit, so open sky
         // leaves the heading unchanged.
@@ -707,10 +698,9 @@ public class PlaneController : MonoBehaviour
             // FromToRotation maps world left onto the surface normal, which turns the player's
             // side toward the surface that was hit.
             Quaternion targetRotation = Quaternion.FromToRotation(Vector3.left, hit.normal);
-            float alignSpeed = default(float);
             // The alignment rate grows with speed. Example: at RegularSpeed 120 the rate is 3, so
             // each frame moves 3 * deltaTime of the remaining angle toward the target.
-            alignSpeed = RegularSpeed * 0.025F;
+            float alignSpeed = RegularSpeed * 0.025F;
             ThePlayer.transform.rotation = Quaternion.Slerp(ThePlayer.transform.rotation, targetRotation, Time.deltaTime * alignSpeed);
         }
     }
@@ -777,7 +767,7 @@ public class PlaneController : MonoBehaviour
     
     public virtual IEnumerator ShootBullets()
     {
-        RaycastHit hit = default(RaycastHit);
+        RaycastHit hit;
         int layerMask9 = 512;
         int layerMask11 = 2048;
         int layerMask13 = 8192;
@@ -868,8 +858,7 @@ public class PlaneController : MonoBehaviour
                     {
                         UnityEngine.Object.Destroy((Renderer)hit.transform.Find("Canon/Laser").GetComponent(typeof(Renderer)));
                         UnityEngine.Object.Destroy((Collider)hit.transform.Find("Canon/Laser").GetComponent(typeof(Collider)));
-                        ParticleSystem TankOnFire = null;
-                        TankOnFire = (ParticleSystem)hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem));
+                        ParticleSystem TankOnFire = (ParticleSystem)hit.transform.Find("Fire").GetComponent(typeof(ParticleSystem));
                         TankOnFire.Play();
                         UnityEngine.Object.Instantiate(ImpactExplosion1, ImpactPosition, ImpactRotation);
                         UnityEngine.Object.Instantiate(ImpactExplosion2, ImpactPosition, ImpactRotation);
