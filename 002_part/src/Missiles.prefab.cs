@@ -123,13 +123,13 @@ public class PlaneController : MonoBehaviour
         // Tilt steering stays enabled only on a build that is neither desktop nor console and
         // whose device reports an accelerometer. IsAccelerometer defaults to true and is only
         // cleared here.
-        bool IsAcceleroMeter = SystemInfo.supportsAccelerometer;
+        bool hasAccelerometer = SystemInfo.supportsAccelerometer;
         if (Splash.IsDesktop
             || Splash.IsConsole)
             IsAccelerometer = false;
         else
         {
-            if (!IsAcceleroMeter)
+            if (!hasAccelerometer)
                 IsAccelerometer = false;
         }
         // The touch button renderers are hidden one frame later, after the end of the first frame.
