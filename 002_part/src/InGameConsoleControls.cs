@@ -138,7 +138,7 @@ public class InGameConsoleControls : MonoBehaviour
 	public virtual void DimGui()
 	{
 		GameObject[] webTexts = GameObject.FindGameObjectsWithTag("PMWebText");
-		for (int i = 0, count = webTexts.Length; i < count; i++)
+		for (int i = 0; i < webTexts.Length; i++)
 		{
 			GameObject PMText = webTexts[i];
 			{
@@ -148,7 +148,7 @@ public class InGameConsoleControls : MonoBehaviour
 			}
 		}
 		GameObject[] touchTexts = GameObject.FindGameObjectsWithTag("PMTouchText");
-		for (int i = 0, count = touchTexts.Length; i < count; i++)
+		for (int i = 0; i < touchTexts.Length; i++)
 		{
 			GameObject PMText = touchTexts[i];
 			{
@@ -575,7 +575,7 @@ public class InGameConsoleControls : MonoBehaviour
 		// starting the coroutine, so MissionCompleted starts at most once while it stays false.
 		if (GameObject.Find("Button").guiTexture.color.a == 0.5f && DropTheBomb.OnlyOnce)
 		{
-			StartCoroutine_Auto(DropTheBombRef.MissionCompleted());
+			StartCoroutine(DropTheBombRef.MissionCompleted());
 			DropTheBomb.OnlyOnce = false;
 		}
 		// Below an OuterCircle scale of 0.35, the button and its letter are hidden on every
@@ -761,7 +761,7 @@ public class InGameConsoleControls : MonoBehaviour
 	public virtual void Update()
 	{
 		// Joystick button 7 toggles pause with no checks for dialogs or tutorials.
-		if (UnityEngine.Input.GetKeyDown(KeyCode.Joystick1Button7))
+		if (Input.GetKeyDown(KeyCode.Joystick1Button7))
 		{
 			PauseMenuController.IsPauseMenu = !PauseMenuController.IsPauseMenu;
 			PauseMenuRef.PauseMenu();
@@ -779,7 +779,7 @@ public class InGameConsoleControls : MonoBehaviour
 		}
 		// Escape is ignored while the Tutorial screen is visible. On a frame when Escape is
 		// handled, D-pad and stick navigation are skipped.
-		if (UnityEngine.Input.GetKeyDown(KeyCode.Escape) && !GameObject.Find("Tutorial").guiTexture.enabled)
+		if (Input.GetKeyDown(KeyCode.Escape) && !GameObject.Find("Tutorial").guiTexture.enabled)
 		{
 			if (GameObject.Find("QuitConfirmation").guiTexture.enabled == true)
 			{
