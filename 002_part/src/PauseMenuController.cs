@@ -19,11 +19,9 @@ public class PauseMenuController : MonoBehaviour
 		
 	public void Update () 
 	{	
-		bool TF = true ;
-		
 		// On mobile taps are hit-tested by hand on touch release, and a tap inside this button
 		// flips the pause state.
-		if (Splash.IsMobile == TF)
+		if (Splash.IsMobile)
 			foreach (Touch touch in Input.touches)
 				if (touch.phase == TouchPhase.Ended)
 					if (guiTexture.HitTest ( touch.position ))
@@ -35,10 +33,9 @@ public class PauseMenuController : MonoBehaviour
 	
 	public void OnMouseUp ()
 	{
-		bool TF = true ;
 		// The mouse path only works on desktop and console, so a mobile touch doesn't toggle
 		// twice.
-		if (Splash.IsDesktop == TF || Splash.IsConsole == TF)
+		if (Splash.IsDesktop || Splash.IsConsole)
 		{
 			IsPauseMenu = !IsPauseMenu ;
 			PauseMenu () ;
@@ -47,11 +44,9 @@ public class PauseMenuController : MonoBehaviour
 		
 	public void PauseMenu ()
 	{
-		bool TF = true ;
-		
 		// Desktop and console use the Web set; every other platform shows the Touch set and forces
 		// the Web set off.
-		if (Splash.IsDesktop == TF || Splash.IsConsole == TF)
+		if (Splash.IsDesktop || Splash.IsConsole)
 		{
 			int a = 0 ;
 			GameObject [] PMWebTextures = GameObject.FindGameObjectsWithTag("PMWebTextures");
@@ -87,7 +82,7 @@ public class PauseMenuController : MonoBehaviour
 				PMWebText2[m].guiText.enabled = false ;
 		}
 		
-		if (IsPauseMenu == TF)
+		if (IsPauseMenu)
 		{
 			guiTexture.texture = ChangeIcon [0] ;
 			// Time is slowed nearly to a stop rather than to zero.
@@ -160,7 +155,7 @@ public class PauseMenuController : MonoBehaviour
 			}
 			
 			// Music follows its own setting apart from the effects.
-			if (Music.IsMusicOn == TF)
+			if (Music.IsMusicOn)
 			GameObject.Find("Musik(Clone)").audio.mute = false ;
 			else
 			GameObject.Find("Musik(Clone)").audio.mute = true ;
