@@ -48,37 +48,31 @@ public class PauseMenuController : MonoBehaviour
 		// the Web set off.
 		if (Splash.IsDesktop || Splash.IsConsole)
 		{
-			int a = 0 ;
 			GameObject [] PMWebTextures = GameObject.FindGameObjectsWithTag("PMWebTextures");
-			for (a=0; a<PMWebTextures.Length; a++)
+			for (int a=0; a<PMWebTextures.Length; a++)
 				PMWebTextures[a].guiTexture.enabled = IsPauseMenu ;
 
-			int r = 0 ;
 			GameObject [] PMWebText = GameObject.FindGameObjectsWithTag("PMWebText");
-			for (r=0; r<PMWebText.Length; r++)
+			for (int r=0; r<PMWebText.Length; r++)
 				PMWebText[r].guiText.enabled = IsPauseMenu ;
 		}
 
 		else
 		{
-			int w = 0 ;
 			GameObject [] PMTouchTextures = GameObject.FindGameObjectsWithTag("PMTouchTextures");
-			for (w=0; w<PMTouchTextures.Length; w++)
+			for (int w=0; w<PMTouchTextures.Length; w++)
 				PMTouchTextures[w].guiTexture.enabled = IsPauseMenu ;
 
-			int q = 0 ;
 			GameObject [] PMTouchText = GameObject.FindGameObjectsWithTag("PMTouchText");
-			for (q=0; q<PMTouchText.Length; q++)
+			for (int q=0; q<PMTouchText.Length; q++)
 				PMTouchText[q].guiText.enabled = IsPauseMenu ;
 
-			int o = 0 ;
 			GameObject [] PMWebTextures2 = GameObject.FindGameObjectsWithTag("PMWebTextures");
-			for (o=0; o<PMWebTextures2.Length; o++)
+			for (int o=0; o<PMWebTextures2.Length; o++)
 				PMWebTextures2[o].guiTexture.enabled = false ;
 
-			int m = 0 ;
 			GameObject [] PMWebText2 = GameObject.FindGameObjectsWithTag("PMWebText");
-			for (m=0; m<PMWebText2.Length; m++)
+			for (int m=0; m<PMWebText2.Length; m++)
 				PMWebText2[m].guiText.enabled = false ;
 		}
 		
@@ -90,9 +84,8 @@ public class PauseMenuController : MonoBehaviour
 		
 			GameObject.Find("Musik(Clone)").audio.mute = true ;
 			
-			int i = 0 ;
 			GameObject [] MNS = GameObject.FindGameObjectsWithTag("2DSoundFX");
-			for (i=0; i<MNS.Length; i++)
+			for (int i=0; i<MNS.Length; i++)
 			{
 				MNS[i].audio.mute = true ;
 				MNS[i].audio.volume = 0 ;
@@ -116,9 +109,8 @@ public class PauseMenuController : MonoBehaviour
 			// When sound effects are off, the effects stay muted while pitch is put back.
 			if (!SoundFX.IsSoundFXOn)
 			{
-			int j = 0 ;
 			GameObject [] MNS2 = GameObject.FindGameObjectsWithTag("2DSoundFX");
-			for (j=0; j<MNS2.Length; j++)
+			for (int j=0; j<MNS2.Length; j++)
 			{
 				MNS2[j].audio.mute = true ;
 				MNS2[j].audio.volume = 0 ;
@@ -136,9 +128,8 @@ public class PauseMenuController : MonoBehaviour
 				
 			else
 			{
-			int k = 0 ;
 			GameObject [] MNS3 = GameObject.FindGameObjectsWithTag("2DSoundFX");
-			for (k=0; k<MNS3.Length; k++)
+			for (int k=0; k<MNS3.Length; k++)
 			{
 				MNS3[k].audio.mute = false ;
 				MNS3[k].audio.volume = 1 ;
