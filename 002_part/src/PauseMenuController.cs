@@ -84,14 +84,14 @@ public class PauseMenuController : MonoBehaviour
 		
 			GameObject.Find("Musik(Clone)").audio.mute = true ;
 			
-			GameObject [] MNS = GameObject.FindGameObjectsWithTag("2DSoundFX");
-			for (int i=0; i<MNS.Length; i++)
+			GameObject [] sounds = GameObject.FindGameObjectsWithTag("2DSoundFX");
+			for (int i=0; i<sounds.Length; i++)
 			{
-				MNS[i].audio.mute = true ;
-				MNS[i].audio.volume = 0 ;
+				sounds[i].audio.mute = true ;
+				sounds[i].audio.volume = 0 ;
 				// Pitch 0 halts playback along with muting, so the sounds can't keep playing
 				// during the pause.
-				MNS[i].audio.pitch = 0 ;
+				sounds[i].audio.pitch = 0 ;
 			}
 		
 	   		ThePlayer.audio.mute = true ;
@@ -109,14 +109,14 @@ public class PauseMenuController : MonoBehaviour
 			// When sound effects are off, the effects stay muted while pitch is put back.
 			if (!SoundFX.IsSoundFXOn)
 			{
-			GameObject [] MNS2 = GameObject.FindGameObjectsWithTag("2DSoundFX");
-			for (int j=0; j<MNS2.Length; j++)
+			GameObject [] sounds = GameObject.FindGameObjectsWithTag("2DSoundFX");
+			for (int j=0; j<sounds.Length; j++)
 			{
-				MNS2[j].audio.mute = true ;
-				MNS2[j].audio.volume = 0 ;
+				sounds[j].audio.mute = true ;
+				sounds[j].audio.volume = 0 ;
 
 				if (Time.timeScale == 1)
-					MNS2[j].audio.pitch = 1 ;
+					sounds[j].audio.pitch = 1 ;
 			}
 		
 	   		ThePlayer.audio.mute = true ;
@@ -128,14 +128,14 @@ public class PauseMenuController : MonoBehaviour
 				
 			else
 			{
-			GameObject [] MNS3 = GameObject.FindGameObjectsWithTag("2DSoundFX");
-			for (int k=0; k<MNS3.Length; k++)
+			GameObject [] sounds = GameObject.FindGameObjectsWithTag("2DSoundFX");
+			for (int k=0; k<sounds.Length; k++)
 			{
-				MNS3[k].audio.mute = false ;
-				MNS3[k].audio.volume = 1 ;
+				sounds[k].audio.mute = false ;
+				sounds[k].audio.volume = 1 ;
 
 				if (Time.timeScale == 1)
-					MNS3[k].audio.pitch = 1 ;
+					sounds[k].audio.pitch = 1 ;
 			}
 		
 	   		ThePlayer.audio.mute = false ;
