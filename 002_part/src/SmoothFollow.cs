@@ -110,12 +110,11 @@ public static float height = 5.0f;
 	
 	
 	public void LateUpdate () {
-		bool bo3 = true;
 		if ( !target )
             return;
 		// The damped follow only runs while the target body is kinematic; a non-kinematic target
 		// is handled by StopCamToClose instead.
-		if ( target.rigidbody.isKinematic == bo3 ) {
+		if ( target.rigidbody.isKinematic ) {
 
         // Calculate the current rotation angles
 			float wantedRotationAngle = target.eulerAngles.y ;
@@ -149,7 +148,7 @@ public static float height = 5.0f;
 		
 		}
 		
-		if(PlaneController.WorldControls == bo3)
+		if(PlaneController.WorldControls)
 		{
 			CamUnderGround();
 			StopCamToClose();
@@ -164,8 +163,7 @@ public static float height = 5.0f;
 	public void StopCamToClose()
 	{
 	
-		Vector3 CamPosi = transform.position;
-		Vector3 diff = CamPosi - target.position;
+		Vector3 diff = transform.position - target.position;
 	
 	if(target.rigidbody.isKinematic==false)
 	{
@@ -182,7 +180,6 @@ public static float height = 5.0f;
 	
 	public void CamUnderGround()
 	{
-		bool bo2 = true;
 		int  layerMask = 1 << 9;	
 	       RaycastHit hit;
 
@@ -200,7 +197,7 @@ if( Physics.Raycast(transform.position, transform.TransformDirection(Vector3.dow
 		else
 		FixCamUnderGround=false;
 		
-		if(FixCamUnderGround==bo2)
+		if(FixCamUnderGround)
 		transform.Translate( Vector3.up * Time.deltaTime * 2 )	;		
 		}
 }
