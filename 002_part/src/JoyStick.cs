@@ -29,8 +29,6 @@ public class JoyStick : MonoBehaviour
 		
 	public void ToggleJoystick ()
 	{
-		bool TF = true;
-		
 		if (!PlaneController.IsAccelerometer)
 		{
 			GameObject.Find ("JoystickOnOff").guiText.text = "On" ;
@@ -50,7 +48,7 @@ public class JoyStick : MonoBehaviour
 		
 		// The mobile branch chooses between the sticks and tilt buttons, while the desktop and
 		// console branch always hides the sticks.
-		if (Splash.IsMobile == TF) {
+		if (Splash.IsMobile) {
 			if (!PlaneController.IsAccelerometer)
 			{
 				GameObject.Find ("AccelerationTouchButton/Button").renderer.enabled = false ;
@@ -77,7 +75,7 @@ public class JoyStick : MonoBehaviour
 		}
 		
 		
-		if (Splash.IsDesktop == TF || Splash.IsConsole == TF)
+		if (Splash.IsDesktop || Splash.IsConsole)
 		{
 			GameObject.Find ("AccelerationTouchButton/Button").renderer.enabled = false ;
 			GameObject.Find ("GunTouchButton/Button").renderer.enabled = false ;

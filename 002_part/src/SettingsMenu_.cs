@@ -18,7 +18,6 @@ public class Accelerometer : MonoBehaviour
 	
 	public void ToggleAccelerometer ()
 	{
-		bool TF = true ;
 		// The flag flips before the labels are drawn, so every branch below shows the new state.
 		PlaneController.IsAccelerometer = !PlaneController.IsAccelerometer ;
 		
@@ -40,7 +39,7 @@ public class Accelerometer : MonoBehaviour
 		
 		// Mobile and desktop/console are tested separately, so if neither flag is set the touch
 		// controls keep their last visibility.
-		if (Splash.IsMobile == TF)
+		if (Splash.IsMobile)
 		{
 			// Stick mode shows both touch sticks and the single gun button, while tilt mode hides
 			// the sticks and shows the acceleration and Gun1 buttons.
@@ -71,7 +70,7 @@ public class Accelerometer : MonoBehaviour
 		
 		// Desktop and console never show the sticks, whatever the steering mode, and always keep
 		// Gun1 visible.
-		if (Splash.IsDesktop == TF || Splash.IsConsole == TF)
+		if (Splash.IsDesktop || Splash.IsConsole)
 		{
 		GameObject.Find ("AccelerationTouchButton/Button").renderer.enabled = false ;
 		GameObject.Find ("GunTouchButton/Button").renderer.enabled = false ;
