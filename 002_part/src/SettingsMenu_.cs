@@ -201,20 +201,18 @@ public class InvertYToggle : MonoBehaviour
 	/// </summary>
 	public void DimGui ()
 	{
-		int a = 0 ;
 		GameObject [] PMWebText = GameObject.FindGameObjectsWithTag("PMWebText");
 		
-		for (a=0; a<PMWebText.Length; a++)
+		for (int a=0; a<PMWebText.Length; a++)
 		{
 			Color webColor = PMWebText[a].guiText.color ;
 			webColor.a = 0.5f ;
 			PMWebText[a].guiText.color = webColor ;
 		}
 
-		int r = 0 ;
 		GameObject [] PMTouchText = GameObject.FindGameObjectsWithTag("PMTouchText");
 		
-		for (r=0; r<PMTouchText.Length; r++)
+		for (int r=0; r<PMTouchText.Length; r++)
 		{
 			Color touchColor = PMTouchText[r].guiText.color ;
 			touchColor.a = 0.5f ;
