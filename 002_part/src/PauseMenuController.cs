@@ -19,11 +19,9 @@ public class PauseMenuController : MonoBehaviour
 		
 	public void Update () 
 	{	
-		bool TF = true ;
-		
 		// On mobile taps are hit-tested by hand on touch release, and a tap inside this button
 		// flips the pause state.
-		if (Splash.IsMobile == TF)
+		if (Splash.IsMobile)
 			foreach (Touch touch in Input.touches)
 				if (touch.phase == TouchPhase.Ended)
 					if (guiTexture.HitTest ( touch.position ))
@@ -35,10 +33,9 @@ public class PauseMenuController : MonoBehaviour
 	
 	public void OnMouseUp ()
 	{
-		bool TF = true ;
 		// The mouse path only works on desktop and console, so a mobile touch doesn't toggle
 		// twice.
-		if (Splash.IsDesktop == TF || Splash.IsConsole == TF)
+		if (Splash.IsDesktop || Splash.IsConsole)
 		{
 			IsPauseMenu = !IsPauseMenu ;
 			PauseMenu () ;
@@ -47,47 +44,39 @@ public class PauseMenuController : MonoBehaviour
 		
 	public void PauseMenu ()
 	{
-		bool TF = true ;
-		
 		// Desktop and console use the Web set; every other platform shows the Touch set and forces
 		// the Web set off.
-		if (Splash.IsDesktop == TF || Splash.IsConsole == TF)
+		if (Splash.IsDesktop || Splash.IsConsole)
 		{
-			int a = 0 ;
 			GameObject [] PMWebTextures = GameObject.FindGameObjectsWithTag("PMWebTextures");
-			for (a=0; a<PMWebTextures.Length; a++)
+			for (int a=0; a<PMWebTextures.Length; a++)
 				PMWebTextures[a].guiTexture.enabled = IsPauseMenu ;
 
-			int r = 0 ;
 			GameObject [] PMWebText = GameObject.FindGameObjectsWithTag("PMWebText");
-			for (r=0; r<PMWebText.Length; r++)
+			for (int r=0; r<PMWebText.Length; r++)
 				PMWebText[r].guiText.enabled = IsPauseMenu ;
 		}
 
 		else
 		{
-			int w = 0 ;
 			GameObject [] PMTouchTextures = GameObject.FindGameObjectsWithTag("PMTouchTextures");
-			for (w=0; w<PMTouchTextures.Length; w++)
+			for (int w=0; w<PMTouchTextures.Length; w++)
 				PMTouchTextures[w].guiTexture.enabled = IsPauseMenu ;
 
-			int q = 0 ;
 			GameObject [] PMTouchText = GameObject.FindGameObjectsWithTag("PMTouchText");
-			for (q=0; q<PMTouchText.Length; q++)
+			for (int q=0; q<PMTouchText.Length; q++)
 				PMTouchText[q].guiText.enabled = IsPauseMenu ;
 
-			int o = 0 ;
 			GameObject [] PMWebTextures2 = GameObject.FindGameObjectsWithTag("PMWebTextures");
-			for (o=0; o<PMWebTextures2.Length; o++)
+			for (int o=0; o<PMWebTextures2.Length; o++)
 				PMWebTextures2[o].guiTexture.enabled = false ;
 
-			int m = 0 ;
 			GameObject [] PMWebText2 = GameObject.FindGameObjectsWithTag("PMWebText");
-			for (m=0; m<PMWebText2.Length; m++)
+			for (int m=0; m<PMWebText2.Length; m++)
 				PMWebText2[m].guiText.enabled = false ;
 		}
 		
-		if (IsPauseMenu == TF)
+		if (IsPauseMenu)
 		{
 			guiTexture.texture = ChangeIcon [0] ;
 			// Time is slowed nearly to a stop rather than to zero.
@@ -95,15 +84,14 @@ public class PauseMenuController : MonoBehaviour
 		
 			GameObject.Find("Musik(Clone)").audio.mute = true ;
 			
-			int i = 0 ;
-			GameObject [] MNS = GameObject.FindGameObjectsWithTag("2DSoundFX");
-			for (i=0; i<MNS.Length; i++)
+			GameObject [] sounds = GameObject.FindGameObjectsWithTag("2DSoundFX");
+			for (int i=0; i<sounds.Length; i++)
 			{
-				MNS[i].audio.mute = true ;
-				MNS[i].audio.volume = 0 ;
+				sounds[i].audio.mute = true ;
+				sounds[i].audio.volume = 0 ;
 				// Pitch 0 halts playback along with muting, so the sounds can't keep playing
 				// during the pause.
-				MNS[i].audio.pitch = 0 ;
+				sounds[i].audio.pitch = 0 ;
 			}
 		
 	   		ThePlayer.audio.mute = true ;
@@ -121,15 +109,14 @@ public class PauseMenuController : MonoBehaviour
 			// When sound effects are off, the effects stay muted while pitch is put back.
 			if (!SoundFX.IsSoundFXOn)
 			{
-			int j = 0 ;
-			GameObject [] MNS2 = GameObject.FindGameObjectsWithTag("2DSoundFX");
-			for (j=0; j<MNS2.Length; j++)
+			GameObject [] sounds = GameObject.FindGameObjectsWithTag("2DSoundFX");
+			for (int j=0; j<sounds.Length; j++)
 			{
-				MNS2[j].audio.mute = true ;
-				MNS2[j].audio.volume = 0 ;
+				sounds[j].audio.mute = true ;
+				sounds[j].audio.volume = 0 ;
 
 				if (Time.timeScale == 1)
-					MNS2[j].audio.pitch = 1 ;
+					sounds[j].audio.pitch = 1 ;
 			}
 		
 	   		ThePlayer.audio.mute = true ;
@@ -141,15 +128,14 @@ public class PauseMenuController : MonoBehaviour
 				
 			else
 			{
-			int k = 0 ;
-			GameObject [] MNS3 = GameObject.FindGameObjectsWithTag("2DSoundFX");
-			for (k=0; k<MNS3.Length; k++)
+			GameObject [] sounds = GameObject.FindGameObjectsWithTag("2DSoundFX");
+			for (int k=0; k<sounds.Length; k++)
 			{
-				MNS3[k].audio.mute = false ;
-				MNS3[k].audio.volume = 1 ;
+				sounds[k].audio.mute = false ;
+				sounds[k].audio.volume = 1 ;
 
 				if (Time.timeScale == 1)
-					MNS3[k].audio.pitch = 1 ;
+					sounds[k].audio.pitch = 1 ;
 			}
 		
 	   		ThePlayer.audio.mute = false ;
@@ -160,7 +146,7 @@ public class PauseMenuController : MonoBehaviour
 			}
 			
 			// Music follows its own setting apart from the effects.
-			if (Music.IsMusicOn == TF)
+			if (Music.IsMusicOn)
 			GameObject.Find("Musik(Clone)").audio.mute = false ;
 			else
 			GameObject.Find("Musik(Clone)").audio.mute = true ;
