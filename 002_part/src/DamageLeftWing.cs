@@ -51,7 +51,6 @@ public class DamageLeftWing : MonoBehaviour {
 
 	public virtual void WingImpact()
 	{ 
-		bool HitAble = true; //means target can be hit
 
 		// First hit on this wing sets it on fire and opens the one-second hit window.
 		if (LeftHitTwice == false && DamageBody.AlreadyHit == false) 
@@ -60,7 +59,7 @@ public class DamageLeftWing : MonoBehaviour {
 			StartCoroutine(WaitHitAgain());
 		}
 		
-		else if (LeftHitTwice == HitAble && DamageBody.AlreadyHit == false)
+		else if (LeftHitTwice && DamageBody.AlreadyHit == false)
 		{ 
 			// A repeat hit on a burning wing at count 1 sets the other wing on fire instead, so
 			// the plane still takes a second hit.

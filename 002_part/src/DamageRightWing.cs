@@ -52,7 +52,6 @@ public class DamageRightWing : MonoBehaviour {
 	
 	public virtual void WingImpact()
 	{ 
-		bool HitAble = true; //means target can be hit
 		
 
 		// First hit on this wing; the shared window keeps the other wing from counting the same
@@ -63,7 +62,7 @@ public class DamageRightWing : MonoBehaviour {
 			StartCoroutine(WaitHitAgain());
 		}
 		
-		else if (RightHitTwice == HitAble && DamageBody.AlreadyHit == false)
+		else if (RightHitTwice && DamageBody.AlreadyHit == false)
 		{ 
 			// Damage moves to the left wing when this one already burns and only one hit has been
 			// taken.

@@ -60,8 +60,6 @@ public class Dialog : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        // Only ever true, so the check below just tests whether the "Loading" text is enabled.
-        bool proceed = true;
         // GetKeyUp fires once, on the frame the left button is released. Holding the button never
         // skips lines.
         if (Input.GetKeyUp(KeyCode.Mouse0))
@@ -73,7 +71,7 @@ public class Dialog : MonoBehaviour
         // same frame. The click that reaches a stage's last index therefore loads the mission in
         // that frame. This frame's check also fires if the "Loading" text is already enabled when
         // the scene opens.
-        if (GameObject.Find("Loading").guiText.enabled == proceed)
+        if (GameObject.Find("Loading").guiText.enabled)
         {
             // Maps each story stage to the scene index of its mission. Stages 1 to 30 cover only
             // scene indexes 6 to 11, so several stages replay the same scene. A stage outside 1 to

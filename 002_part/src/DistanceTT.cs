@@ -28,10 +28,9 @@ public class DistanceTT : MonoBehaviour
 	
 	public void Update()
 	{
-		bool isKinematic = true;
 		// The counter runs only after the intro, while the player body is kinematic and the game
 		// is not paused.
-		if (!PlaneController.Intro && ThePlayer.rigidbody.isKinematic == isKinematic && !PauseMenuController.IsPauseMenu)
+		if (!PlaneController.Intro && ThePlayer.rigidbody.isKinematic && !PauseMenuController.IsPauseMenu)
 		{
 			guiText.text = "Tgt - " + DistanceToTarget;
 			if (DistanceToTarget <= 0)
@@ -40,7 +39,7 @@ public class DistanceTT : MonoBehaviour
 			}
 			else
 			{
-				if (PlaneController.Ending == isKinematic)
+				if (PlaneController.Ending)
 				{
 					// On the ending the count drops to zero at 50 times the plane speed per
 					// second.

@@ -9,13 +9,12 @@ public class DropBombTuto : MonoBehaviour
 	{
 		// The desktop and console text is written first, so on a device flagged as mobile as well
 		// the mobile text wins.
-		bool isTrue = true;
 		ThePlayer = GameObject.FindWithTag("ThePlayer").transform;
-		if (Splash.IsDesktop == isTrue || Splash.IsConsole == isTrue)
+		if (Splash.IsDesktop || Splash.IsConsole)
 		{
 			GameObject.Find("Explanation").guiText.text = "To drop the bomb press the \nX key when the white circle \ntouches the red button, \nonce it becomes fully opaque, \nyou have one second before \nit disapears.";
 		}
-		if (Splash.IsMobile == isTrue)
+		if (Splash.IsMobile)
 		{
 			GameObject.Find("Explanation").guiText.text = "To drop the bomb tap the \nX button when the white circle \ntouches the red button, \nonce it becomes fully opaque, \nyou have one second before \nit disapears.";
 		}

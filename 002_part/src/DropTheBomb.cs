@@ -37,10 +37,9 @@ public class DropTheBomb : MonoBehaviour
 	
 	public void Update()
 	{
-		bool isTrue = true;
 		// The alpha of 0.5 marks the button as live; it is set once the ending camera is on and
 		// the outer circle has been hidden.
-		if (EndingCamera.camera.enabled == isTrue && !OuterCircle.guiTexture.enabled)
+		if (EndingCamera.camera.enabled && !OuterCircle.guiTexture.enabled)
 		{
 			float y = 0.5f;
 			Color vcolor;
@@ -51,7 +50,7 @@ public class DropTheBomb : MonoBehaviour
 		if (Input.GetKeyDown(KeyCode.X) || Input.GetKeyDown(KeyCode.Mouse0))
 		{
 			// A press counts as success only while the button is live and no outcome has started.
-			if (guiTexture.color.a == 0.5f && OnlyOnce == isTrue)
+			if (guiTexture.color.a == 0.5f && OnlyOnce)
 			{
 				StartCoroutine(MissionCompleted());
 				OnlyOnce = false;
@@ -73,7 +72,7 @@ public class DropTheBomb : MonoBehaviour
 		{
 			if (i.phase == TouchPhase.Ended && guiTexture.HitTest(i.position))
 			{
-				if (guiTexture.color.a == 0.5f && OnlyOnce == isTrue)
+				if (guiTexture.color.a == 0.5f && OnlyOnce)
 				{
 					StartCoroutine(MissionCompleted());
 					OnlyOnce = false;
@@ -96,7 +95,7 @@ public class DropTheBomb : MonoBehaviour
 		}
 		// A live button that got hidden without a success means the window was missed, so the
 		// mission fails.
-		if (guiTexture.color.a == 0.5f && !guiTexture.enabled && OnlyOnce == isTrue)
+		if (guiTexture.color.a == 0.5f && !guiTexture.enabled && OnlyOnce)
 		{
 			StartCoroutine(MissionFail());
 			OnlyOnce = false;
@@ -157,25 +156,24 @@ public class DropTheBomb : MonoBehaviour
 	/// </summary>
 	public void XPGained()
 	{
-		bool isTrue = true;
-		if (LevelProgressButton.isStageCompleted == isTrue)
+		if (LevelProgressButton.isStageCompleted)
 		{
 			if (!DamageRightWing.RightHitTwice && !DamageLeftWing.LeftHitTwice)
 			{
 				int rando = Random.Range (150468, 170468);
 				PlayerProgress.PendingXP = PlayerProgress.PendingXP + rando;
 			}
-			if (DamageRightWing.RightHitTwice == isTrue && !DamageLeftWing.LeftHitTwice)
+			if (DamageRightWing.RightHitTwice && !DamageLeftWing.LeftHitTwice)
 			{
 				int rado = Random.Range (100468, 120468);
 				PlayerProgress.PendingXP = PlayerProgress.PendingXP + rado;
 			}
-			if (!DamageRightWing.RightHitTwice && DamageLeftWing.LeftHitTwice == isTrue)
+			if (!DamageRightWing.RightHitTwice && DamageLeftWing.LeftHitTwice)
 			{
 				int rado = Random.Range (100468, 120468);
 				PlayerProgress.PendingXP = PlayerProgress.PendingXP + rado;
 			}
-			if (DamageRightWing.RightHitTwice == isTrue && DamageLeftWing.LeftHitTwice == isTrue)
+			if (DamageRightWing.RightHitTwice && DamageLeftWing.LeftHitTwice)
 			{
 				int rado = Random.Range (90468, 104680);
 				PlayerProgress.PendingXP = PlayerProgress.PendingXP + rado;
@@ -194,25 +192,24 @@ public class DropTheBomb : MonoBehaviour
 	/// </summary>
 	public void MoneyEarned()
 	{
-		bool isTrue = true;
-		if (LevelProgressButton.isStageCompleted == isTrue)
+		if (LevelProgressButton.isStageCompleted)
 		{
 			if (!DamageRightWing.RightHitTwice && !DamageLeftWing.LeftHitTwice)
 			{
 				int rando = Random.Range (100000, 130000);
 				Earnings.MissionEarnings = Earnings.MissionEarnings + rando;
 			}
-			if (DamageRightWing.RightHitTwice == isTrue && !DamageLeftWing.LeftHitTwice)
+			if (DamageRightWing.RightHitTwice && !DamageLeftWing.LeftHitTwice)
 			{
 				int rado = Random.Range (70000, 80000);
 				Earnings.MissionEarnings = Earnings.MissionEarnings + rado;
 			}
-			if (!DamageRightWing.RightHitTwice && DamageLeftWing.LeftHitTwice == isTrue)
+			if (!DamageRightWing.RightHitTwice && DamageLeftWing.LeftHitTwice)
 			{
 				int rado = Random.Range (70000, 80000);
 				Earnings.MissionEarnings = Earnings.MissionEarnings + rado;
 			}
-			if (DamageRightWing.RightHitTwice == isTrue && DamageLeftWing.LeftHitTwice == isTrue)
+			if (DamageRightWing.RightHitTwice && DamageLeftWing.LeftHitTwice)
 			{
 				int rado = Random.Range (50000, 60000);
 				Earnings.MissionEarnings = Earnings.MissionEarnings + rado;

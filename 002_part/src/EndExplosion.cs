@@ -22,8 +22,7 @@ public class EndExplosion : MonoBehaviour {
 	}
 	
 	public void FixedUpdate () {
-		bool qc = true;
-		if (Nuke == qc) {
+		if (Nuke) {
 			if (FirstExplosion > 30) {
 				// Only the final position counts. It lies up to 10 units out in x, 1 in y and 40
 				// in z.
@@ -57,8 +56,7 @@ public class EndExplosion : MonoBehaviour {
 	}
 
 	public IEnumerator TheOneAndOnlyNuke() {
-		bool a = true;
-		if (NukeOnlyOnce == a) {
+		if (NukeOnlyOnce) {
 			NukeOnlyOnce = false;
 			yield return new WaitForSeconds (2);
 			Instantiate (TheNuke, GameObject.Find("Nuke").transform.position, GameObject.Find("Nuke").transform.rotation);

@@ -17,13 +17,12 @@ public class Missile : MonoBehaviour {
 
 	public virtual void Start()
 	{
-		bool Active = true;
  		ThePlayer            = GameObject.FindWithTag ("ThePlayer").transform;
  		// Starts at the plane's speed so it does not drop behind at launch.
  		_velocity            = PlaneController.RegularSpeed;
 		
 		//world controls ON
-		if (PlaneController.WorldControls == Active) 
+		if (PlaneController.WorldControls) 
 		{
 			// World controls give a narrow 15 degree cone reaching 1500 units and a ten second
 			// life.

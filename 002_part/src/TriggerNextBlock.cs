@@ -632,9 +632,6 @@ private GameObject Block7;
 	
 	//play ending animation
 	public virtual void EndAnimation (){
-		// The tutorial shows only when StartGame.IsFirstLaunch is true, since this flag is always
-		// true.
-		bool IsFirstTime = true;
 		ThePlayer.audio.Stop();
 		GameObject.Find("FlyByOutro").audio.Play();
 		
@@ -665,7 +662,7 @@ private GameObject Block7;
 		OuterCircle.animation.Play();
 		
 		//pause to show the tuto
-		if(StartGame.IsFirstLaunch == IsFirstTime){ //show tuto if first time
+		if(StartGame.IsFirstLaunch){ //show tuto if first time
 		
 			//turn down some audio
 			Time.timeScale = 0.000001f;

@@ -14,10 +14,9 @@ public class Tutorial : MonoBehaviour {
 	/// timeScale is lowered.
 	/// </summary>
 	public IEnumerator Start () {
-		bool r = true;
 		ThePlayer = GameObject.FindWithTag ("ThePlayer").transform;
 		yield return new WaitForSeconds (0.5f);
-		if (Splash.IsMobile == r && StartGame.IsFirstLaunch == r && ShowOnce == r) {
+		if (Splash.IsMobile && StartGame.IsFirstLaunch && ShowOnce) {
 			ShowOnce = false;
 			// Play is nearly frozen and the sound effects are muted by pitch 0. HideTuto restores
 			// timeScale 1 and pitch 1 only after the last slide.
@@ -39,36 +38,34 @@ public class Tutorial : MonoBehaviour {
 	/// no slide is enabled, nothing happens.
 	/// </summary>
 	public void HideTuto () {
-		bool r = true;
-
-		if (GameObject.Find("Tutorial1").guiTexture.enabled == r) {
+		if (GameObject.Find("Tutorial1").guiTexture.enabled) {
 			GameObject.Find("Tutorial1").guiTexture.enabled = false;
 			GameObject.Find("Tutorial2").guiTexture.enabled = true;
-		} else if (GameObject.Find("Tutorial2").guiTexture.enabled == r) {
+		} else if (GameObject.Find("Tutorial2").guiTexture.enabled) {
 			GameObject.Find("Tutorial2").guiTexture.enabled = false;
 			GameObject.Find("Tutorial3").guiTexture.enabled = true;
-		} else if (GameObject.Find("Tutorial3").guiTexture.enabled == r) {
+		} else if (GameObject.Find("Tutorial3").guiTexture.enabled) {
 			GameObject.Find("Tutorial3").guiTexture.enabled = false;
 			GameObject.Find("Tutorial4").guiTexture.enabled = true;
-		} else if (GameObject.Find("Tutorial4").guiTexture.enabled == r) {
+		} else if (GameObject.Find("Tutorial4").guiTexture.enabled) {
 			GameObject.Find("Tutorial4").guiTexture.enabled = false;
 			GameObject.Find("Tutorial5").guiTexture.enabled = true;
-		} else if (GameObject.Find("Tutorial5").guiTexture.enabled == r) {
+		} else if (GameObject.Find("Tutorial5").guiTexture.enabled) {
 			GameObject.Find("Tutorial5").guiTexture.enabled = false;
 			GameObject.Find("Tutorial6").guiTexture.enabled = true;
-		} else if (GameObject.Find("Tutorial6").guiTexture.enabled == r) {
+		} else if (GameObject.Find("Tutorial6").guiTexture.enabled) {
 			GameObject.Find("Tutorial6").guiTexture.enabled = false;
 			GameObject.Find("Tutorial7").guiTexture.enabled = true;
-		} else if (GameObject.Find("Tutorial7").guiTexture.enabled == r) {
+		} else if (GameObject.Find("Tutorial7").guiTexture.enabled) {
 			GameObject.Find("Tutorial7").guiTexture.enabled = false;
 			GameObject.Find("Tutorial8").guiTexture.enabled = true;
-		} else if (GameObject.Find("Tutorial8").guiTexture.enabled == r) {
+		} else if (GameObject.Find("Tutorial8").guiTexture.enabled) {
 			GameObject.Find("Tutorial8").guiTexture.enabled = false;
 			GameObject.Find("Tutorial9").guiTexture.enabled = true;
-		} else if (GameObject.Find("Tutorial9").guiTexture.enabled == r) {
+		} else if (GameObject.Find("Tutorial9").guiTexture.enabled) {
 			GameObject.Find("Tutorial9").guiTexture.enabled = false;
 			GameObject.Find("Tutorial10").guiTexture.enabled = true;
-		} else if (GameObject.Find("Tutorial10").guiTexture.enabled == r) {
+		} else if (GameObject.Find("Tutorial10").guiTexture.enabled) {
 			GameObject.Find("Tutorial10").guiTexture.enabled = false;
 			GameObject.Find("Tutorial").guiTexture.enabled = false;
 			Time.timeScale = 1;
