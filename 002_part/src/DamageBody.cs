@@ -39,7 +39,7 @@ public class DamageBody : MonoBehaviour {
 		RightWingOnFire  = GameObject.Find ("RightWingOnFire").GetComponent (typeof(ParticleSystem)) as ParticleSystem;
 		LeftWingOnFire   = GameObject.Find ("LeftWingOnFire").GetComponent (typeof(ParticleSystem)) as ParticleSystem;
 		OverAllFire      = GameObject.Find ("OverAllFire").GetComponent (typeof(ParticleSystem)) as ParticleSystem;
-		LeftWingImpact   = GameObject.Find("LeftWingImpact") as GameObject;
+		LeftWingImpact   = GameObject.Find("LeftWingImpact");
 		ThePlayer        = GameObject.FindWithTag ("ThePlayer").transform;
 		WreckedAirPlane  = GameObject.Find("WreckedAirPlane").transform;
 		AirPlane         = GameObject.FindWithTag("AirPlane").transform;
@@ -143,21 +143,21 @@ public class DamageBody : MonoBehaviour {
 	public virtual void StopAllParticles()	
 	{ 
 		//tubes off
-		GameObject[] TrailsAllOff   = GameObject.FindGameObjectsWithTag("Trails") as GameObject[];
+		GameObject[] TrailsAllOff   = GameObject.FindGameObjectsWithTag("Trails");
 		for (int i =0; i<TrailsAllOff.Length; i++) { TrailsAllOff[i].renderer.enabled = false;} 
 		
 		//stealth off
-		GameObject[] StealthAllOff = GameObject.FindGameObjectsWithTag("StealthElectric") as GameObject[];
+		GameObject[] StealthAllOff = GameObject.FindGameObjectsWithTag("StealthElectric");
 		for (int i =0; i<StealthAllOff.Length; i++) {  StealthAllOff[i].renderer.enabled = false;} 
 		
 		//nitro off
-		GameObject[] NitroAllOff   = GameObject.FindGameObjectsWithTag("Reactor") as GameObject[];
+		GameObject[] NitroAllOff   = GameObject.FindGameObjectsWithTag("Reactor");
 		// Nitro and glow objects are destroyed, not hidden, so they cannot come back after the
 		// crash.
 		for (int i =0; i<NitroAllOff.Length; i++) { Destroy(NitroAllOff[i]);} 
 		
 		//glow off
-		GameObject[] GlowAllOff    = GameObject.FindGameObjectsWithTag("Glow") as GameObject[];
+		GameObject[] GlowAllOff    = GameObject.FindGameObjectsWithTag("Glow");
 		for (int i =0; i<GlowAllOff.Length; i++) {  Destroy(GlowAllOff[i]);} 
  		
 		LeftWingOnFire.Stop();
@@ -170,7 +170,7 @@ public class DamageBody : MonoBehaviour {
 	{
 
 		WreckedAirPlane.renderer.enabled = true;
-		(WreckedAirPlane.transform.Find("A_Point light") as Transform).light.enabled = true;
+		WreckedAirPlane.transform.Find("A_Point light").light.enabled = true;
 
 		AirPlane.renderer.enabled = false;
 	}

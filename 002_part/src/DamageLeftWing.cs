@@ -16,7 +16,7 @@ public class DamageLeftWing : MonoBehaviour {
 	
 	public virtual void Awake()
 	{
-		LeftWingImpact     = GameObject.Find("LeftWingImpact") as GameObject;
+		LeftWingImpact     = GameObject.Find("LeftWingImpact");
 		ThePlayer          = GameObject.FindWithTag ("ThePlayer").transform;
 		DamageBodyRef      = GameObject.Find("DamageBody").GetComponent(typeof (DamageBody)) as DamageBody;
 		DamageRightWingRef = GameObject.Find("DamageRightWing").GetComponent(typeof (DamageRightWing)) as DamageRightWing;

@@ -18,7 +18,7 @@ public class DamageRightWing : MonoBehaviour {
 	public virtual void Awake()
 	{
 		
-		RightWingImpact    = GameObject.Find("RightWingImpact") as GameObject;
+		RightWingImpact    = GameObject.Find("RightWingImpact");
 		ThePlayer          = GameObject.FindWithTag ("ThePlayer").transform;
 		DamageBodyRef      = GameObject.Find("DamageBody").GetComponent(typeof (DamageBody)) as DamageBody;
 		DamageLeftWingRef = GameObject.Find("DamageLeftWing").GetComponent(typeof (DamageLeftWing)) as DamageLeftWing;
