@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Target : MonoBehaviour
 {
-	public Target()
-	{
-	}
-	
 	public virtual void Start()
 	{
 		// A RandomMap value other than 0, 1 or 2 leaves the target where the scene placed it.
