@@ -41,10 +41,9 @@ public class DropTheBomb : MonoBehaviour
 		// the outer circle has been hidden.
 		if (EndingCamera.camera.enabled && !OuterCircle.guiTexture.enabled)
 		{
-			float y = 0.5f;
 			Color vcolor;
 			vcolor = guiTexture.color;
-			vcolor.a = y;
+			vcolor.a = 0.5f;
 			guiTexture.color = vcolor;
 		}
 		if (Input.GetKeyDown(KeyCode.X) || Input.GetKeyDown(KeyCode.Mouse0))

@@ -667,8 +667,7 @@ private GameObject Block7;
 			//turn down some audio
 			Time.timeScale = 0.000001f;
 			GameObject[] SoundFx = GameObject.FindGameObjectsWithTag("2DSoundFX");
-			int j=0;
-			for(j=0; j<SoundFx.Length; j++){
+			for(int j=0; j<SoundFx.Length; j++){
 				SoundFx[j].audio.pitch = 0;
 			}
 			

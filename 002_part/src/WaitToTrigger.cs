@@ -10,9 +10,7 @@ public class WaitToTrigger : MonoBehaviour
 	/// </summary>
 	public IEnumerator Start()
 	{
-		int RandomFall;
-		RandomFall = 0;
-		RandomFall = Random.Range (0, 3);
+		int RandomFall = Random.Range (0, 3);
 		if (RandomFall == 0 || RandomFall == 1)
 		{
 			if (GameObject.Find("ElectricPole(Clone)"))
