@@ -31,9 +31,9 @@ public class DropBombTuto : MonoBehaviour
 		// Restores normal time and pitch, so the game must have slowed them when showing the
 		// tutorial.
 		Time.timeScale = 1;
-		foreach (GameObject i  in GameObject.FindGameObjectsWithTag("2DSoundFX"))
+		foreach (GameObject sound  in GameObject.FindGameObjectsWithTag("2DSoundFX"))
 		{
-			i.audio.pitch = 1;
+			sound.audio.pitch = 1;
 		}
 		ThePlayer.audio.pitch = 1;
 		GameObject.Find("DropBombTuto").guiTexture.enabled = false;

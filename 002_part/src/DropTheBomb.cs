@@ -67,9 +67,9 @@ public class DropTheBomb : MonoBehaviour
 		}
 		// Touch input mirrors the key and mouse checks, but only for touches that end on the
 		// button.
-		foreach (Touch i  in Input.touches)
+		foreach (Touch touch  in Input.touches)
 		{
-			if (i.phase == TouchPhase.Ended && guiTexture.HitTest(i.position))
+			if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position))
 			{
 				if (guiTexture.color.a == 0.5f && OnlyOnce)
 				{
@@ -77,7 +77,7 @@ public class DropTheBomb : MonoBehaviour
 					OnlyOnce = false;
 				}
 			}
-			if (i.phase == TouchPhase.Ended && guiTexture.HitTest(i.position))
+			if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position))
 			{
 				if (!(OuterCircle.transform.localScale.x >= 0.35f))
 				{

@@ -434,15 +434,15 @@ private GameObject Block7;
 					int RandomVehicle = Random.Range(0,4);
 					
 					//random number for location of vehicle
-					int RandomNumberK = Random.Range(0,4);
+					int RandomSpawn = Random.Range(0,4);
 					
-					if (RandomNumberK == 0)
+					if (RandomSpawn == 0)
 						Instantiate(CivilVehicles[RandomVehicle],SpawnPoints1.position, SpawnPoints1.rotation );
-					if (RandomNumberK == 1)
+					if (RandomSpawn == 1)
 						Instantiate(CivilVehicles[RandomVehicle],SpawnPoints2.position, SpawnPoints2.rotation );
-					if (RandomNumberK == 2)
+					if (RandomSpawn == 2)
 						Instantiate(CivilVehicles[RandomVehicle],SpawnPoints3.position, SpawnPoints3.rotation );
-					if (RandomNumberK == 3)
+					if (RandomSpawn == 3)
 						Instantiate(CivilVehicles[RandomVehicle],SpawnPoints4.position, SpawnPoints4.rotation );
 			}
 	}
@@ -618,14 +618,14 @@ private GameObject Block7;
 			Transform SpawnPoint2 = TheCurrentBlock.transform.Find("ElectricPoles/SpawnPoint2");
 			
 			//random number for Spawning Left or Right
-			int RandomPosition = Random.Range(0,1);			
+			int RandomPole = Random.Range(0,1);			
 			int RandomSpawn = Random.Range(0,2);
 
 			if(RandomSpawn == 0){
-				Instantiate( Poles[RandomPosition],SpawnPoint1.position, SpawnPoint1.rotation );
+				Instantiate( Poles[RandomPole],SpawnPoint1.position, SpawnPoint1.rotation );
 			}
 			if (RandomSpawn == 1){
-				Instantiate(Poles[RandomPosition],SpawnPoint2.position, SpawnPoint2.rotation );
+				Instantiate(Poles[RandomPole],SpawnPoint2.position, SpawnPoint2.rotation );
 			}			
 		}
 	}
