@@ -9,13 +9,12 @@ public class DropBombTuto : MonoBehaviour
 	{
 		// The desktop and console text is written first, so on a device flagged as mobile as well
 		// the mobile text wins.
-		bool isTrue = true;
 		ThePlayer = GameObject.FindWithTag("ThePlayer").transform;
-		if (Splash.IsDesktop == isTrue || Splash.IsConsole == isTrue)
+		if (Splash.IsDesktop || Splash.IsConsole)
 		{
 			GameObject.Find("Explanation").guiText.text = "To drop the bomb press the \nX key when the white circle \ntouches the red button, \nonce it becomes fully opaque, \nyou have one second before \nit disapears.";
 		}
-		if (Splash.IsMobile == isTrue)
+		if (Splash.IsMobile)
 		{
 			GameObject.Find("Explanation").guiText.text = "To drop the bomb tap the \nX button when the white circle \ntouches the red button, \nonce it becomes fully opaque, \nyou have one second before \nit disapears.";
 		}
@@ -32,9 +31,9 @@ public class DropBombTuto : MonoBehaviour
 		// Restores normal time and pitch, so the game must have slowed them when showing the
 		// tutorial.
 		Time.timeScale = 1;
-		foreach (GameObject i  in GameObject.FindGameObjectsWithTag("2DSoundFX"))
+		foreach (GameObject sound  in GameObject.FindGameObjectsWithTag("2DSoundFX"))
 		{
-			i.audio.pitch = 1;
+			sound.audio.pitch = 1;
 		}
 		ThePlayer.audio.pitch = 1;
 		GameObject.Find("DropBombTuto").guiTexture.enabled = false;
