@@ -10,30 +10,30 @@ public class SwitchAvatar : MonoBehaviour
         if (Splash.IsMobile == true && !Splash.IsFullVersion && !Splash.IsAdvertisingRemoved)
         {
             if (Level == 2)
-                ((GUIText) (GameObject.Find("Briefing").guiText)).enabled = false;
+                GameObject.Find("Briefing").guiText.enabled = false;
             if (Level == 3)
             {
-                ((GUITexture) (GameObject.Find("Avatar").guiTexture)).enabled = false;
-                ((GUITexture) (GameObject.Find("AvatarFree").guiTexture)).enabled = true;
-                ((GUIText) (GameObject.Find("Hangar").guiText)).enabled = false;
-                ((GUIText) (GameObject.Find("Title").guiText)).enabled = false;
+                GameObject.Find("Avatar").guiTexture.enabled = false;
+                GameObject.Find("AvatarFree").guiTexture.enabled = true;
+                GameObject.Find("Hangar").guiText.enabled = false;
+                GameObject.Find("Title").guiText.enabled = false;
             }
             if (Level == 4)
             {
-                ((GUITexture) (GameObject.Find("Avatar").guiTexture)).enabled = false;
-                ((GUITexture) (GameObject.Find("AvatarFree").guiTexture)).enabled = true;
-                ((GUIText) (GameObject.Find("Pilot").guiText)).enabled = false;
-                ((GUIText) (GameObject.Find("Title").guiText)).enabled = false;
+                GameObject.Find("Avatar").guiTexture.enabled = false;
+                GameObject.Find("AvatarFree").guiTexture.enabled = true;
+                GameObject.Find("Pilot").guiText.enabled = false;
+                GameObject.Find("Title").guiText.enabled = false;
             }
             if (Level == 12)
             {
-                ((GUITexture) (GameObject.Find("Avatar").guiTexture)).enabled = false;
-                ((GUITexture) (GameObject.Find("AvatarFree").guiTexture)).enabled = true;
-                ((GUIText) (GameObject.Find("Weapons").guiText)).enabled = false;
-                ((GUIText) (GameObject.Find("Title").guiText)).enabled = false;
+                GameObject.Find("Avatar").guiTexture.enabled = false;
+                GameObject.Find("AvatarFree").guiTexture.enabled = true;
+                GameObject.Find("Weapons").guiText.enabled = false;
+                GameObject.Find("Title").guiText.enabled = false;
             }
             if (Level == 5)
-                ((GUIText) (GameObject.Find("Status").guiText)).enabled = false;
+                GameObject.Find("Status").guiText.enabled = false;
         }
     }
 }
