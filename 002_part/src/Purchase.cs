@@ -39,7 +39,7 @@ public class Purchase : MonoBehaviour
         // The aircraft panel opens only while the handling level label is not "Max Level".
         if (GameObject.Find("HandlingLevels").guiText.text != "Max Level")
         {
-            ((AudioSource) (GameObject.Find("Select")).audio).Play();
+            GameObject.Find("Select").audio.Play();
             GameObject.Find("UpgradeConfirmation").guiTexture.enabled = true;
             GameObject.Find("AirCraftBuy").guiTexture.enabled = true;
             GameObject.Find("BuyUpgradeFor").guiText.enabled = true;
