@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -51,7 +50,7 @@ public class Purchase : MonoBehaviour
             GameObject.Find("UpgradeCost").guiText.enabled = true;
             // Reads the static price AirCraftsCost set on its last update, so the price label and
             // this panel show the same amount.
-            GameObject.Find("UpgradeCost").guiText.text = RuntimeServices.op_Addition("$", AirCraftsCost.AirCraftPrice.ToString("N0"));
+            GameObject.Find("UpgradeCost").guiText.text = "$" + AirCraftsCost.AirCraftPrice.ToString("N0");
         }
     }
 }
