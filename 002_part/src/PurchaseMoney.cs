@@ -34,17 +34,15 @@ public class PurchaseMoney : MonoBehaviour
 			// Every object tagged InApps is shown at quarter alpha.
 			InApp.guiTexture.enabled = true;
 			
-			float InAppClear = 0.25f;
 			Color InAppColor = InApp.guiTexture.color;
-			InAppColor.a = InAppClear;
+			InAppColor.a = 0.25f;
 			InApp.guiTexture.color = InAppColor;
 		}
 		GameObject.Find("InAppsBox").guiTexture.enabled = true;
 		
-		float Alpha = 0.5f;
 		// After the loop, one entry is set to half alpha so it stands out from the others at 0.25.
 		Color NewColor = GameObject.Find("1MDollars").guiTexture.color;
-		NewColor.a = Alpha;
+		NewColor.a = 0.5f;
 		GameObject.Find("1MDollars").guiTexture.color = NewColor;
 	}
 }
