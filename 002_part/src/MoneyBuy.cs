@@ -29,24 +29,21 @@ public class MoneyBuy : MonoBehaviour
 	{
 		// The overlay is hidden first so it does not cover the store.
 		RemoveConfirmationScreen();
-		int i = 0;
 		GameObject[] InApps = GameObject.FindGameObjectsWithTag("InApps");
-		for (; i < InApps.Length; i++)
+		for (int i = 0; i < InApps.Length; i++)
 		{
 			InApps[i].guiTexture.enabled = true;
-			float r = 0.25f;
 			// Color is a struct, so the copy is changed and assigned back; editing the property in
 			// place would not compile.
 			Color c = InApps[i].guiTexture.color;
-			c.a = r;
+			c.a = 0.25f;
 			InApps[i].guiTexture.color = c;
 		}
 		GameObject.Find("InAppsBox").guiTexture.enabled = true;
 		// Runs after the loop so this pack keeps alpha 0.5 and stands out from the 0.25 items,
 		// even if it also carries the InApps tag.
-		float r_1 = 0.5f;
 		Color c_1 = GameObject.Find("1MDollars").guiTexture.color;
-		c_1.a = r_1;
+		c_1.a = 0.5f;
 		GameObject.Find("1MDollars").guiTexture.color = c_1;
 	}
 
