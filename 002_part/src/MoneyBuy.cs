@@ -42,9 +42,9 @@ public class MoneyBuy : MonoBehaviour
 		GameObject.Find("InAppsBox").guiTexture.enabled = true;
 		// Runs after the loop so this pack keeps alpha 0.5 and stands out from the 0.25 items,
 		// even if it also carries the InApps tag.
-		Color c_1 = GameObject.Find("1MDollars").guiTexture.color;
-		c_1.a = 0.5f;
-		GameObject.Find("1MDollars").guiTexture.color = c_1;
+		Color oneMillionColor = GameObject.Find("1MDollars").guiTexture.color;
+		oneMillionColor.a = 0.5f;
+		GameObject.Find("1MDollars").guiTexture.color = oneMillionColor;
 	}
 
 	public virtual void Main()
