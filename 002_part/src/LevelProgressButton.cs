@@ -58,11 +58,10 @@ public class LevelProgressButton : MonoBehaviour
 	
 	public void Update()
 	{
-		bool a = true;
 		// Once this is enabled it is never hidden again, even if XP or earnings become nonzero
 		// later.
 		if (PlayerProgress.PendingXP == 0 && Earnings.MissionEarnings == 0) guiTexture.enabled = true;
-		if (Splash.IsMobile == a)
+		if (Splash.IsMobile)
 		{
 			// On mobile a touch that ends over the button counts as a press. Every such touch
 			// calls Next, so two touches ending in one frame call it twice.
@@ -79,10 +78,9 @@ public class LevelProgressButton : MonoBehaviour
 	
 	public void OnMouseUp()
 	{
-		bool a = true;
 		// Mouse clicks only count on desktop or console, which keeps a tap from firing Next twice
 		// on mobile.
-		if (Splash.IsDesktop == a || Splash.IsConsole == a)
+		if (Splash.IsDesktop || Splash.IsConsole)
 		{
 			Next();
 		}
@@ -90,7 +88,6 @@ public class LevelProgressButton : MonoBehaviour
 	
 	public void Next()
 	{
-		bool a = true;
 		// Scenes form a fixed chain: 3 goes to 12 via the lock check, then 12 to 4, 4 to 2, and 5
 		// back to 3.
 		if (UnityEngine.Application.loadedLevel == 3)
@@ -109,9 +106,9 @@ public class LevelProgressButton : MonoBehaviour
 		}
 		// Requiring the button to be enabled blocks going on from scene 5 before the rewards are
 		// finished.
-		if (UnityEngine.Application.loadedLevel == 5 && guiTexture.enabled == a)
+		if (UnityEngine.Application.loadedLevel == 5 && guiTexture.enabled)
 		{
-			if (isStageCompleted == a)
+			if (isStageCompleted)
 			{
 				// The stage goes up by one each time a stage is completed. After 30 it wraps to
 				// 20, so stages 20 to 30 repeat once the end is reached.
