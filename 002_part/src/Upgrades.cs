@@ -196,7 +196,6 @@ public class About : MonoBehaviour  {
 	//Fade in or out About Text
 	public virtual  void  ShowAboutText ()   {
 		
-		bool Missions = true;
 	
 		//ShowAbout is false. Now show the about text
 		if (ShowAbout == false)  {
@@ -220,7 +219,7 @@ public class About : MonoBehaviour  {
 			
 		// This uses the same first-launch test as StartGame, so the title screen restores
 		// whichever of Start or Continue was visible before the about page opened.
-		if (StartGame.IsFirstLaunch == Missions)  {
+		if (StartGame.IsFirstLaunch)  {
 			GameObject.Find("Start").guiTexture.enabled = true;
 			GameObject.Find("Continue").guiTexture.enabled = false;
 			
@@ -337,11 +336,10 @@ public class StartGame : MonoBehaviour  {
 
 	//Determine if player is first time see this or, is continuing the game?
 	public virtual void Start ()  {
-		bool Missions = true;
 		
 		// Exactly one of Start or Continue is enabled, chosen by the static IsFirstLaunch flag,
 		// which lives for the whole run and not per scene.
-		if (IsFirstLaunch == Missions)  {
+		if (IsFirstLaunch)  {
 			GameObject.Find("Start").guiTexture.enabled = true;
 			GameObject.Find("Continue").guiTexture.enabled = false;
 			}else{
@@ -367,11 +365,10 @@ public class StartGame : MonoBehaviour  {
 	
 	//Start the game. Launches the level Missions 
 	public virtual void  StartTheGame ()   {
-		bool Missions = true;
 		
 		// Scene index 2 is loaded on a first launch and index 3 otherwise, so these indices depend
 		// on the scene order in the build settings.
-		if (IsFirstLaunch == Missions)
+		if (IsFirstLaunch)
 		Application.LoadLevel(2); else Application.LoadLevel(3);
 		
 	}
@@ -385,7 +382,6 @@ public class LightMapOptimizer : MonoBehaviour  {
 	
 	public virtual  void  Start ()   {
 	
-	bool p = true;
 	
 	//How much RAM mobile device has. Some both processors and RAM determin how game plays performance wise.
 	int MemoryPower = SystemInfo.systemMemorySize;
@@ -395,7 +391,7 @@ public class LightMapOptimizer : MonoBehaviour  {
 	
 	
 	//Gaming Consoles. We do not want to turn lights off because consoles should be strong enough to handle this game
-	if (Splash.IsPlaystation == p)
+	if (Splash.IsPlaystation)
 		return;
 	
 	
