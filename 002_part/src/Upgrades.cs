@@ -35,10 +35,9 @@ public class GatlingGunBar : MonoBehaviour  {
 		ConsoleControlsRef.SetStart();
 		
 		//Fade Out Gatling Gun Bar
-		float A = 0.5f;
 		// Half alpha marks this bar as the one selected.
 		Color c = GameObject.Find("GatlingGunBar").guiTexture.color;
-		c.a = A;
+		c.a = 0.5f;
 		GameObject.Find("GatlingGunBar").guiTexture.color = c;
 
 
@@ -114,9 +113,8 @@ public class MissileBar : MonoBehaviour  {
 		ConsoleControlsRef.SetStart();
 		
 		//Fade Out Missile Bar
-		float A = 0.5f;
 		Color c = GameObject.Find("MissileBar").guiTexture.color;
-		c.a = A;
+		c.a = 0.5f;
 		GameObject.Find("MissileBar").guiTexture.color = c;
 
 	}
@@ -176,19 +174,17 @@ public class About : MonoBehaviour  {
 			{
 			
 			//Fade out Dim Gui controls by changing their alpha
-			float Af = 0.25f;
 			// Every object tagged UnselectedGui must carry a GUITexture, because each one is
 			// dimmed to quarter alpha.
 			Color cf = ua.guiTexture.color;
-			cf.a = Af;
+			cf.a = 0.25f;
 			ua.guiTexture.color = cf;	
 
 			}
 		
 		//Update the gui item so the player knows the button is pressed
-		float A = 0.5f;
 		Color c = guiTexture.color;
-		c.a = A;
+		c.a = 0.5f;
 		guiTexture.color = c;
 	}
 			
@@ -247,9 +243,8 @@ public class About : MonoBehaviour  {
 
 		// Each toggle snaps the about text back to y = 0.5. Update then moves it up from there, so
 		// the credits restart in the middle of the screen every time they are opened.
-		float A = 0.5f;
 		Vector3 c = GameObject.Find("AboutText").transform.position;
-		c.y = A;
+		c.y = 0.5f;
 		GameObject.Find("AboutText").transform.position = c;
 
 	}
@@ -297,18 +292,16 @@ public class MoreGames : MonoBehaviour  {
 			{
 			
 			//Fade out Dim Gui controls by changing their alpha
-			float Af = 0.25f;
 			Color cf = ua.guiTexture.color;
-			cf.a = Af;
+			cf.a = 0.25f;
 			ua.guiTexture.color = cf;	
 
 			}
 			
 				
 		//Update the gui item so the player knows the button is pressed
-		float A = 0.5f;
 		Color c = guiTexture.color;
-		c.a = A;
+		c.a = 0.5f;
 		guiTexture.color = c;
 		
 		}
