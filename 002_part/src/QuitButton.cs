@@ -26,20 +26,18 @@ public class QuitButton : MonoBehaviour
 	/// </summary>
 	public void DimGui ()
 	{
-		int a = 0 ;
 		GameObject [] PMWebText = GameObject.FindGameObjectsWithTag("PMWebText");
 		
-		for (a=0; a<PMWebText.Length; a++)
+		for (int a=0; a<PMWebText.Length; a++)
 		{
 			Color webColor = PMWebText[a].guiText.color ;
 			webColor.a = 0.5f ;
 			PMWebText[a].guiText.color = webColor ;
 		}
 
-		int r = 0 ;
 		GameObject [] PMTouchText = GameObject.FindGameObjectsWithTag("PMTouchText");
 		
-		for (r=0; r<PMTouchText.Length; r++)
+		for (int r=0; r<PMTouchText.Length; r++)
 		{
 			Color touchColor = PMTouchText[r].guiText.color ;
 			touchColor.a = 0.5f ;
@@ -67,9 +65,8 @@ public class QuitButton : MonoBehaviour
 		// the loaded scene.
 		Time.timeScale = 1 ;
 
-		int i = 0 ;
 		GameObject [] MNS = GameObject.FindGameObjectsWithTag("2DSoundFX");
-		for (i=0; i<MNS.Length; i++)
+		for (int i=0; i<MNS.Length; i++)
 			MNS[i].audio.pitch = 1 ;
 
 		// Build index 1 is the scene loaded on quit.
