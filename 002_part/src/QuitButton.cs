@@ -28,20 +28,20 @@ public class QuitButton : MonoBehaviour
 	{
 		GameObject [] PMWebText = GameObject.FindGameObjectsWithTag("PMWebText");
 		
-		for (int a=0; a<PMWebText.Length; a++)
+		for (int i=0; i<PMWebText.Length; i++)
 		{
-			Color webColor = PMWebText[a].guiText.color ;
+			Color webColor = PMWebText[i].guiText.color ;
 			webColor.a = 0.5f ;
-			PMWebText[a].guiText.color = webColor ;
+			PMWebText[i].guiText.color = webColor ;
 		}
 
 		GameObject [] PMTouchText = GameObject.FindGameObjectsWithTag("PMTouchText");
 		
-		for (int r=0; r<PMTouchText.Length; r++)
+		for (int i=0; i<PMTouchText.Length; i++)
 		{
-			Color touchColor = PMTouchText[r].guiText.color ;
+			Color touchColor = PMTouchText[i].guiText.color ;
 			touchColor.a = 0.5f ;
-			PMTouchText[r].guiText.color = touchColor ;
+			PMTouchText[i].guiText.color = touchColor ;
 		}
 
 		Color webQuit = GameObject.Find("Web/Quit").guiText.color ;
@@ -65,9 +65,9 @@ public class QuitButton : MonoBehaviour
 		// the loaded scene.
 		Time.timeScale = 1 ;
 
-		GameObject [] MNS = GameObject.FindGameObjectsWithTag("2DSoundFX");
-		for (int i=0; i<MNS.Length; i++)
-			MNS[i].audio.pitch = 1 ;
+		GameObject [] SoundFX = GameObject.FindGameObjectsWithTag("2DSoundFX");
+		for (int i=0; i<SoundFX.Length; i++)
+			SoundFX[i].audio.pitch = 1 ;
 
 		// Build index 1 is the scene loaded on quit.
 		Application.LoadLevel(1);
