@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -24,15 +23,13 @@ public class Purchase : MonoBehaviour
         if (InstPlayer.SelectedPlane <= InstPlayer.TotalPlanesNoInApps)
         {
             ShowConfirmationScreen();
-            float a = 0.25f;
             // The Cancel button drops to 0.25 alpha and the buy button to 0.5, each through a
             // copied Color written back.
             Color color = GameObject.Find("Cancel").guiTexture.color;
-            color.a = a;
+            color.a = 0.25f;
             GameObject.Find("Cancel").guiTexture.color = color;
-            a = 0.5f;
             color = GameObject.Find("AirCraftBuy").guiTexture.color;
-            color.a = a;
+            color.a = 0.5f;
             GameObject.Find("AirCraftBuy").guiTexture.color = color;
         }
     }
@@ -41,7 +38,7 @@ public class Purchase : MonoBehaviour
         // The aircraft panel opens only while the handling level label is not "Max Level".
         if (GameObject.Find("HandlingLevels").guiText.text != "Max Level")
         {
-            ((AudioSource) (GameObject.Find("Select")).audio).Play();
+            GameObject.Find("Select").audio.Play();
             GameObject.Find("UpgradeConfirmation").guiTexture.enabled = true;
             GameObject.Find("AirCraftBuy").guiTexture.enabled = true;
             GameObject.Find("BuyUpgradeFor").guiText.enabled = true;
@@ -53,7 +50,7 @@ public class Purchase : MonoBehaviour
             GameObject.Find("UpgradeCost").guiText.enabled = true;
             // Reads the static price AirCraftsCost set on its last update, so the price label and
             // this panel show the same amount.
-            GameObject.Find("UpgradeCost").guiText.text = RuntimeServices.op_Addition("$", AirCraftsCost.AirCraftPrice.ToString("N0"));
+            GameObject.Find("UpgradeCost").guiText.text = "$" + AirCraftsCost.AirCraftPrice.ToString("N0");
         }
     }
 }

@@ -35,10 +35,9 @@ public class GatlingGunBar : MonoBehaviour  {
 		ConsoleControlsRef.SetStart();
 		
 		//Fade Out Gatling Gun Bar
-		float A = 0.5f;
 		// Half alpha marks this bar as the one selected.
 		Color c = GameObject.Find("GatlingGunBar").guiTexture.color;
-		c.a = A;
+		c.a = 0.5f;
 		GameObject.Find("GatlingGunBar").guiTexture.color = c;
 
 
@@ -114,9 +113,8 @@ public class MissileBar : MonoBehaviour  {
 		ConsoleControlsRef.SetStart();
 		
 		//Fade Out Missile Bar
-		float A = 0.5f;
 		Color c = GameObject.Find("MissileBar").guiTexture.color;
-		c.a = A;
+		c.a = 0.5f;
 		GameObject.Find("MissileBar").guiTexture.color = c;
 
 	}
@@ -176,19 +174,17 @@ public class About : MonoBehaviour  {
 			{
 			
 			//Fade out Dim Gui controls by changing their alpha
-			float Af = 0.25f;
 			// Every object tagged UnselectedGui must carry a GUITexture, because each one is
 			// dimmed to quarter alpha.
 			Color cf = ua.guiTexture.color;
-			cf.a = Af;
+			cf.a = 0.25f;
 			ua.guiTexture.color = cf;	
 
 			}
 		
 		//Update the gui item so the player knows the button is pressed
-		float A = 0.5f;
 		Color c = guiTexture.color;
-		c.a = A;
+		c.a = 0.5f;
 		guiTexture.color = c;
 	}
 			
@@ -196,7 +192,6 @@ public class About : MonoBehaviour  {
 	//Fade in or out About Text
 	public virtual  void  ShowAboutText ()   {
 		
-		bool Missions = true;
 	
 		//ShowAbout is false. Now show the about text
 		if (ShowAbout == false)  {
@@ -220,7 +215,7 @@ public class About : MonoBehaviour  {
 			
 		// This uses the same first-launch test as StartGame, so the title screen restores
 		// whichever of Start or Continue was visible before the about page opened.
-		if (StartGame.IsFirstLaunch == Missions)  {
+		if (StartGame.IsFirstLaunch)  {
 			GameObject.Find("Start").guiTexture.enabled = true;
 			GameObject.Find("Continue").guiTexture.enabled = false;
 			
@@ -248,9 +243,8 @@ public class About : MonoBehaviour  {
 
 		// Each toggle snaps the about text back to y = 0.5. Update then moves it up from there, so
 		// the credits restart in the middle of the screen every time they are opened.
-		float A = 0.5f;
 		Vector3 c = GameObject.Find("AboutText").transform.position;
-		c.y = A;
+		c.y = 0.5f;
 		GameObject.Find("AboutText").transform.position = c;
 
 	}
@@ -298,18 +292,16 @@ public class MoreGames : MonoBehaviour  {
 			{
 			
 			//Fade out Dim Gui controls by changing their alpha
-			float Af = 0.25f;
 			Color cf = ua.guiTexture.color;
-			cf.a = Af;
+			cf.a = 0.25f;
 			ua.guiTexture.color = cf;	
 
 			}
 			
 				
 		//Update the gui item so the player knows the button is pressed
-		float A = 0.5f;
 		Color c = guiTexture.color;
-		c.a = A;
+		c.a = 0.5f;
 		guiTexture.color = c;
 		
 		}
@@ -337,11 +329,10 @@ public class StartGame : MonoBehaviour  {
 
 	//Determine if player is first time see this or, is continuing the game?
 	public virtual void Start ()  {
-		bool Missions = true;
 		
 		// Exactly one of Start or Continue is enabled, chosen by the static IsFirstLaunch flag,
 		// which lives for the whole run and not per scene.
-		if (IsFirstLaunch == Missions)  {
+		if (IsFirstLaunch)  {
 			GameObject.Find("Start").guiTexture.enabled = true;
 			GameObject.Find("Continue").guiTexture.enabled = false;
 			}else{
@@ -367,11 +358,10 @@ public class StartGame : MonoBehaviour  {
 	
 	//Start the game. Launches the level Missions 
 	public virtual void  StartTheGame ()   {
-		bool Missions = true;
 		
 		// Scene index 2 is loaded on a first launch and index 3 otherwise, so these indices depend
 		// on the scene order in the build settings.
-		if (IsFirstLaunch == Missions)
+		if (IsFirstLaunch)
 		Application.LoadLevel(2); else Application.LoadLevel(3);
 		
 	}
@@ -385,7 +375,6 @@ public class LightMapOptimizer : MonoBehaviour  {
 	
 	public virtual  void  Start ()   {
 	
-	bool p = true;
 	
 	//How much RAM mobile device has. Some both processors and RAM determin how game plays performance wise.
 	int MemoryPower = SystemInfo.systemMemorySize;
@@ -395,7 +384,7 @@ public class LightMapOptimizer : MonoBehaviour  {
 	
 	
 	//Gaming Consoles. We do not want to turn lights off because consoles should be strong enough to handle this game
-	if (Splash.IsPlaystation == p)
+	if (Splash.IsPlaystation)
 		return;
 	
 	
