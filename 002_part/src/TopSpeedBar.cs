@@ -30,7 +30,7 @@ public class TopSpeedBar : MonoBehaviour
     {
         if (GameObject.Find("TopSpeedLevels").guiText.text != "Max Level")
         {
-            ((AudioSource) (GameObject.Find("TitleHit")).audio).Play();
+            GameObject.Find("TitleHit").audio.Play();
             GameObject.Find("UpgradeConfirmation").guiTexture.enabled = true;
             GameObject.Find("BuyUpgradeFor").guiText.text = "Purchase upgrade for:";
             GameObject.Find("BuyUpgradeFor").guiText.enabled = true;
