@@ -19,11 +19,10 @@ public class AccelerationBar : MonoBehaviour
         ConsoleControlsRef.DimGui();
         ConsoleControlsRef.DimComfirmation();
         ConsoleControlsRef.SetStart();
-        float a = 0.5f;
         // The Color is a struct copy, so it is changed and then assigned back; 0.5 alpha shows the
         // bar as pressed.
         Color color = GameObject.Find("AccelerationBar").guiTexture.color;
-        color.a = a;
+        color.a = 0.5f;
         GameObject.Find("AccelerationBar").guiTexture.color = color;
     }
     public virtual void ShowConfirmationScreen()
