@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -41,7 +40,7 @@ public class AccelerationBar : MonoBehaviour
             GameObject.Find("UpgradeCost").guiText.enabled = true;
             // The "N0" format adds group separators, so a cost of 12500 shows as "$12,500" under
             // an English culture.
-            GameObject.Find("UpgradeCost").guiText.text = RuntimeServices.op_Addition("$", AccelerationBuy.UpgradeAccelerationCost.ToString("N0"));
+            GameObject.Find("UpgradeCost").guiText.text = "$" + AccelerationBuy.UpgradeAccelerationCost.ToString("N0");
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -41,7 +40,7 @@ public class HandlingBar : MonoBehaviour
             GameObject.Find("UpgradeCost").guiText.enabled = true;
             // The "N0" format adds group separators, so a cost of 8000 shows as "$8,000" under an
             // English culture.
-            GameObject.Find("UpgradeCost").guiText.text = RuntimeServices.op_Addition("$", HandlingBuy.UpgradeHandlingCost.ToString("N0"));
+            GameObject.Find("UpgradeCost").guiText.text = "$" + HandlingBuy.UpgradeHandlingCost.ToString("N0");
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -41,7 +40,7 @@ public class TopSpeedBar : MonoBehaviour
             GameObject.Find("UpgradeCost").guiText.enabled = true;
             // The "N0" format adds group separators, so a cost of 15000 shows as "$15,000" under
             // an English culture.
-            GameObject.Find("UpgradeCost").guiText.text = RuntimeServices.op_Addition("$", TopSpeedBuy.UpgradeTopSpeedCost.ToString("N0"));
+            GameObject.Find("UpgradeCost").guiText.text = "$" + TopSpeedBuy.UpgradeTopSpeedCost.ToString("N0");
         }
     }
 }
