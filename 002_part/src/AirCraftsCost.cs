@@ -170,7 +170,7 @@ public class AirCraftsCost : MonoBehaviour
         // same gate the handling upgrade uses.
         if (GameObject.Find("HandlingLevels").guiText.text != "Max Level")
         {
-            ((AudioSource) (GameObject.Find("Select")).audio).Play();
+            GameObject.Find("Select").audio.Play();
             GameObject.Find("UpgradeConfirmation").guiTexture.enabled = true;
             GameObject.Find("AirCraftBuy").guiTexture.enabled = true;
             GameObject.Find("BuyUpgradeFor").guiText.enabled = true;
