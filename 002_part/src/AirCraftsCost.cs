@@ -152,15 +152,13 @@ public class AirCraftsCost : MonoBehaviour
         if (InstPlayer.SelectedPlane <= InstPlayer.TotalPlanesNoInApps)
         {
             ShowConfirmationScreen();
-            float a = 0.25f;
             // The Cancel button drops to 0.25 alpha and the buy button to 0.5, each through a
             // copied Color written back.
             Color color = GameObject.Find("Cancel").guiTexture.color;
-            color.a = a;
+            color.a = 0.25f;
             GameObject.Find("Cancel").guiTexture.color = color;
-            a = 0.5f;
             color = GameObject.Find("AirCraftBuy").guiTexture.color;
-            color.a = a;
+            color.a = 0.5f;
             GameObject.Find("AirCraftBuy").guiTexture.color = color;
         }
     }
