@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -15,7 +14,7 @@ public class AirCraftsCost : MonoBehaviour
     {
         // The lock flags are compared with this local true value.
         bool a = true;
-        (this.guiText).text = RuntimeServices.op_Addition("$", AirCraftPrice.ToString("N0"));
+        (this.guiText).text = "$" + AirCraftPrice.ToString("N0");
         // The SpitFire only ever hides the label, so it never shows a price.
         if ((GameObject.Find("SpitFire(Clone)")) != null)
             (this.guiText).enabled = false;
@@ -179,7 +178,7 @@ public class AirCraftsCost : MonoBehaviour
             GameObject.Find("UpgradeAircraft").guiText.text = "Purchase aircraft!";
             GameObject.Find("UpgradeCost").guiText.enabled = true;
             // The cost shown is whatever Update last stored in AirCraftPrice.
-            GameObject.Find("UpgradeCost").guiText.text = RuntimeServices.op_Addition("$", AirCraftPrice.ToString("N0"));
+            GameObject.Find("UpgradeCost").guiText.text = "$" + AirCraftPrice.ToString("N0");
         }
     }
 }
