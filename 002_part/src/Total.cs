@@ -11,5 +11,5 @@ public class Total : MonoBehaviour
     /// "N0" formatting puts group separators in the total and drops decimals, so 12345.6 shows as
     /// "$12,346".
     /// </summary>
-    public virtual void Update() => guiText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("$", Earnings.TotalEarnings.ToString("N0"));
+    public virtual void Update() => guiText.text = "$" + Earnings.TotalEarnings.ToString("N0");
 }
