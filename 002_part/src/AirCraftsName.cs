@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class AirCraftsName : MonoBehaviour
 {
-	public AirCraftsName()
-	{
-	}
-	
 	public virtual void Start()
 	{
 		this.SetName();

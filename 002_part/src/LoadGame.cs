@@ -9,10 +9,6 @@ using UnityEngine;
 [Serializable]
 public class LoadGame : MonoBehaviour
 {
-	public LoadGame()
-	{
-	}
-
 	/// <summary>
 	/// Runs once when this component's scene starts; other scripts that read the restored statics
 	/// in their own Start may run before or after this, since Unity does not order Start across

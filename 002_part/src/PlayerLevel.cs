@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class PlayerLevel : MonoBehaviour
 {
-	public PlayerLevel()
-	{
-	}
-	
 	public virtual void Start()
 	{
 		this.guiText.text = PlayerProgress.PlayerLevel.ToString();

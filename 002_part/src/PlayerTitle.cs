@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class PlayerTitle : MonoBehaviour
 {
-	public PlayerTitle()
-	{
-	}
-	
 	public virtual void Start()
 	{
 		// Offset and font size are rescaled from a 960x640 layout, so the authored offset must be

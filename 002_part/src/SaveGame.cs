@@ -8,10 +8,6 @@ using UnityEngine;
 [Serializable]
 public class SaveGame : MonoBehaviour
 {
-	public SaveGame()
-	{
-	}
-
 	/// <summary>
 	/// Unity calls this when the application is about to exit; PlayerPrefs writes its data to disk
 	/// on a normal quit, so no explicit Save is made here.
