@@ -7,10 +7,9 @@ public class BackButton : MonoBehaviour
     {
         if (Splash.IsMobile == true)
         {
-            int index = 0;
             Touch[] touches = Input.touches;
-            for (int count = touches.Length; index < count; ++index)
-                if (((touches[index].phase == TouchPhase.Ended) && ((GUIElement) (guiTexture)).HitTest(touches[index].position)))
+            for (int index = 0; index < touches.Length; ++index)
+                if (touches[index].phase == TouchPhase.Ended && guiTexture.HitTest(touches[index].position))
                     Back();
         }
     }
