@@ -65,9 +65,8 @@ public class RightArrow : MonoBehaviour
     /// </summary>
     public virtual void DimGui()
     {
-        int index = 0;
         GameObject[] guis = GameObject.FindGameObjectsWithTag("UnselectedGui");
-        for (int count = guis.Length; index < count; ++index)
+        for (int index = 0; index < guis.Length; ++index)
         {
             var alpha = 0.25f;
             var color = guis[index].guiTexture.color;
