@@ -15,16 +15,14 @@ public class RightArrow : MonoBehaviour
         {
             if (InstPlayer.SelectedPlane == InstPlayer.TotalPlanesNoInApps)
             {
-                var alpha = 0.25f;
                 var color = guiTexture.color;
-                color.a = alpha;
+                color.a = 0.25f;
                 guiTexture.color = color;
             }
             else
             {
-                var alpha = 0.5f;
                 var color = guiTexture.color;
-                color.a = alpha;
+                color.a = 0.5f;
                 guiTexture.color = color;
             }
         }
@@ -32,16 +30,14 @@ public class RightArrow : MonoBehaviour
         {
             if (InstPlayer.SelectedPlane == InstPlayer.TotalPlanesInApps)
             {
-                var alpha = 0.25f;
                 var color = guiTexture.color;
-                color.a = alpha;
+                color.a = 0.25f;
                 guiTexture.color = color;
             }
             else
             {
-                var alpha = 0.5f;
                 var color = guiTexture.color;
-                color.a = alpha;
+                color.a = 0.5f;
                 guiTexture.color = color;
             }
         }
@@ -68,9 +64,8 @@ public class RightArrow : MonoBehaviour
         GameObject[] guis = GameObject.FindGameObjectsWithTag("UnselectedGui");
         for (int index = 0; index < guis.Length; ++index)
         {
-            var alpha = 0.25f;
             var color = guis[index].guiTexture.color;
-            color.a = alpha;
+            color.a = 0.25f;
             guis[index].guiTexture.color = color;
         }
     }
@@ -96,9 +91,8 @@ public class RightArrow : MonoBehaviour
                 // check above.
                 if (InstPlayer.SelectedPlane == InstPlayer.TotalPlanesNoInApps)
                 {
-                    var alpha = 0.25f;
                     var color = guiTexture.color;
-                    color.a = alpha;
+                    color.a = 0.25f;
                     guiTexture.color = color;
                 }
             }
@@ -112,9 +106,8 @@ public class RightArrow : MonoBehaviour
                 }
                 if (InstPlayer.SelectedPlane == InstPlayer.TotalPlanesInApps)
                 {
-                    var alpha = 0.25f;
                     var color = guiTexture.color;
-                    color.a = alpha;
+                    color.a = 0.25f;
                     guiTexture.color = color;
                 }
             }
@@ -124,9 +117,8 @@ public class RightArrow : MonoBehaviour
             PlaneTexture.SelectedColor = string.Empty;
             // After a step forward there is always a plane to the left, so the left arrow is
             // re-enabled at 0.5.
-            var leftAlpha = 0.5f;
             var leftColor = GameObject.Find("LeftArrow").guiTexture.color;
-            leftColor.a = leftAlpha;
+            leftColor.a = 0.5f;
             GameObject.Find("LeftArrow").guiTexture.color = leftColor;
             StartCoroutine(SetColor());
         }
