@@ -137,129 +137,113 @@ public class RightArrow : MonoBehaviour
         // none of these clones exists, SelectedColor stays empty.
         if ((GameObject.Find("SpitFire(Clone)") != null))
         {
-            var posX = 0.559f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.559f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Army";
         }
         if ((GameObject.Find("P38(Clone)") != null))
         {
-            var posX = 0.559f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.559f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Army";
         }
         if ((GameObject.Find("F14(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("F16(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("F22(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("Harrier(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("StealthFighter(Clone)") != null))
         {
-            var posX = 0.559f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.559f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Army";
         }
         if ((GameObject.Find("S37(Clone)") != null))
         {
-            var posX = 0.5f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.5f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Black";
         }
         if ((GameObject.Find("A10(Clone)") != null))
         {
-            var posX = 0.5f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.5f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Black";
         }
         if ((GameObject.Find("K57_Fazer(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("Migg29(Clone)") != null))
         {
-            var posX = 0.559f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.559f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Army";
         }
         if ((GameObject.Find("V45(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("Drone(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("Destroyer(Clone)") != null))
         {
-            var posX = 0.559f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.559f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Army";
         }
         if ((GameObject.Find("BiPlane(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("Apache(Clone)") != null))
         {
-            var posX = 0.5f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.5f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Black";
         }
