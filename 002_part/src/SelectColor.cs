@@ -9,23 +9,20 @@ public class SelectColor : MonoBehaviour
         // value leaves it where it is.
         if (PlaneTexture.SelectedColor == "Army")
         {
-            var posX = 0.559f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.559f;
             GameObject.Find("ColorSelected").transform.position = position;
         }
         if (PlaneTexture.SelectedColor == "Black")
         {
-            var posX = 0.5f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.5f;
             GameObject.Find("ColorSelected").transform.position = position;
         }
         if (PlaneTexture.SelectedColor == "Grey")
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
         }
     }
@@ -54,27 +51,24 @@ public class SelectColor : MonoBehaviour
     /// </summary>
     public virtual void ArmyColor()
     {
-        var posX = 0.559f;
         var position = GameObject.Find("ColorSelected").transform.position;
-        position.x = posX;
+        position.x = 0.559f;
         GameObject.Find("ColorSelected").transform.position = position;
         PlaneTexture.SelectedColor = "Army";
     }
 
     public virtual void BlackColor()
     {
-        var posX = 0.5f;
         var position = GameObject.Find("ColorSelected").transform.position;
-        position.x = posX;
+        position.x = 0.5f;
         GameObject.Find("ColorSelected").transform.position = position;
         PlaneTexture.SelectedColor = "Black";
     }
 
     public virtual void GreyColor()
     {
-        var posX = 0.442f;
         var position = GameObject.Find("ColorSelected").transform.position;
-        position.x = posX;
+        position.x = 0.442f;
         GameObject.Find("ColorSelected").transform.position = position;
         PlaneTexture.SelectedColor = "Grey";
     }
