@@ -216,9 +216,8 @@ public class GatlingGunBuy : MonoBehaviour
 			
 			ConsoleControlsRef.SetStart();
 			
-			float Alpha = 0.5f;
 			Color NewColor = GameObject.Find("GatlingGunBar").guiTexture.color;
-			NewColor.a = Alpha;
+			NewColor.a = 0.5f;
 			// Halves the bar's alpha so it looks dimmed behind the dialog.
 			GameObject.Find("GatlingGunBar").guiTexture.color = NewColor;		
 		}

@@ -210,9 +210,8 @@ public class MissileBuy : MonoBehaviour
 			
 			ConsoleControlsRef.SetStart();
 			
-			float Alpha = 0.5f;
 			Color NewColor = GameObject.Find("MissileBar").guiTexture.color;
-			NewColor.a = Alpha;
+			NewColor.a = 0.5f;
 			GameObject.Find("MissileBar").guiTexture.color = NewColor;
 		}
 	}
