@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -15,7 +14,7 @@ public class AirCraftsCost : MonoBehaviour
     {
         // The lock flags are compared with this local true value.
         bool a = true;
-        (this.guiText).text = RuntimeServices.op_Addition("$", AirCraftPrice.ToString("N0"));
+        (this.guiText).text = "$" + AirCraftPrice.ToString("N0");
         // The SpitFire only ever hides the label, so it never shows a price.
         if ((GameObject.Find("SpitFire(Clone)")) != null)
             (this.guiText).enabled = false;
@@ -152,15 +151,13 @@ public class AirCraftsCost : MonoBehaviour
         if (InstPlayer.SelectedPlane <= InstPlayer.TotalPlanesNoInApps)
         {
             ShowConfirmationScreen();
-            float a = 0.25f;
             // The Cancel button drops to 0.25 alpha and the buy button to 0.5, each through a
             // copied Color written back.
             Color color = GameObject.Find("Cancel").guiTexture.color;
-            color.a = a;
+            color.a = 0.25f;
             GameObject.Find("Cancel").guiTexture.color = color;
-            a = 0.5f;
             color = GameObject.Find("AirCraftBuy").guiTexture.color;
-            color.a = a;
+            color.a = 0.5f;
             GameObject.Find("AirCraftBuy").guiTexture.color = color;
         }
     }
@@ -170,7 +167,7 @@ public class AirCraftsCost : MonoBehaviour
         // same gate the handling upgrade uses.
         if (GameObject.Find("HandlingLevels").guiText.text != "Max Level")
         {
-            ((AudioSource) (GameObject.Find("Select")).audio).Play();
+            GameObject.Find("Select").audio.Play();
             GameObject.Find("UpgradeConfirmation").guiTexture.enabled = true;
             GameObject.Find("AirCraftBuy").guiTexture.enabled = true;
             GameObject.Find("BuyUpgradeFor").guiText.enabled = true;
@@ -181,7 +178,7 @@ public class AirCraftsCost : MonoBehaviour
             GameObject.Find("UpgradeAircraft").guiText.text = "Purchase aircraft!";
             GameObject.Find("UpgradeCost").guiText.enabled = true;
             // The cost shown is whatever Update last stored in AirCraftPrice.
-            GameObject.Find("UpgradeCost").guiText.text = RuntimeServices.op_Addition("$", AirCraftPrice.ToString("N0"));
+            GameObject.Find("UpgradeCost").guiText.text = "$" + AirCraftPrice.ToString("N0");
         }
     }
 }

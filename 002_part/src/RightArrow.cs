@@ -15,16 +15,14 @@ public class RightArrow : MonoBehaviour
         {
             if (InstPlayer.SelectedPlane == InstPlayer.TotalPlanesNoInApps)
             {
-                var alpha = 0.25f;
                 var color = guiTexture.color;
-                color.a = alpha;
+                color.a = 0.25f;
                 guiTexture.color = color;
             }
             else
             {
-                var alpha = 0.5f;
                 var color = guiTexture.color;
-                color.a = alpha;
+                color.a = 0.5f;
                 guiTexture.color = color;
             }
         }
@@ -32,16 +30,14 @@ public class RightArrow : MonoBehaviour
         {
             if (InstPlayer.SelectedPlane == InstPlayer.TotalPlanesInApps)
             {
-                var alpha = 0.25f;
                 var color = guiTexture.color;
-                color.a = alpha;
+                color.a = 0.25f;
                 guiTexture.color = color;
             }
             else
             {
-                var alpha = 0.5f;
                 var color = guiTexture.color;
-                color.a = alpha;
+                color.a = 0.5f;
                 guiTexture.color = color;
             }
         }
@@ -65,13 +61,11 @@ public class RightArrow : MonoBehaviour
     /// </summary>
     public virtual void DimGui()
     {
-        int index = 0;
         GameObject[] guis = GameObject.FindGameObjectsWithTag("UnselectedGui");
-        for (int count = guis.Length; index < count; ++index)
+        for (int index = 0; index < guis.Length; ++index)
         {
-            var alpha = 0.25f;
             var color = guis[index].guiTexture.color;
-            color.a = alpha;
+            color.a = 0.25f;
             guis[index].guiTexture.color = color;
         }
     }
@@ -97,9 +91,8 @@ public class RightArrow : MonoBehaviour
                 // check above.
                 if (InstPlayer.SelectedPlane == InstPlayer.TotalPlanesNoInApps)
                 {
-                    var alpha = 0.25f;
                     var color = guiTexture.color;
-                    color.a = alpha;
+                    color.a = 0.25f;
                     guiTexture.color = color;
                 }
             }
@@ -113,9 +106,8 @@ public class RightArrow : MonoBehaviour
                 }
                 if (InstPlayer.SelectedPlane == InstPlayer.TotalPlanesInApps)
                 {
-                    var alpha = 0.25f;
                     var color = guiTexture.color;
-                    color.a = alpha;
+                    color.a = 0.25f;
                     guiTexture.color = color;
                 }
             }
@@ -125,9 +117,8 @@ public class RightArrow : MonoBehaviour
             PlaneTexture.SelectedColor = string.Empty;
             // After a step forward there is always a plane to the left, so the left arrow is
             // re-enabled at 0.5.
-            var leftAlpha = 0.5f;
             var leftColor = GameObject.Find("LeftArrow").guiTexture.color;
-            leftColor.a = leftAlpha;
+            leftColor.a = 0.5f;
             GameObject.Find("LeftArrow").guiTexture.color = leftColor;
             StartCoroutine(SetColor());
         }
@@ -146,129 +137,113 @@ public class RightArrow : MonoBehaviour
         // none of these clones exists, SelectedColor stays empty.
         if ((GameObject.Find("SpitFire(Clone)") != null))
         {
-            var posX = 0.559f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.559f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Army";
         }
         if ((GameObject.Find("P38(Clone)") != null))
         {
-            var posX = 0.559f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.559f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Army";
         }
         if ((GameObject.Find("F14(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("F16(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("F22(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("Harrier(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("StealthFighter(Clone)") != null))
         {
-            var posX = 0.559f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.559f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Army";
         }
         if ((GameObject.Find("S37(Clone)") != null))
         {
-            var posX = 0.5f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.5f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Black";
         }
         if ((GameObject.Find("A10(Clone)") != null))
         {
-            var posX = 0.5f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.5f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Black";
         }
         if ((GameObject.Find("K57_Fazer(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("Migg29(Clone)") != null))
         {
-            var posX = 0.559f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.559f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Army";
         }
         if ((GameObject.Find("V45(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("Drone(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("Destroyer(Clone)") != null))
         {
-            var posX = 0.559f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.559f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Army";
         }
         if ((GameObject.Find("BiPlane(Clone)") != null))
         {
-            var posX = 0.442f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.442f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Grey";
         }
         if ((GameObject.Find("Apache(Clone)") != null))
         {
-            var posX = 0.5f;
             var position = GameObject.Find("ColorSelected").transform.position;
-            position.x = posX;
+            position.x = 0.5f;
             GameObject.Find("ColorSelected").transform.position = position;
             PlaneTexture.SelectedColor = "Black";
         }

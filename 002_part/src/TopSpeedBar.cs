@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -19,18 +18,17 @@ public class TopSpeedBar : MonoBehaviour
         ConsoleControlsRef.DimGui();
         ConsoleControlsRef.DimComfirmation();
         ConsoleControlsRef.SetStart();
-        float a = 0.5f;
         // The Color is a struct copy, so it is changed and then assigned back; 0.5 alpha shows the
         // bar as pressed.
         Color color = GameObject.Find("TopSpeedBar").guiTexture.color;
-        color.a = a;
+        color.a = 0.5f;
         GameObject.Find("TopSpeedBar").guiTexture.color = color;
     }
     public virtual void ShowConfirmationScreen()
     {
         if (GameObject.Find("TopSpeedLevels").guiText.text != "Max Level")
         {
-            ((AudioSource) (GameObject.Find("TitleHit")).audio).Play();
+            GameObject.Find("TitleHit").audio.Play();
             GameObject.Find("UpgradeConfirmation").guiTexture.enabled = true;
             GameObject.Find("BuyUpgradeFor").guiText.text = "Purchase upgrade for:";
             GameObject.Find("BuyUpgradeFor").guiText.enabled = true;
@@ -42,7 +40,7 @@ public class TopSpeedBar : MonoBehaviour
             GameObject.Find("UpgradeCost").guiText.enabled = true;
             // The "N0" format adds group separators, so a cost of 15000 shows as "$15,000" under
             // an English culture.
-            GameObject.Find("UpgradeCost").guiText.text = RuntimeServices.op_Addition("$", TopSpeedBuy.UpgradeTopSpeedCost.ToString("N0"));
+            GameObject.Find("UpgradeCost").guiText.text = "$" + TopSpeedBuy.UpgradeTopSpeedCost.ToString("N0");
         }
     }
 }
