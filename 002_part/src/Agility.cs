@@ -18,43 +18,39 @@ public class Agility : MonoBehaviour
         StartCoroutine(AllocatePoint());
         SelectAgility();
         DimGui();
-        var alpha = 0.5f;
         var color = guiTexture.color;
-        color.a = alpha;
+        color.a = 0.5f;
         guiTexture.color = color;
     }
 
     public virtual void DimGui()
     {
-        int index = 0;
         GameObject[] guis = GameObject.FindGameObjectsWithTag("UnselectedGui");
-        for (int count = guis.Length; index < count; ++index)
+        for (int index = 0; index < guis.Length; ++index)
         {
-            var alpha = 0.25f;
             var color = guis[index].guiTexture.color;
-            color.a = alpha;
+            color.a = 0.25f;
             guis[index].guiTexture.color = color;
         }
     }
 
     public virtual void SelectAgility()
     {
-        int index = 0;
         GameObject[] contours = GameObject.FindGameObjectsWithTag("Contour");
-        for (int count = contours.Length; index < count; ++index)
-            ((GUITexture) (contours[index].guiTexture)).enabled = false;
-        ((GUITexture) (GameObject.Find("AgilityContour").guiTexture)).enabled = true;
+        for (int index = 0; index < contours.Length; ++index)
+            contours[index].guiTexture.enabled = false;
+        GameObject.Find("AgilityContour").guiTexture.enabled = true;
         GameObject.Find("MoveName").guiText.text = "Agility";
         GameObject.Find("Description").guiText.text = "Modification to the wings and tail allows you to move \nfaster horizontally and vertically.";
         GameObject.Find("Controls").guiText.text = "5% upgrade each point.";
-        ((GUIText) (GameObject.Find("Requirements").guiText)).enabled = false;
+        GameObject.Find("Requirements").guiText.enabled = false;
     }
 
     public virtual IEnumerator AllocatePoint()
     {
         // The level is read back from the label text, so "AgilityText" must always hold "n/5";
         // "5/5" blocks any further spending.
-        if ((((GUITexture) (GameObject.Find("AgilityContour").guiTexture)).enabled == true && GameObject.Find("AgilityText").guiText.text != "5/5"))
+        if (GameObject.Find("AgilityContour").guiTexture.enabled == true && GameObject.Find("AgilityText").guiText.text != "5/5")
             if (SkillPoints.UnspentPoints > 0)
             {
                 SkillPoints.UnspentPoints--;
@@ -92,13 +88,13 @@ public class Agility : MonoBehaviour
             {
                 GameObject.Find("AccessDenied").audio.Play();
                 GameObject.Find("BoxText").guiText.text = "Not enough Skill Points.";
-                ((GUITexture) (GameObject.Find("DimBackGround").guiTexture)).enabled = true;
-                ((GUITexture) (GameObject.Find("WarningBox").guiTexture)).enabled = true;
-                ((GUIText) (GameObject.Find("BoxText").guiText)).enabled = true;
+                GameObject.Find("DimBackGround").guiTexture.enabled = true;
+                GameObject.Find("WarningBox").guiTexture.enabled = true;
+                GameObject.Find("BoxText").guiText.enabled = true;
                 yield return new WaitForSeconds(1.5f);
-                ((GUITexture) (GameObject.Find("DimBackGround").guiTexture)).enabled = false;
-                ((GUITexture) (GameObject.Find("WarningBox").guiTexture)).enabled = false;
-                ((GUIText) (GameObject.Find("BoxText").guiText)).enabled = false;
+                GameObject.Find("DimBackGround").guiTexture.enabled = false;
+                GameObject.Find("WarningBox").guiTexture.enabled = false;
+                GameObject.Find("BoxText").guiText.enabled = false;
             }
             else
                 BringTheMoney();
