@@ -51,10 +51,9 @@ public void SelectDexterity(){
 
 public IEnumerator AllocatePoint(){
 	
-	bool RemoveInApps = true;
 	// The contour is enabled by SelectDexterity, which runs after this coroutine starts, so a
 	// point is spent only on a second click on an already selected skill.
-	if(GameObject.Find("DexterityContour").guiTexture.enabled == RemoveInApps){
+	if(GameObject.Find("DexterityContour").guiTexture.enabled){
 		if( GameObject.Find("DexterityText").guiText.text != "5/5"){//check to make sure we don't move past 5/5
 		if(SkillPoints.UnspentPoints >0 && SkillPoints.PointsInBasic >=5){
 			

@@ -52,11 +52,10 @@ public void SelectEagleEyeTime(){
 
 public IEnumerator AllocatePoint(){
 	
-	bool RemoveInApps = true;
 	// AllocatePoint runs before SelectEagleEyeTime in OnMouseDown, so the contour is only already
 	// on if this skill was selected by an earlier click; the first click just selects, the second
 	// spends.
-	if(GameObject.Find("EagleEyeTimeContour").guiTexture.enabled == RemoveInApps){
+	if(GameObject.Find("EagleEyeTimeContour").guiTexture.enabled){
 		if( GameObject.Find("EagleEyeTimeText").guiText.text != "5/5"){//check to make sure we don't move past 5/5
 		if(SkillPoints.UnspentPoints >0 && SkillPoints.PointsInExpert >=5){
 			
