@@ -13,38 +13,32 @@ public class Rolling : MonoBehaviour
 	{
 		// The coroutine starts before SelectRolling enables RollingContour, so the first click
 		// only selects and a second click on the selected skill spends the point.
-		StartCoroutine_Auto (AllocatePoint ());
+		StartCoroutine (AllocatePoint ());
 		SelectRolling ();
 		DimGui ();
 		
-		float Alfa = 0.5f;
 		Color Color = guiTexture.color;
-		Color.a = Alfa;
+		Color.a = 0.5f;
 		guiTexture.color = Color;
 	}
 	
 	public virtual void  DimGui ()
 	{
-		int DimDown = 0;
 		GameObject[] UnselectedGui = GameObject.FindGameObjectsWithTag ("UnselectedGui");
-		int UnselectedGui_len = ((Array)UnselectedGui).Length;
 		// Every object tagged UnselectedGui drops to alpha 0.25 while the clicked button itself is
 		// set to 0.5 afterwards.
-		for (; DimDown < UnselectedGui_len; DimDown++) {
-			float Alfa = 0.25f;
+		for (int DimDown = 0; DimDown < UnselectedGui.Length; DimDown++) {
 			Color Color = UnselectedGui [DimDown].guiTexture.color;
-			Color.a = Alfa;
+			Color.a = 0.25f;
 			UnselectedGui [DimDown].guiTexture.color = Color;
 		}
 	}
 	
 	public virtual void  SelectRolling ()
 	{
-		int DimDown = 0;
 		GameObject[] ContourGui = GameObject.FindGameObjectsWithTag ("Contour");
-		int ContourGui_len = ((Array)ContourGui).Length;
-		for (; DimDown < ContourGui_len; DimDown++) {
-			ContourGui [DimDown].guiTexture.enabled = false;
+		for (int index = 0; index < ContourGui.Length; index++) {
+			ContourGui [index].guiTexture.enabled = false;
 		}
 		
 		GameObject.Find ("RollingContour").guiTexture.enabled = true;

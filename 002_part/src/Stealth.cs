@@ -13,36 +13,30 @@ public class Stealth : MonoBehaviour
 	{
 		// The point is spent only when StealthContour is already shown, so the first click selects
 		// and a second click unlocks.
-		StartCoroutine_Auto (AllocatePoint ());
+		StartCoroutine (AllocatePoint ());
 		SelectStealth ();
 		DimGui ();
 		
-		float Alfa = 0.5f;
 		Color Color = guiTexture.color;
-		Color.a = Alfa;
+		Color.a = 0.5f;
 		guiTexture.color = Color;
 	}
 	
 	public virtual void  DimGui ()
 	{
-		int DimDown = 0;
 		GameObject[] UnselectedGui = GameObject.FindGameObjectsWithTag ("UnselectedGui");
-		int UnselectedGui_len = ((Array)UnselectedGui).Length;
-		for (; DimDown < UnselectedGui_len; DimDown++) {
-			float Alfa = 0.25f;
+		for (int DimDown = 0; DimDown < UnselectedGui.Length; DimDown++) {
 			Color Color = UnselectedGui [DimDown].guiTexture.color;
-			Color.a = Alfa;
+			Color.a = 0.25f;
 			UnselectedGui [DimDown].guiTexture.color = Color;
 		}
 	}
 	
 	public virtual void  SelectStealth ()
 	{
-		int DimDown = 0;
 		GameObject[] ContourGui = GameObject.FindGameObjectsWithTag ("Contour");
-		int ContourGui_len = ((Array)ContourGui).Length;
-		for (; DimDown < ContourGui_len; DimDown++) {
-			ContourGui [DimDown].guiTexture.enabled = false;
+		for (int index = 0; index < ContourGui.Length; index++) {
+			ContourGui [index].guiTexture.enabled = false;
 		}
 		
 		GameObject.Find ("StealthContour").guiTexture.enabled = true;
