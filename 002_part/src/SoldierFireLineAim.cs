@@ -9,11 +9,9 @@ public static int AimLevel;
 // Use this for initialization
 public void Start (){
 	
-	bool bo3 = true;
-	
 	// Both flags are static, so they are read as they stand when each soldier starts; AimLevel
 	// outside 0 to 2 leaves the aim unchanged.
-	if(SoldierInBack==bo3)
+	if(SoldierInBack)
 	{
 
 	if(AimLevel==0)

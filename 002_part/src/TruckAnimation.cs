@@ -41,8 +41,7 @@ public class TruckAnimation : MonoBehaviour
 
 	public virtual void PlayAnimation()
 	{
-		bool flag = true;
-		if (TruckAnimation.RightSideAnimation == flag)
+		if (TruckAnimation.RightSideAnimation)
 		{
 			animation.Play("TruckAnimationRight");
 		}
