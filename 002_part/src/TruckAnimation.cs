@@ -9,8 +9,7 @@ public class TruckAnimation : MonoBehaviour
 	{
 		// Unity runs Start as a coroutine, so the waits delay only this truck. Speeds of 200 or
 		// more match neither branch and play nothing.
-		var temp_Yield1 = PlaneController.RegularSpeed >= 150;
-		if (!(temp_Yield1))
+		if (!(PlaneController.RegularSpeed >= 150))
 		{
 			animation["TruckAnimationRight"].speed = 1f;
 			animation["TruckAnimationLeft"].speed = 1f;
@@ -19,8 +18,7 @@ public class TruckAnimation : MonoBehaviour
 		}
 		
 		// Covers 150 to 199: faster playback after a shorter delay.
-		var temp_Yield2 = PlaneController.RegularSpeed < 150 || PlaneController.RegularSpeed >= 200;
-		if (!(temp_Yield2))
+		if (!(PlaneController.RegularSpeed < 150 || PlaneController.RegularSpeed >= 200))
 		{
 			animation["TruckAnimationRight"].speed = 1.5f;
 			animation["TruckAnimationLeft"].speed = 1.5f;
