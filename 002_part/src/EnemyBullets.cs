@@ -11,13 +11,13 @@ public class EnemyBullets : MonoBehaviour
 	}
 	
 	public virtual void Update () {
-		transform.Translate(Vector3.forward * Time.deltaTime * (float)100);
+		transform.Translate(Vector3.forward * Time.deltaTime * 100);
 	}
 	
 	public virtual void OnTriggerEnter ( Collider other  ){
 		// The else binds to the inner if, so an impact spawns only on a building hit when
 		// Splash.IsPlaystation is false or this object is inactive.
-		if (other.gameObject.tag == "Buildings") if ((bool)(Splash.IsPlaystation == true) && (bool)(gameObject.activeSelf == true)) PathologicalGames.PoolManager.Pools["Projectiles"].Despawn(transform);
+		if (other.gameObject.tag == "Buildings") if (Splash.IsPlaystation == true && gameObject.activeSelf == true) PathologicalGames.PoolManager.Pools["Projectiles"].Despawn(transform);
 		else PathologicalGames.PoolManager.Pools["Projectiles"].Spawn(BulletImpact, transform.position, transform.rotation);
 	}
 }

@@ -7,5 +7,5 @@ public class RotateCam : MonoBehaviour
     /// Turns the camera about the world up axis at 10 degrees per second, independent of frame
     /// rate.
     /// </summary>
-    public virtual void Update() => transform.Rotate((Vector3.up) * (Time.deltaTime) * ((float)(10)));
+    public virtual void Update() => transform.Rotate(Vector3.up * Time.deltaTime * 10);
 }
