@@ -37,8 +37,7 @@ public class Music : MonoBehaviour
 			// FindGameObjectsWithTag runs again each access; a tagged object appearing mid-loop
 			// could shift indices.
 			var TheColor = GameObject.FindGameObjectsWithTag("PMWebText")[i].guiText.color;
-			var Alpha = 0.5f;
-			TheColor.a = Alpha;
+			TheColor.a = 0.5f;
 			GameObject.FindGameObjectsWithTag("PMWebText")[i].guiText.color = TheColor;
 			
 		}
@@ -47,33 +46,28 @@ public class Music : MonoBehaviour
 		for(int i2 = 0, touchTextCount = GameObject.FindGameObjectsWithTag("PMTouchText").Length; i2 < touchTextCount; i2++)
 		{
 			var TheColor2 = GameObject.FindGameObjectsWithTag("PMTouchText")[i2].guiText.color;
-			var Alpha2 = 0.5f;
-			TheColor2.a = Alpha2;
+			TheColor2.a = 0.5f;
 			GameObject.FindGameObjectsWithTag("PMTouchText")[i2].guiText.color = TheColor2;
 			
 		}
 
 
 		// Alpha is reset to full only for the Web and Touch music labels and their On/Off values.
-		var Alpha6 = 1;
 		var TheColor6 = GameObject.Find("Web/Music").guiText.color;
-		TheColor6.a = Alpha6;
+		TheColor6.a = 1;
 		GameObject.Find("Web/Music").guiText.color = TheColor6;
 
-		var Alpha7 = 1;
 		var TheColor7 = GameObject.Find("Web/Music/MusicOnOff").guiText.color;
-		TheColor7.a = Alpha7;
+		TheColor7.a = 1;
 		GameObject.Find("Web/Music/MusicOnOff").guiText.color = TheColor7;
 
 
-		var Alpha8 = 1;
 		var TheColor8 = GameObject.Find("Touch/Music").guiText.color;
-		TheColor8.a = Alpha8;
+		TheColor8.a = 1;
 		GameObject.Find("Touch/Music").guiText.color = TheColor8;
 
-		var Alpha9 = 1;
 		var TheColor9 = GameObject.Find("Touch/Music/MusicOnOff").guiText.color;
-		TheColor9.a = Alpha9;
+		TheColor9.a = 1;
 		GameObject.Find("Touch/Music/MusicOnOff").guiText.color = TheColor9;
 
 

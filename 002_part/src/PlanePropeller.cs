@@ -18,16 +18,14 @@ public class PlanePropeller : MonoBehaviour
 		if(PlaneController.IsStealth == true)
 		{
 			// Alpha 0.2 only shows if the material's shader uses alpha.
-			var FadeAmount = 0.2f;
 			var TheColor = renderer.material.color;
-			TheColor.a = FadeAmount;
+			TheColor.a = 0.2f;
 			renderer.material.color = TheColor;
 		}
 		else
 		{
-			var FadeAmount2 = 1;
 			var TheColor2 = renderer.material.color;
-			TheColor2.a = FadeAmount2;
+			TheColor2.a = 1;
 			renderer.material.color = TheColor2;
 		}
 
