@@ -30,22 +30,18 @@ public class Sound : MonoBehaviour
         // button to 0.5.
         ToggleSound();
 
-        int i = 0;
-
         var gos = GameObject.FindGameObjectsWithTag("UnselectedGui");
 
-        for (int len = gos.Length; i < len; ++i)
+        for (int i = 0; i < gos.Length; ++i)
         {
-            float lerp = 0.25f;
             Color col = gos[i].guiTexture.color;
-            col.a = lerp;
+            col.a = 0.25f;
             gos[i].guiTexture.color = col;
         }
 
 
-        float lerp2 = 0.5f;
         Color col2 = guiTexture.color;
-        col2.a = lerp2;
+        col2.a = 0.5f;
         guiTexture.color = col2;
     }
 

@@ -34,44 +34,37 @@ public class SoundFX : MonoBehaviour
     /// </summary>
     public virtual void DimGui()
     {
-        int i = 0;
         GameObject[] gos = GameObject.FindGameObjectsWithTag("PMWebText");
 
-        for (int len = gos.Length; i < len; ++i)
+        for (int i = 0; i < gos.Length; ++i)
         {
-            float lerp = 0.5f;
             Color col = gos[i].guiText.color;
-            col.a = lerp;
+            col.a = 0.5f;
             gos[i].guiText.color = col;
         }
 
         var gos2 = GameObject.FindGameObjectsWithTag("PMTouchText");
         for (int i2 = 0, len2 = gos2.Length; i2 < len2; ++i2)
         {
-            float lerp2 = 0.5f;
             Color col2 = gos2[i2].guiText.color;
-            col2.a = lerp2;
+            col2.a = 0.5f;
             gos2[i2].guiText.color = col2;
         }
 
-        float lerp3 = 1f;
         Color col3 = GameObject.Find("Web/SoundFX").guiText.color;
-        col3.a = lerp3;
+        col3.a = 1f;
         GameObject.Find("Web/SoundFX").guiText.color = col3;
 
-        float lerp4 = 1f;
         Color col4 = GameObject.Find("Web/SoundFX/SoundFXOnOff").guiText.color;
-        col4.a = lerp4;
+        col4.a = 1f;
         GameObject.Find("Web/SoundFX/SoundFXOnOff").guiText.color = col4;
 
-        float lerp5 = 1f;
         Color col5 = GameObject.Find("Touch/SoundFX").guiText.color;
-        col5.a = lerp5;
+        col5.a = 1f;
         GameObject.Find("Touch/SoundFX").guiText.color = col5;
 
-        float lerp6 = 1f;
         Color col6 = GameObject.Find("Touch/SoundFX/SoundFXOnOff").guiText.color;
-        col6.a = lerp6;
+        col6.a = 1f;
         GameObject.Find("Touch/SoundFX/SoundFXOnOff").guiText.color = col6;
     }
 
