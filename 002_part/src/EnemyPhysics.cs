@@ -153,9 +153,8 @@ SetFire();
 
 
 
-var DownForce = Vector3.down;
 // Extra downward push so the copter drops.
-rigidbody.AddForce(DownForce*500);
+rigidbody.AddForce(Vector3.down*500);
 
 }
 
