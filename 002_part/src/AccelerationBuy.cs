@@ -303,10 +303,10 @@ GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
 // This sets the x of the upgrade marker, not a width. At 1280 px this gives x ≈ 370.7. At levels 1
 // to 3 it sits a constant ≈ 210.7 px beyond the bar width (160 + 210.7), so it moves with the bar.
-float topSpeedWidth = Screen.width / 3.4532f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 3.4532f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (SpitFireAccelerationLevel == 2)
@@ -321,10 +321,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 3.1168f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 3.1168f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (SpitFireAccelerationLevel == 3)
@@ -339,10 +339,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 2.8402f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 2.8402f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 // Level 4 is the max state. The cost is zeroed so the label reads "$0", and the marker keeps its
@@ -360,10 +360,10 @@ barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
 // This reuses the level-3 divisor, so the marker does not advance at max level.
-float topSpeedWidth4 = Screen.width / 2.8402f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 2.8402f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 }
 
@@ -390,10 +390,10 @@ var barDim = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim.width = barWidth;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
-float topSpeedWidth = Screen.width / 3.8709f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 3.8709f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (P38AccelerationLevel == 2)
@@ -408,10 +408,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 3.4532f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 3.4532f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (P38AccelerationLevel == 3)
@@ -426,10 +426,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 3.1168f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 3.1168f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 if (P38AccelerationLevel == 4)
@@ -445,10 +445,10 @@ barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
 // As with every aircraft, the max-level marker repeats the level-3 position.
-float topSpeedWidth4 = Screen.width / 3.1168f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 3.1168f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 
 }
@@ -472,10 +472,10 @@ var barDim = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim.width = barWidth;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
-float topSpeedWidth = Screen.width / 3.6501f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 3.6501f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (A10AccelerationLevel == 2)
@@ -490,10 +490,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 3.2764f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 3.2764f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (A10AccelerationLevel == 3)
@@ -508,10 +508,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 2.9721f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 2.9721f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 if (A10AccelerationLevel == 4)
@@ -526,10 +526,10 @@ var barDim4 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
-float topSpeedWidth4 = Screen.width / 2.9721f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 2.9721f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 
 }
@@ -557,10 +557,10 @@ var barDim = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim.width = barWidth;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
-float topSpeedWidth = Screen.width / 3.1168f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 3.1168f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (HarrierAccelerationLevel == 2)
@@ -575,10 +575,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 2.8402f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 2.8402f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (HarrierAccelerationLevel == 3)
@@ -593,10 +593,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 2.6086f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 2.6086f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 if (HarrierAccelerationLevel == 4)
@@ -611,10 +611,10 @@ var barDim4 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
-float topSpeedWidth4 = Screen.width / 2.6086f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 2.6086f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 
 }
@@ -641,10 +641,10 @@ var barDim = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim.width = barWidth;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
-float topSpeedWidth = Screen.width / 3.2764f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 3.2764f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (F14AccelerationLevel == 2)
@@ -659,10 +659,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 2.9721f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 2.9721f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (F14AccelerationLevel == 3)
@@ -677,10 +677,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 2.7195f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 2.7195f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 if (F14AccelerationLevel == 4)
@@ -695,10 +695,10 @@ var barDim4 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
-float topSpeedWidth4 = Screen.width / 2.7195f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 2.7195f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 
 }
@@ -726,10 +726,10 @@ var barDim = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim.width = barWidth;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
-float topSpeedWidth = Screen.width / 2.8402f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 2.8402f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (F16AccelerationLevel == 2)
@@ -744,10 +744,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 2.6086f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 2.6086f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (F16AccelerationLevel == 3)
@@ -762,10 +762,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 2.412f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 2.412f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 if (F16AccelerationLevel == 4)
@@ -780,10 +780,10 @@ var barDim4 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
-float topSpeedWidth4 = Screen.width / 2.412f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 2.412f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 
 }
@@ -811,10 +811,10 @@ var barDim = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim.width = barWidth;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
-float topSpeedWidth = Screen.width / 2.7195f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 2.7195f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (F22AccelerationLevel == 2)
@@ -829,10 +829,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 2.5065f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 2.5065f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (F22AccelerationLevel == 3)
@@ -847,10 +847,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 2.3244f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 2.3244f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 if (F22AccelerationLevel == 4)
@@ -865,10 +865,10 @@ var barDim4 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
-float topSpeedWidth4 = Screen.width / 2.3244f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 2.3244f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 
 }
@@ -895,10 +895,10 @@ var barDim = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim.width = barWidth;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
-float topSpeedWidth = Screen.width / 2.9721f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 2.9721f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (S37AccelerationLevel == 2)
@@ -913,10 +913,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 2.7195f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 2.7195f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (S37AccelerationLevel == 3)
@@ -931,10 +931,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 2.5065f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 2.5065f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 if (S37AccelerationLevel == 4)
@@ -949,10 +949,10 @@ var barDim4 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
-float topSpeedWidth4 = Screen.width / 2.5065f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 2.5065f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 
 }
@@ -980,10 +980,10 @@ var barDim = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim.width = barWidth;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
-float topSpeedWidth = Screen.width / 2.6086f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 2.6086f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (StealthFighterAccelerationLevel == 2)
@@ -998,10 +998,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 2.412f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 2.412f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (StealthFighterAccelerationLevel == 3)
@@ -1017,10 +1017,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 2.2429f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 2.2429f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 if (StealthFighterAccelerationLevel == 4)
@@ -1035,10 +1035,10 @@ var barDim4 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
-float topSpeedWidth4 = Screen.width / 2.2429f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 2.2429f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 
 }
@@ -1062,10 +1062,10 @@ var barDim = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim.width = barWidth;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
-float topSpeedWidth = Screen.width / 3.2764f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 3.2764f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (K57AccelerationLevel == 2)
@@ -1080,10 +1080,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 2.9721f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 2.9721f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (K57AccelerationLevel == 3)
@@ -1098,10 +1098,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 2.7195f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 2.7195f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 if (K57AccelerationLevel == 4)
@@ -1116,10 +1116,10 @@ var barDim4 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
-float topSpeedWidth4 = Screen.width / 2.7195f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 2.7195f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 
 }
@@ -1143,10 +1143,10 @@ var barDim = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim.width = barWidth;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
-float topSpeedWidth = Screen.width / 2.9721f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 2.9721f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (Mig29AccelerationLevel == 2)
@@ -1161,10 +1161,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 2.7195f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 2.7195f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (Mig29AccelerationLevel == 3)
@@ -1179,10 +1179,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 2.5065f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 2.5065f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 if (Mig29AccelerationLevel == 4)
@@ -1197,10 +1197,10 @@ var barDim4 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
-float topSpeedWidth4 = Screen.width / 2.5065f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 2.5065f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 
 }
@@ -1227,10 +1227,10 @@ var barDim = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim.width = barWidth;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
-float topSpeedWidth = Screen.width / 3.8709f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 3.8709f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (V45AccelerationLevel == 2)
@@ -1245,10 +1245,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 3.4532f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 3.4532f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (V45AccelerationLevel == 3)
@@ -1263,10 +1263,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 3.1168f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 3.1168f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 if (V45AccelerationLevel == 4)
@@ -1281,10 +1281,10 @@ var barDim4 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
-float topSpeedWidth4 = Screen.width / 3.1168f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 3.1168f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 
 }
@@ -1311,10 +1311,10 @@ var barDim = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim.width = barWidth;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
-float topSpeedWidth = Screen.width / 3.6501f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 3.6501f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (DroneAccelerationLevel == 2)
@@ -1329,10 +1329,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 3.2764f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 3.2764f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (DroneAccelerationLevel == 3)
@@ -1347,10 +1347,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 2.9721f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 2.9721f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 if (DroneAccelerationLevel == 4)
@@ -1365,10 +1365,10 @@ var barDim4 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
-float topSpeedWidth4 = Screen.width / 2.9721f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 2.9721f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 
 }
@@ -1395,10 +1395,10 @@ var barDim = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim.width = barWidth;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
-float topSpeedWidth = Screen.width / 3.1168f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 3.1168f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (DestroyerAccelerationLevel == 2)
@@ -1413,10 +1413,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 2.8402f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 2.8402f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (DestroyerAccelerationLevel == 3)
@@ -1431,10 +1431,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 2.6086f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 2.6086f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 if (DestroyerAccelerationLevel == 4)
@@ -1449,10 +1449,10 @@ var barDim4 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
-float topSpeedWidth4 = Screen.width / 2.6086f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 2.6086f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 
 }
@@ -1479,10 +1479,10 @@ var barDim = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim.width = barWidth;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
-float topSpeedWidth = Screen.width / 3.8709f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 3.8709f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (BiPlaneAccelerationLevel == 2)
@@ -1497,10 +1497,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 3.4532f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 3.4532f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (BiPlaneAccelerationLevel == 3)
@@ -1515,10 +1515,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 3.1168f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 3.1168f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 if (BiPlaneAccelerationLevel == 4)
@@ -1533,10 +1533,10 @@ var barDim4 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
-float topSpeedWidth4 = Screen.width / 3.1168f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 3.1168f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 
 }
@@ -1560,10 +1560,10 @@ var barDim = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim.width = barWidth;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim;
 
-float topSpeedWidth = Screen.width / 3.1168f;
-var topSpeedDim = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim.x = topSpeedWidth;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim;
+float lineX = Screen.width / 3.1168f;
+var lineInset = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset.x = lineX;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset;
 }
 
 if (ApacheAccelerationLevel == 2)
@@ -1578,10 +1578,10 @@ var barDim2 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim2.width = barWidth2;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim2;
 
-float topSpeedWidth2 = Screen.width / 2.8402f;
-var topSpeedDim2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim2.x = topSpeedWidth2;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim2;
+float lineX2 = Screen.width / 2.8402f;
+var lineInset2 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset2.x = lineX2;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset2;
 }
 
 if (ApacheAccelerationLevel == 3)
@@ -1596,10 +1596,10 @@ var barDim3 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim3.width = barWidth3;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim3;
 
-float topSpeedWidth3 = Screen.width / 2.6086f;
-var topSpeedDim3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim3.x = topSpeedWidth3;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim3;
+float lineX3 = Screen.width / 2.6086f;
+var lineInset3 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset3.x = lineX3;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset3;
 }
 
 if (ApacheAccelerationLevel == 4)
@@ -1614,10 +1614,10 @@ var barDim4 = GameObject.Find("AccelerationBar").guiTexture.pixelInset;
 barDim4.width = barWidth4;
 GameObject.Find("AccelerationBar").guiTexture.pixelInset = barDim4;
 
-float topSpeedWidth4 = Screen.width / 2.6086f;
-var topSpeedDim4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
-topSpeedDim4.x = topSpeedWidth4;
-GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = topSpeedDim4;
+float lineX4 = Screen.width / 2.6086f;
+var lineInset4 = GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset;
+lineInset4.x = lineX4;
+GameObject.Find("AccelerationUpgradeLine").guiTexture.pixelInset = lineInset4;
 }
 
 }
