@@ -62,16 +62,14 @@ using InControl;
 	public virtual void SetStartPosition()
 	{
 		GameObject[] uiSelected2 = GameObject.FindGameObjectsWithTag("UnselectedGui");
-	    for (int a = 0, c = uiSelected2.Length; a < c; a++)
+	    for (int a = 0; a < uiSelected2.Length; a++)
         {
-			float dimmer2 = 0.25f;
 			Color newAlpha2 = uiSelected2[a].guiTexture.color;
-			newAlpha2.a = dimmer2;
+			newAlpha2.a = 0.25f;
 			uiSelected2[a].guiTexture.color = newAlpha2;
         }
-		float dimmer = 0.5f;
 		Color newAlpha = GameObject.Find("HalfFlipFrame").guiTexture.color;
-		newAlpha.a = dimmer;
+		newAlpha.a = 0.5f;
 		GameObject.Find("HalfFlipFrame").guiTexture.color = newAlpha;
 		
 		if(GameObject.Find("InAppsBox").guiTexture.enabled)
@@ -82,60 +80,51 @@ using InControl;
 	public virtual void DimGui()
 	{
 		GameObject[] uiSelected = GameObject.FindGameObjectsWithTag("UnselectedGui");
-	    for (int a = 0, c = uiSelected.Length; a < c; a++)
+	    for (int a = 0; a < uiSelected.Length; a++)
         {
-			float dimmer = 0.25f;
 			Color newAlpha = uiSelected[a].guiTexture.color;
-			newAlpha.a = dimmer;
+			newAlpha.a = 0.25f;
 			uiSelected[a].guiTexture.color = newAlpha;
         }
 	}
 	public virtual void DimInApps()
 	{
 		GameObject[] uiSelected2 = GameObject.FindGameObjectsWithTag("InApps");
-	    for (int a = 0, c = uiSelected2.Length; a < c; a++)
+	    for (int a = 0; a < uiSelected2.Length; a++)
         {
-			float dimmer2 = 0.25f;
 			Color newAlpha2 = uiSelected2[a].guiTexture.color;
-			newAlpha2.a = dimmer2;
+			newAlpha2.a = 0.25f;
 			uiSelected2[a].guiTexture.color = newAlpha2;
         }
 	}
 	public virtual void DimComfirmation()
 	{
-		float dimmer = 0.25f;
 		Color newAlpha = GameObject.Find("AccelerationBuy").guiTexture.color;
-		newAlpha.a = dimmer;
+		newAlpha.a = 0.25f;
 		GameObject.Find("AccelerationBuy").guiTexture.color = newAlpha;
 		
-		float dimmer2 = 0.25f;
 		Color newAlpha2 = GameObject.Find("AirCraftBuy").guiTexture.color;
-		newAlpha2.a = dimmer2;
+		newAlpha2.a = 0.25f;
 		GameObject.Find("AirCraftBuy").guiTexture.color = newAlpha2;
 		
-		float dimmer3 = 0.25f;
 		Color newAlpha3 = GameObject.Find("TopSpeedBuy").guiTexture.color;
-		newAlpha3.a = dimmer3;
+		newAlpha3.a = 0.25f;
 		GameObject.Find("TopSpeedBuy").guiTexture.color = newAlpha3;
 		
-		float dimmer4 = 0.25f;
 		Color newAlpha4 = GameObject.Find("AccelerationBuy").guiTexture.color;
-		newAlpha4.a = dimmer4;
+		newAlpha4.a = 0.25f;
 		GameObject.Find("AccelerationBuy").guiTexture.color = newAlpha4;
 		
-		float dimmer5 = 0.25f;
 		Color newAlpha5 = GameObject.Find("HandlingBuy").guiTexture.color;
-		newAlpha5.a = dimmer5;
+		newAlpha5.a = 0.25f;
 		GameObject.Find("HandlingBuy").guiTexture.color = newAlpha5;
 		
-		float dimmer6 = 0.25f;
 		Color newAlpha6 = GameObject.Find("MoneyBuy").guiTexture.color;
-		newAlpha6.a = dimmer6;
+		newAlpha6.a = 0.25f;
 		GameObject.Find("MoneyBuy").guiTexture.color = newAlpha6;
 		
-		float dimmer8 = 0.25f;
 		Color newAlpha8 = GameObject.Find("Cancel").guiTexture.color;
-		newAlpha8.a = dimmer8;
+		newAlpha8.a = 0.25f;
 		GameObject.Find("Cancel").guiTexture.color = newAlpha8;
 	}
 
@@ -148,9 +137,8 @@ using InControl;
 			{
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("RollingFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("RollingFrame").guiTexture.color = newAlpha;
 				RollingRef.SelectRolling();
 			}
@@ -159,9 +147,8 @@ using InControl;
 			{
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("StealthFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("StealthFrame").guiTexture.color = newAlpha;
 				StealthRef.SelectStealth();
 			}
@@ -170,9 +157,8 @@ using InControl;
 			{
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("EagleEyeFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("EagleEyeFrame").guiTexture.color = newAlpha;
 				EagleEyeRef.SelectEagleEye();
 			}
@@ -181,9 +167,8 @@ using InControl;
 			{
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("HalfFlipFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("HalfFlipFrame").guiTexture.color = newAlpha;
 				HalfFlipRef.SelectHalfFlip();
 			}
@@ -192,9 +177,8 @@ using InControl;
 			{
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("DexterityFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("DexterityFrame").guiTexture.color = newAlpha;
 				DexterityRef.SelectDexterity();
 			}
@@ -203,9 +187,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("StealthTimeFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("StealthTimeFrame").guiTexture.color = newAlpha;
 				StealthTimeRef.SelectStealthTime();
 			}
@@ -214,9 +197,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("EagleEyeTimeFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("EagleEyeTimeFrame").guiTexture.color = newAlpha;
 				EagleEyeTimeRef.SelectEagleEyeTime();
 			}
@@ -225,9 +207,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("AgilityFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("AgilityFrame").guiTexture.color = newAlpha;
 				AgilityRef.SelectAgility();
 			}
@@ -236,9 +217,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("Back").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("Back").guiTexture.color = newAlpha;
 			}
 		}
@@ -249,9 +229,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("2SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("2SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -259,9 +238,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("20MDollars10SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("20MDollars10SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -269,9 +247,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("1MDollars").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("1MDollars").guiTexture.color = newAlpha;
 			}
 			else
@@ -279,9 +256,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("6SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("6SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -289,9 +265,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("30MDollars15SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("30MDollars15SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -299,9 +274,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("4MDollars").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("4MDollars").guiTexture.color = newAlpha;
 			}
 			else
@@ -309,9 +283,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("10SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("10SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -319,9 +292,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("50MDollars24SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("50MDollars24SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -329,9 +301,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("10MDollars").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("10MDollars").guiTexture.color = newAlpha;
 			}
 			else
@@ -339,9 +310,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("10MDollars").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("10MDollars").guiTexture.color = newAlpha;
 			}
 		}
@@ -354,9 +324,8 @@ using InControl;
 			{
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("EagleEyeFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("EagleEyeFrame").guiTexture.color = newAlpha;
 				EagleEyeRef.SelectEagleEye();
 			}
@@ -365,9 +334,8 @@ using InControl;
 			{
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("StealthFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("StealthFrame").guiTexture.color = newAlpha;
 				StealthRef.SelectStealth();
 			}
@@ -376,9 +344,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("RollingFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("RollingFrame").guiTexture.color = newAlpha;
 				RollingRef.SelectRolling();
 			}
@@ -387,9 +354,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("HalfFlipFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("HalfFlipFrame").guiTexture.color = newAlpha;
 				HalfFlipRef.SelectHalfFlip();
 			}
@@ -398,9 +364,8 @@ using InControl;
 			{
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("EagleEyeTimeFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("EagleEyeTimeFrame").guiTexture.color = newAlpha;
 				EagleEyeTimeRef.SelectEagleEyeTime();
 			}
@@ -409,9 +374,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("StealthTimeFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("StealthTimeFrame").guiTexture.color = newAlpha;
 				StealthTimeRef.SelectStealthTime();
 			}
@@ -420,9 +384,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("DexterityFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("DexterityFrame").guiTexture.color = newAlpha;
 				DexterityRef.SelectDexterity();
 			}
@@ -431,9 +394,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("AgilityFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("AgilityFrame").guiTexture.color = newAlpha;
 				AgilityRef.SelectAgility();
 			}
@@ -442,9 +404,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("GetMore").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("GetMore").guiTexture.color = newAlpha;
 			}
 			else
@@ -452,9 +413,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("GetMore").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("GetMore").guiTexture.color = newAlpha;
 			}
 		}
@@ -465,9 +425,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("2SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("2SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -475,9 +434,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("1MDollars").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("1MDollars").guiTexture.color = newAlpha;
 			}
 			else
@@ -485,9 +443,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("20MDollars10SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("20MDollars10SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -495,9 +452,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("6SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("6SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -505,9 +461,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("4MDollars").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("4MDollars").guiTexture.color = newAlpha;
 			}
 			else
@@ -515,9 +470,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("30MDollars15SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("30MDollars15SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -525,9 +479,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("10SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("10SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -535,9 +488,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("10MDollars").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("10MDollars").guiTexture.color = newAlpha;
 			}
 			else
@@ -545,9 +497,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("CloseCross").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("CloseCross").guiTexture.color = newAlpha;
 			}
 			else
@@ -555,9 +506,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("50MDollars24SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("50MDollars24SP").guiTexture.color = newAlpha;
 			}
 		}
@@ -568,9 +518,8 @@ using InControl;
 		{
 			DimComfirmation();
 			
-			float dimmer = 0.5f;
 			Color newAlpha = GameObject.Find("Cancel").guiTexture.color;
-			newAlpha.a = dimmer;
+			newAlpha.a = 0.5f;
 			GameObject.Find("Cancel").guiTexture.color = newAlpha;
 		}
 		if(GameObject.Find("InAppsBox").guiTexture.enabled == false && GameObject.Find("UpgradeConfirmation").guiTexture.enabled == false)
@@ -579,9 +528,8 @@ using InControl;
 			{
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("HalfFlipFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("HalfFlipFrame").guiTexture.color = newAlpha;
 				HalfFlipRef.SelectHalfFlip();
 			}
@@ -590,9 +538,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("RollingFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("RollingFrame").guiTexture.color = newAlpha;
 				RollingRef.SelectRolling();
 			}
@@ -601,9 +548,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("StealthFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("StealthFrame").guiTexture.color = newAlpha;
 				StealthRef.SelectStealth();
 			}
@@ -612,9 +558,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("EagleEyeFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("EagleEyeFrame").guiTexture.color = newAlpha;
 				EagleEyeRef.SelectEagleEye();
 			}
@@ -623,9 +568,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("AgilityFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("AgilityFrame").guiTexture.color = newAlpha;
 				AgilityRef.SelectAgility();
 			}
@@ -634,9 +578,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("EagleEyeTimeFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("EagleEyeTimeFrame").guiTexture.color = newAlpha;
 				EagleEyeTimeRef.SelectEagleEyeTime();
 			}
@@ -645,9 +588,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("Back").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("Back").guiTexture.color = newAlpha;
 			}
 		}
@@ -658,9 +600,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("4MDollars").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("4MDollars").guiTexture.color = newAlpha;
 			}
 			else
@@ -668,9 +609,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("1MDollars").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("1MDollars").guiTexture.color = newAlpha;
 			}
 			else
@@ -678,9 +618,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("10MDollars").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("10MDollars").guiTexture.color = newAlpha;
 			}
 			else
@@ -688,9 +627,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("6SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("6SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -698,9 +636,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("2SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("2SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -708,9 +645,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("10SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("10SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -718,9 +654,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("30MDollars15SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("30MDollars15SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -728,9 +663,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("20MDollars10SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("20MDollars10SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -738,9 +672,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("50MDollars24SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("50MDollars24SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -748,9 +681,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("10MDollars").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("10MDollars").guiTexture.color = newAlpha;
 			}
 		}
@@ -763,9 +695,8 @@ using InControl;
 			{
 				DimComfirmation();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("MoneyBuy").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("MoneyBuy").guiTexture.color = newAlpha;
 			}
 		}
@@ -775,9 +706,8 @@ using InControl;
 			{
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("AgilityFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("AgilityFrame").guiTexture.color = newAlpha;
 				AgilityRef.SelectAgility();
 			}
@@ -786,9 +716,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("DexterityFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("DexterityFrame").guiTexture.color = newAlpha;
 				DexterityRef.SelectDexterity();
 			}
@@ -797,9 +726,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("StealthTimeFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("StealthTimeFrame").guiTexture.color = newAlpha;
 				StealthTimeRef.SelectStealthTime();
 			}
@@ -808,9 +736,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("EagleEyeTimeFrame").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("EagleEyeTimeFrame").guiTexture.color = newAlpha;
 				EagleEyeTimeRef.SelectEagleEyeTime();
 			}
@@ -820,12 +747,11 @@ using InControl;
 				DimGui();
 				
 				GameObject[] newArrow = GameObject.FindGameObjectsWithTag("Contour");
-			    for (int i = 0, n = newArrow.Length; i < n; i++)
+			    for (int i = 0; i < newArrow.Length; i++)
                 	newArrow[i].guiTexture.enabled = false;
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("Back").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("Back").guiTexture.color = newAlpha;
 			}
 			else
@@ -834,12 +760,11 @@ using InControl;
 				DimGui();
 				
 				GameObject[] newArrow = GameObject.FindGameObjectsWithTag("Contour");
-			    for (int i = 0, n = newArrow.Length; i < n; i++)
+			    for (int i = 0; i < newArrow.Length; i++)
                 	newArrow[i].guiTexture.enabled = false;
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("Back").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("Back").guiTexture.color = newAlpha;
 			}
 			else
@@ -847,9 +772,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("Next").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("Next").guiTexture.color = newAlpha;
 			}
 			else
@@ -858,21 +782,19 @@ using InControl;
 				DimGui();
 				
 				GameObject[] newArrow = GameObject.FindGameObjectsWithTag("Contour");
-			    for (int i = 0, n = newArrow.Length; i < n; i++)
+			    for (int i = 0; i < newArrow.Length; i++)
                 	newArrow[i].guiTexture.enabled = false;
 				
 				if(Splash.RemoveInApps == false)
 				{
-					float dimmer = 0.5f;
 					Color newAlpha = GameObject.Find("GetMore").guiTexture.color;
-					newAlpha.a = dimmer;
+					newAlpha.a = 0.5f;
 					GameObject.Find("GetMore").guiTexture.color = newAlpha;
 				}
 				else
 				{
-					float dimmer = 0.5f;
 					Color newAlpha = GameObject.Find("Back").guiTexture.color;
-					newAlpha.a = dimmer;
+					newAlpha.a = 0.5f;
 					GameObject.Find("Back").guiTexture.color = newAlpha;
 				}
 			}
@@ -881,9 +803,8 @@ using InControl;
 			{				
 				DimGui();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("Next").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("Next").guiTexture.color = newAlpha;
 			}
 			else
@@ -892,21 +813,19 @@ using InControl;
 				DimGui();
 				
 				GameObject[] newArrow = GameObject.FindGameObjectsWithTag("Contour");
-			    for (int i = 0, n = newArrow.Length; i < n; i++)
+			    for (int i = 0; i < newArrow.Length; i++)
                 	newArrow[i].guiTexture.enabled = false;
 				
 				if(Splash.RemoveInApps == false)
 				{
-					float dimmer = 0.5f;
 					Color newAlpha = GameObject.Find("GetMore").guiTexture.color;
-					newAlpha.a = dimmer;
+					newAlpha.a = 0.5f;
 					GameObject.Find("GetMore").guiTexture.color = newAlpha;
 				}
 				else
 				{
-					float dimmer = 0.5f;
 					Color newAlpha = GameObject.Find("Back").guiTexture.color;
-					newAlpha.a = dimmer;
+					newAlpha.a = 0.5f;
 					GameObject.Find("Back").guiTexture.color = newAlpha;
 				}
 			}
@@ -917,9 +836,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("4MDollars").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("4MDollars").guiTexture.color = newAlpha;
 			}
 			else
@@ -927,9 +845,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("10MDollars").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("10MDollars").guiTexture.color = newAlpha;
 			}
 			else
@@ -937,9 +854,8 @@ using InControl;
 			{
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("CloseCross").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("CloseCross").guiTexture.color = newAlpha;
 			}
 			else
@@ -947,9 +863,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("1MDollars").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("1MDollars").guiTexture.color = newAlpha;
 			}
 			else
@@ -957,9 +872,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("6SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("6SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -967,9 +881,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("10SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("10SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -977,9 +890,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("2SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("2SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -987,9 +899,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("30MDollars15SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("30MDollars15SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -997,9 +908,8 @@ using InControl;
 			{					
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("50MDollars24SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("50MDollars24SP").guiTexture.color = newAlpha;
 			}
 			else
@@ -1007,9 +917,8 @@ using InControl;
 			{				
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("20MDollars10SP").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("20MDollars10SP").guiTexture.color = newAlpha;
 			}
 		}
@@ -1040,9 +949,8 @@ using InControl;
 				{
 					DimComfirmation();
 					
-					float dimmer = 0.5f;
 					Color newAlpha = GameObject.Find("MoneyBuy").guiTexture.color;
-					newAlpha.a = dimmer;
+					newAlpha.a = 0.5f;
 					GameObject.Find("MoneyBuy").guiTexture.color = newAlpha;
 				}
 				return;
@@ -1056,9 +964,8 @@ using InControl;
 				{
 					DimComfirmation();
 					
-					float dimmer = 0.5f;
 					Color newAlpha = GameObject.Find("MoneyBuy").guiTexture.color;
-					newAlpha.a = dimmer;
+					newAlpha.a = 0.5f;
 					GameObject.Find("MoneyBuy").guiTexture.color = newAlpha;
 				}
 				return;
@@ -1072,9 +979,8 @@ using InControl;
 				{
 					DimComfirmation();
 					
-					float dimmer = 0.5f;
 					Color newAlpha = GameObject.Find("MoneyBuy").guiTexture.color;
-					newAlpha.a = dimmer;
+					newAlpha.a = 0.5f;
 					GameObject.Find("MoneyBuy").guiTexture.color = newAlpha;
 				}
 				return;
@@ -1088,9 +994,8 @@ using InControl;
 				{
 					DimComfirmation();
 					
-					float dimmer = 0.5f;
 					Color newAlpha = GameObject.Find("MoneyBuy").guiTexture.color;
-					newAlpha.a = dimmer;
+					newAlpha.a = 0.5f;
 					GameObject.Find("MoneyBuy").guiTexture.color = newAlpha;
 				}
 				return;
@@ -1104,9 +1009,8 @@ using InControl;
 				{
 					DimComfirmation();
 					
-					float dimmer = 0.5f;
 					Color newAlpha = GameObject.Find("MoneyBuy").guiTexture.color;
-					newAlpha.a = dimmer;
+					newAlpha.a = 0.5f;
 					GameObject.Find("MoneyBuy").guiTexture.color = newAlpha;
 				}
 				return;
@@ -1120,9 +1024,8 @@ using InControl;
 				{
 					DimComfirmation();
 					
-					float dimmer = 0.5f;
 					Color newAlpha = GameObject.Find("MoneyBuy").guiTexture.color;
-					newAlpha.a = dimmer;
+					newAlpha.a = 0.5f;
 					GameObject.Find("MoneyBuy").guiTexture.color = newAlpha;
 				}
 				return;
@@ -1136,9 +1039,8 @@ using InControl;
 				{
 					DimComfirmation();
 					
-					float dimmer = 0.5f;
 					Color newAlpha = GameObject.Find("MoneyBuy").guiTexture.color;
-					newAlpha.a = dimmer;
+					newAlpha.a = 0.5f;
 					GameObject.Find("MoneyBuy").guiTexture.color = newAlpha;
 				}
 				return;
@@ -1152,9 +1054,8 @@ using InControl;
 				{
 					DimComfirmation();
 					
-					float dimmer = 0.5f;
 					Color newAlpha = GameObject.Find("MoneyBuy").guiTexture.color;
-					newAlpha.a = dimmer;
+					newAlpha.a = 0.5f;
 					GameObject.Find("MoneyBuy").guiTexture.color = newAlpha;
 				}
 				return;
@@ -1177,9 +1078,8 @@ using InControl;
 				GetMoreRef.BringTheStore();
 				DimInApps();
 				
-				float dimmer = 0.5f;
 				Color newAlpha = GameObject.Find("1MDollars").guiTexture.color;
-				newAlpha.a = dimmer;
+				newAlpha.a = 0.5f;
 				GameObject.Find("1MDollars").guiTexture.color = newAlpha;
 				return;
 			}
