@@ -44,7 +44,7 @@ public class SoundFX : MonoBehaviour
         }
 
         var gos2 = GameObject.FindGameObjectsWithTag("PMTouchText");
-        for (int i2 = 0, len2 = gos2.Length; i2 < len2; ++i2)
+        for (int i2 = 0; i2 < gos2.Length; ++i2)
         {
             Color col2 = gos2[i2].guiText.color;
             col2.a = 0.5f;
