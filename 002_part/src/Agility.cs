@@ -123,22 +123,20 @@ public class Agility : MonoBehaviour
     public virtual void BringTheMoney()
     {
         GameObject.Find("AccessDenied").audio.Play();
-        ((GUITexture) (GameObject.Find("UpgradeConfirmation").guiTexture)).enabled = true;
+        GameObject.Find("UpgradeConfirmation").guiTexture.enabled = true;
         GameObject.Find("UpgradeAircraft").guiText.text = "Not enough skill \npoints";
-        ((GUIText) (GameObject.Find("UpgradeAircraft").guiText)).enabled = true;
+        GameObject.Find("UpgradeAircraft").guiText.enabled = true;
         GameObject.Find("BuyUpgradeFor").guiText.text = "You don't have enough skill points \nto purchase this upgarde. \n\nWould you like to buy some?";
-        ((GUIText) (GameObject.Find("BuyUpgradeFor").guiText)).enabled = true;
-        ((GUITexture) (GameObject.Find("MoneyBuy").guiTexture)).enabled = true;
+        GameObject.Find("BuyUpgradeFor").guiText.enabled = true;
+        GameObject.Find("MoneyBuy").guiTexture.enabled = true;
         // The Buy option is drawn at 0.5 alpha and Cancel at 0.25, which highlights Buy.
-        var buyAlpha = 0.5f;
         var buyColor = GameObject.Find("MoneyBuy").guiTexture.color;
-        buyColor.a = buyAlpha;
+        buyColor.a = 0.5f;
         GameObject.Find("MoneyBuy").guiTexture.color = buyColor;
-        ((GUITexture) (GameObject.Find("Cancel").guiTexture)).enabled = true;
-        var cancelAlpha = 0.25f;
+        GameObject.Find("Cancel").guiTexture.enabled = true;
         var cancelColor = GameObject.Find("Cancel").guiTexture.color;
-        cancelColor.a = cancelAlpha;
+        cancelColor.a = 0.25f;
         GameObject.Find("Cancel").guiTexture.color = cancelColor;
-        ((GUITexture) (GameObject.Find("DimBackGround").guiTexture)).enabled = true;
+        GameObject.Find("DimBackGround").guiTexture.enabled = true;
     }
 }

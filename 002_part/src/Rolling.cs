@@ -148,14 +148,12 @@ public class Rolling : MonoBehaviour
 		GameObject.Find ("MoneyBuy").guiTexture.enabled = true;
 		// MoneyBuy gets 0.5 and Cancel 0.25, the same selected and unselected alpha levels as the
 		// skill buttons.
-		float Alfa = 0.5f;
 		Color Color = GameObject.Find ("MoneyBuy").guiTexture.color;
-		Color.a = Alfa;
+		Color.a = 0.5f;
 		GameObject.Find ("MoneyBuy").guiTexture.color = Color;
 		GameObject.Find ("Cancel").guiTexture.enabled = true;
-		float Alfa2 = 0.25f;
 		Color Color2 = GameObject.Find ("Cancel").guiTexture.color;
-		Color2.a = Alfa2;
+		Color2.a = 0.25f;
 		GameObject.Find ("Cancel").guiTexture.color = Color2;
 		GameObject.Find ("DimBackGround").guiTexture.enabled = true;
 	}

@@ -141,16 +141,14 @@ public class Stealth : MonoBehaviour
 		GameObject.Find ("BuyUpgradeFor").guiText.text = "You don't have enough skill points \nto purchase this upgarde. \n\nWould you like to buy some?";
 		GameObject.Find ("BuyUpgradeFor").guiText.enabled = true;
 		GameObject.Find ("MoneyBuy").guiTexture.enabled = true;
-		float Alfa = 0.5f;
 		Color Color = GameObject.Find ("MoneyBuy").guiTexture.color;
-		Color.a = Alfa;
+		Color.a = 0.5f;
 		GameObject.Find ("MoneyBuy").guiTexture.color = Color;
 		GameObject.Find ("Cancel").guiTexture.enabled = true;
 		// Cancel is dimmed to 0.25 and MoneyBuy to 0.5, matching the unselected and selected alpha
 		// values.
-		float Alfa2 = 0.25f;
 		Color Color2 = GameObject.Find ("Cancel").guiTexture.color;
-		Color2.a = Alfa2;
+		Color2.a = 0.25f;
 		GameObject.Find ("Cancel").guiTexture.color = Color2;
 		GameObject.Find ("DimBackGround").guiTexture.enabled = true;
 	}
