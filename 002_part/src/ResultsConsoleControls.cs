@@ -40,12 +40,12 @@ public class ResultsConsoleControls : MonoBehaviour
 	{
 		// FindGameObjectsWithTag returns only active objects, so inactive buttons keep their own
 		// alpha.
-		GameObject[] array_0 = GameObject.FindGameObjectsWithTag("UnselectedGui");
-		for(int i = 0; i < array_0.Length; i++)
+		GameObject[] guis = GameObject.FindGameObjectsWithTag("UnselectedGui");
+		for(int i = 0; i < guis.Length; i++)
 		{
-			Color _guiColor = array_0[i].guiTexture.color;
-			_guiColor.a = 0.25f;
-			array_0[i].guiTexture.color = _guiColor;
+			Color color = guis[i].guiTexture.color;
+			color.a = 0.25f;
+			guis[i].guiTexture.color = color;
 		}
 		
 		Color guiColor = GameObject.Find("Next").guiTexture.color;
@@ -55,12 +55,12 @@ public class ResultsConsoleControls : MonoBehaviour
 	
 	public virtual void DimGui()
 	{
-		GameObject[] array_1 = GameObject.FindGameObjectsWithTag("UnselectedGui");
-		for(int i = 0; i < array_1.Length; i++)
+		GameObject[] guis = GameObject.FindGameObjectsWithTag("UnselectedGui");
+		for(int i = 0; i < guis.Length; i++)
 		{
-			Color _guiColor = array_1[i].guiTexture.color;
-			_guiColor.a = 0.25f;
-			array_1[i].guiTexture.color = _guiColor;
+			Color color = guis[i].guiTexture.color;
+			color.a = 0.25f;
+			guis[i].guiTexture.color = color;
 		}
 	}
 	
